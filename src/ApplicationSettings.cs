@@ -121,7 +121,7 @@ namespace Veldatra
                                 string test_path = Path.Combine(reg_value, CommonValues.DefaultDBDir_v4, "EasiSlidesDb.mdb");
                                 if (File.Exists(test_path))
                                 {
-                                    CommonValues.DefaultEasiSlidesDir_v410Beta = reg_value;
+                                    CommonValues.DefaultDorneRexDir_v410Beta = reg_value;
                                     CommonValues.DefaultDBFileNameFullPath_v410Beta1 = test_path;
                                 }
                             }
@@ -152,8 +152,8 @@ namespace Veldatra
                         }
                         else if (existing_database_v410Beta1)
                         {
-                            PreviousVersionLocPath = CommonValues.DefaultEasiSlidesDir_v410Beta;
-                            dataLocationPath = CommonValues.DefaultEasiSlidesDir_v410Beta;
+                            PreviousVersionLocPath = CommonValues.DefaultDorneRexDir_v410Beta;
+                            dataLocationPath = CommonValues.DefaultDorneRexDir_v410Beta;
                             CommonValues.InstallationType = CommonEnums.ReinstallRequired.InstallFromV4Beta;
                             SetInitialConfigValue("DataLocation", dataLocationPath);
                         }

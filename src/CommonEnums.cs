@@ -9,7 +9,7 @@ namespace Veldatra {
 
         internal enum BibleListingStyle { Complete = 0, Partial = 1, Multi = 2 }
         internal enum BibleQueryType { Unknown = 0, ChapterVerse = 1, BooknameOnly = 2, SearchPhrase = 3 }
-        internal enum BookletLayout { Schedule = 0, Booklet = 1 }
+        internal enum BookletLayout { Schedule = 0, Booklet = 1, WorshipList = Schedule }
         internal enum BookletSections { Number = 0, Title = 1, Copyright = 2, Verse = 3, Chorus = 4, Notations = 5, BookRef = 6, UserRef = 7 }
         internal enum CachedXMLString { CurrentItem = 0, NextItem = 1, Schedule = 2, ReferenceData = 3 }
         public enum ChineseLanguage { Traditional = 0, Simplified = 1 }
@@ -22,7 +22,7 @@ namespace Veldatra {
         /// </summary>
         internal enum DisplayRegions { Heading = 0, Region1 = 1, Region2 = 2, BothRegions = 3 }        
         internal enum EndIncrementStyle { Parenthesis = 0, Dash = 1, Formatted = 2 }
-        internal enum FileContentsType { DoubleByte = 0, UTF8 = 1, Ascii_Rtf = 2, Ascii_Html = 3 }
+        internal enum FileContentsType { DoubleByte = 0, UTF8 = 1, Ascii_Rtf = 2, Ascii_Html = 3, TextUTF8Encoded = UTF8, ASCIICharsOnly = Ascii_Html }
         public enum FileOrigin { DirectFromOnline = 0, LocalFileSystem = 1 }
         /// <summary>
         /// These do not match System.Drawing.FontStyle bit for bit. Underline is 3 here but 4

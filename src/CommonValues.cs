@@ -2165,6 +2165,10 @@ namespace Veldatra
         /// </summary>
         internal const int TAG = 5051;
         internal const int END = 5061;
+        /// <summary>
+        /// The first code of each section kind, as an enum for indexing VerseSymbol.
+        /// </summary>
+        internal enum CodeValues { PreChorusType1 = PRECHORUS, ChorusType1 = CHORUS, BridgeType1 = BRIDGE, IntroType1 = INTRO, OtherType1 = TAG, EndingType1 = END }
 
         //Min start value of 5070 for screen formatting 
 

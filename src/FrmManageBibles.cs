@@ -74,11 +74,11 @@ namespace Veldatra
             Apply_FolderUse();
             ApplySettings();
             //Next 3 lines initiate the online bible searches:-
-            ListOnelineBibles("https://www.presenter-downloads.example/main/online/bibles/", CommonEnums.OnlineSource.Veldatra);
+            ListOnelineBibles(CommonMethods.OnlineUrl(CommonValues.veldatraBiblesUrl), CommonEnums.OnlineSource.Veldatra);
             // The three lists download concurrently and each fills only its own panel, so they can
             // complete in any order.
-            ListOnelineBibles("https://www.presenter-downloads.example/main/online/other52bibles/", CommonEnums.OnlineSource.Others);
-            ListOnelineBibles("https://www.presenter-downloads.example/main/online/bibleswebsites/", CommonEnums.OnlineSource.Websites);
+            ListOnelineBibles(CommonMethods.OnlineUrl(CommonValues.veldatraOtherBiblesUrl), CommonEnums.OnlineSource.Others);
+            ListOnelineBibles(CommonMethods.OnlineUrl(CommonValues.veldatraBiblesWebsitesUrl), CommonEnums.OnlineSource.Websites);
         }
 
         /// <summary>
@@ -1175,6 +1175,7 @@ namespace Veldatra
                             }
 
                             string description1 = TestBible.BBInfo.Description;
+                            TempFileName = ResultFilename;
                             TestBible = new OneBibleDef(TempFileName);
                             TestBible.BBInfo.Identifier = identifier.ToUpper();
                             TestBible.BBInfo.Description = description1;
@@ -1388,7 +1389,7 @@ namespace Veldatra
             // Saves all temporary bible settings to the database
             try
             {
-                for (int i = 0; i <= BibleList.Items.Count - 1; i++)
+                for (int i = 0; i <= TempInstalledBibles.Count - 1; i++)
                 {
                     CommonMethods.BiblesAdminDatabase.UpdateBibleSettings(TempInstalledBibles[i]);
                 }
@@ -1402,7 +1403,7 @@ namespace Veldatra
         {
             // Saves individual bible that is on screen
             int selecteditem = -1;
-            String CopyToIdentifier = copyToBible == "" ? item.name : copyToBible;
+            String CopyToIdentifier = copyToBible == "" ? item.identifier : copyToBible;
             try
             {
                 for (int i = 0; i <= TempInstalledBibles.Count - 1; i++)
@@ -1428,7 +1429,7 @@ namespace Veldatra
             if (copyToBible == "")
             {
                 //Update the backup list from the stuff on-screen
-                TempInstalledBibles[selecteditem].name = CopyToIdentifier;
+                TempInstalledBibles[selecteditem].name = item.name;
                 TempInstalledBibles[selecteditem].use = item.use;
                 TempInstalledBibles[selecteditem].displayorder = item.displayorder;
                 TempInstalledBibles[selecteditem].identifier = item.identifier;

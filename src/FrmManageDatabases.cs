@@ -1275,7 +1275,7 @@ namespace Veldatra
 
 					if (CommonMethods.ShowMessageYesNo(CommonMethods.GetuiUserDefault(ControlId.FolderSettings_btnDatabaseCopyDialog) + CurSelectedSettingsDbName + "?" , CommonMethods.GetuiUserDefault(ControlId.FolderSettings_btnDatabaseCopy)))
 					{			
-						newDbName = CommonMethods.ItemsAdminDatabase.DuplicateAnItemsDatabase(TempInstalledLyricsDatabases[SelCounter].name);
+						newDbName = CommonMethods.ItemsAdminDatabase.DuplicateAnItemsDatabase(TempInstalledLyricsDatabases[SelCounter].name, "");
 						if (newDbName != "")
 						{
 							OneItemAdminItemStructure newDefaultLyricsDb = new OneItemAdminItemStructure();

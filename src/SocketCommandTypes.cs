@@ -3,13 +3,13 @@ namespace Veldatra
     /// <summary>
     /// WaitForPassword is 0, so it is the default value of an unset status.
     /// </summary>
-    public enum SocketCommandConnectStatus { WaitForPassword, Permitted, Closed }
+    public enum SocketCommandConnectStatus { WaitForPassword, Permitted, Closed, Undefined = WaitForPassword }
     public enum SocketCommandType
     {
         /// <summary>
         /// Nothing takes 0, the default for an unset command.
         /// </summary>
-        Nothing,
+        Nothing, None = Nothing,
         /// <summary>
         /// Values are fixed explicitly so both ends agree on each number. Renumbering one breaks
         /// communication with a side still using the old value.

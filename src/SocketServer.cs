@@ -119,7 +119,7 @@ namespace Veldatra
 
             try
             {
-                if (listenThread.IsAlive)
+                if (listenThread.IsAlive || ServerRunning)
                 {
                     return true;
                 }
@@ -143,7 +143,16 @@ namespace Veldatra
 
             ServerRunning = true;
             listener = new TcpListener(ServerIP, MulticastPortNumber);
-            listener.Start();
+            try
+            {
+                listener.Start();
+            }
+            catch (SocketException)
+            {
+                //The address or port is in use or not this machine's
+                ServerRunning = false;
+                return false;
+            }
             listenThread = new Thread(new ThreadStart(ListenForClients));
             listenThread.Start();
             return true;
@@ -190,6 +199,8 @@ namespace Veldatra
             TcpClient tcpClient = clientData.Client;
             NetworkStream networkStream = tcpClient.GetStream();
             byte[] bytes = new byte[8192];
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(bytes.Length)];
 
             //Initialise a new client connection procedure
             if (ProcessNewClientConnection(ref clientData) == false)
@@ -221,7 +232,7 @@ namespace Veldatra
                                 break;
                             }
 
-                            receivedString = Encoding.UTF8.GetString(bytes, 0, i);
+                            receivedString = new string(chars, 0, decoder.GetChars(bytes, 0, i, chars, 0));
                         }
 
                         clientData.CompleteReceivedString = clientData.CompleteReceivedString + receivedString;
@@ -284,7 +295,13 @@ namespace Veldatra
                         break;
                     }
                 }
+                else if (tcpClient.Client.Poll(10000, SelectMode.SelectRead) && tcpClient.Client.Available == 0)
+                {
+                    //The client has gone without saying so
+                    break;
+                }
             }
+            SetClientStatusToClose(ref clientData);
             tcpClient.Close();
         }
 
@@ -662,7 +679,7 @@ namespace Veldatra
                             continue;
                         }
 
-                        string fileTitle = Path.GetFileName(fileName);
+                        string fileTitle = Path.GetFileNameWithoutExtension(fileName);
                         string datasetMessage = command.Command_ToCompleteXMLString(SocketCommandType.ToClient_DatasetAttached, 0, false, 1, CommonValues.RemoteItemID, 0, 0, fileBase64, xmlBodyData1, fileTitle);
                         SendMsgToThisClient(client, datasetMessage);
                     }
@@ -910,7 +927,7 @@ namespace Veldatra
                 else
                 {
                     int PosSpace1 = FullString.IndexOf(" ");
-                    SenderClientName = FullString.Substring(0, PosSpace1).Trim();
+                    SenderClientName = PosSpace1 > 0 ? FullString.Substring(0, PosSpace1).Trim() : "";
                     string MessageData = FullString.Substring(PosSpace1 + 1);
                     InFormattedChatMessage = (SenderClientName != "" ? SenderClientName + "> " : "") + MessageData;
                 }
@@ -996,9 +1013,9 @@ namespace Veldatra
             //Check live clients
             if (match == false && serverStream[0] != null)
             {
-                for (int x = 0; x < serverStream[0].clientList.Count; x++)
+                for (int x = 0; x < ClientList.Count; x++)
                 {
-                    if (serverStream[0].clientList[x].ClientName.ToLower() == inName.ToLower())
+                    if (ClientList[x].ConnectionStatus == SocketCommandConnectStatus.Permitted && ClientList[x].ClientName.ToLower() == inName.ToLower())
                     {
                         match = true;
                         break;
@@ -1259,11 +1276,11 @@ namespace Veldatra
             int found = 0;
             try
             {
-                lock (serverStream[index].clientList)
+                lock (ClientList)
                 {
-                    for (int i = 0; i < serverStream[index].clientList.Count; i++)
+                    for (int i = 0; i < ClientList.Count; i++)
                     {
-                        if (serverStream[index].clientList[i].ConnectionStatus == SocketCommandConnectStatus.Permitted &&
+                        if (ClientList[i].ConnectionStatus == SocketCommandConnectStatus.Permitted &&
                             ClientList[i].serviceTypeIndex == index)
                         {
                             found++;

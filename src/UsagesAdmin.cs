@@ -123,12 +123,9 @@ namespace Veldatra
                             for (int i = 0; i < itemslist.Count; i++)
                             {
                                 oneitem = itemslist[i];
-                                // Parameters are never cleared inside this loop, so each pass adds
-                                // eleven more to the command while the SQL has only eleven "?"
-                                // placeholders. The second and later rows therefore bind the
-                                // parameters of the first item, and a batch of any size inserts
-                                // copies of item 0. DeleteListOfUsages clears them each pass; this
-                                // loop does not.
+                                // Parameters are cleared each pass, as in DeleteListOfUsages, so the
+                                // eleven "?" placeholders bind this item's values.
+                                myCommand.Parameters.Clear();
                                 myCommand.CommandText = "INSERT INTO " + UsagesTableName + " (worshipdate, worshiplist, songtitle, songauthor, songnumber, userreference, cclisongnumber, databasename,  databasefilename, admin1, admin2 ) VALUES (?,?,?,?,?,?,?,?,?,?,?) ";
                                 myCommand.Prepare();
                                 myCommand.Parameters.AddWithValue("@worshipdate", oneitem.worshipdate.ToString("yyyy-MM-dd"));
@@ -150,10 +147,9 @@ namespace Veldatra
                     mySQLiteConnection.Close();
                 }                                        
             }
-            catch (Exception) { }            
-            // This returns true even when the catch swallowed an error, so callers cannot tell a
-            // failed batch from a saved one. An exception before Commit rolls the transaction back
-            // when it is disposed, so nothing from the batch is kept.
+            // An exception before Commit rolls the transaction back when it is disposed, so
+            // nothing from the batch is kept, and false says so.
+            catch (Exception) { return false; }
             return true;
         }
         internal List<OneUsageItem> ListUsages(DateTime FromDate, DateTime ToDate)
@@ -195,8 +191,9 @@ namespace Veldatra
                                 oneinvoice.admin1 = CommonMethods.ObjToString(reader["admin1"]);
                                 oneinvoice.admin2 = CommonMethods.ObjToString(reader["admin2"]);
                                 // sysid is read back so the caller can pass it to DeleteUsage or
-                                // DeleteListOfUsages. songnumber is never read into the item.
+                                // DeleteListOfUsages.
                                 oneinvoice.sysid = CommonMethods.ObjToInt(reader["sysid"]);
+                                oneinvoice.songnumber = CommonMethods.ObjToInt(reader["songnumber"]);
                                 // The title and the trimmed author are joined with no separator.
                                 // Title "Abc" and author " Def " give "AbcDef". The title itself
                                 // is not trimmed.

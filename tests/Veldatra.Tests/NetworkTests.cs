@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using Xunit;
+
+namespace Veldatra.Tests
+{
+    /// <summary>
+    /// The multicast server and a remote stage display in one process over 127.0.0.1. The client
+    /// speaks the protocol the remote stage display speaks (service, RSA-encrypted password, AES
+    /// key hand-over), through the program's SocketCommand and encryption classes.
+    /// </summary>
+    [Collection("App")]
+    public class NetworkTests : IDisposable
+    {
+        readonly SocketServer server = new SocketServer();
+        readonly int port;
+
+        public NetworkTests(AppFixture app)
+        {
+            CommonValues.MySettings.SetValue(CommonValues.regMulticast, "ServerIP", "127.0.0.1");
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            CommonValues.multicastStageDisplayPassword = "stage1";
+            CommonValues.multicastStageDisplayControllerPassword = "boss1";
+            CommonMethods.LoadMulticastServices();
+            CommonValues.MulticastServer = server;
+            Assert.True(server.StartServer(port, CommonValues.multicastService));
+        }
+
+        public void Dispose()
+        {
+            server.StopServer();
+            System.Threading.Thread.Sleep(1500);
+        }
+
+        [Fact]
+        public void StageDisplayConnectsWithPasswordAndReceivesScheduleAndItem()
+        {
+            CommonValues.OutputItem.Title = "Amazing Grace";
+            CommonValues.OutputItem.ItemsAndNotationsList = new List<ItemsAndNotationsLine> { new ItemsAndNotationsLine { Main = "Amazing grace, how sweet the sound" } };
+            CommonValues.OutputItem.CurSlide = 2;
+            CommonMethods.SetCachedXMLString(CommonEnums.CachedXMLString.CurrentItem, CommonMethods.Item_ToCompleteXMLString(++CommonValues.RemoteItemID));
+            CommonMethods.SetCachedXMLString(CommonEnums.CachedXMLString.Schedule, CommonMethods.WorshipList_ToCompleteXMLString(
+                new List<ItemsAndNotationsLine> { new ItemsAndNotationsLine { SubItems0 = "Amazing Grace" }, new ItemsAndNotationsLine { SubItems0 = "Psalm 23" } }));
+
+            using (var client = new StageClient(port))
+            {
+                Assert.StartsWith("Tester\nx\n", client.Connect("Tester", "stage1").MessageData1);
+                client.Send(SocketCommandType.ToServer_RemoteScreenConnected);
+
+                var schedule = new List<ItemsAndNotationsLine>();
+                CommonMethods.ExtractFrom_WorshipListXMLString(client.Receive(SocketCommandType.ToClient_WorshipListChanged).Item2, ref schedule);
+                Assert.Equal(new[] { "Amazing Grace", "Psalm 23" }, schedule.ConvertAll(r => r.SubItems0));
+
+                var item = client.Receive(SocketCommandType.ToClient_ItemChanged);
+                Assert.Equal(CommonValues.RemoteItemID, item.Item1.RemoteItemID);
+                Assert.Equal(2, item.Item1.CurSlideNo);
+                var received = new ItemSettings();
+                CommonMethods.LoadItemFrom_XMLString(item.Item2, ref received);
+                Assert.Equal("Amazing Grace", received.Title);
+                Assert.Equal("Amazing grace, how sweet the sound", received.ItemsAndNotationsList[0].Main);
+                Assert.Equal(1, server.TotalClients(0));
+            }
+        }
+
+        [Fact]
+        public void ChatMessageFromStageDisplayReachesServerAndClients()
+        {
+            CommonValues.EnableStageDisplayMessaging = true;
+            using (var client = new StageClient(port))
+            {
+                client.Connect("Drummer", "boss1");
+                client.Send(SocketCommandType.ToServer_NewChatMessage, client.Aes.EncryptStringToString("Slow down please"));
+
+                var echo = client.Receive(SocketCommandType.ToClient_NewChatMessage);
+                Assert.Equal("Drummer Slow down please", client.Aes.DecryptStringFromString(echo.Item1.MessageData1));
+                Assert.Equal("Drummer Slow down please", CommonValues.MessageArrayMessages[1, CommonValues.NewMessageIndex]);
+                Assert.Equal("0", CommonValues.MessageArrayMessages[0, CommonValues.NewMessageIndex]);
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            using (var client = new StageClient(port))
+            {
+                var reply = client.Connect("Intruder", "guess");
+                Assert.Equal(SocketCommandType.ToClient_ServerRefusedConnection, reply.Command);
+                Assert.Contains(CommonMethods.GetuiUserDefault(ControlId.SocketServer_PasswordIncorrect), reply.MessageData1);
+                Assert.Equal(0, server.TotalClients(0));
+                Assert.True(client.ClosedByServer(8000));
+            }
+        }
+
+        [Fact]
+        public void HeaderOfUnreadableTextIsNothing()
+        {
+            var command = new SocketCommand();
+            command.LoadSocketHeader_FromXMLString("junk <SocketItem><Command>12</Comm</Veldatra>");
+            Assert.Equal(SocketCommandType.Nothing, command.HeaderInfo.Command);
+            command.LoadSocketHeader_FromXMLString(command.Command_ToCompleteXMLString(SocketCommandType.ToClient_SystemChatMessage, "A&B", "<x>\r\n", "", ""));
+            Assert.Equal("<x>\r\n", command.HeaderInfo.MessageData1);
+            Assert.Equal("A&B", command.HeaderInfo.ClientName);
+        }
+
+        /// <summary>
+        /// A remote stage display reduced to its protocol.
+        /// </summary>
+        sealed class StageClient : IDisposable
+        {
+            readonly TcpClient tcp;
+            readonly NetworkStream stream;
+            readonly StreamWriter writer;
+            readonly Decoder decoder = Encoding.UTF8.GetDecoder();
+            readonly RSADataEncrypt rsa = new RSADataEncrypt();
+            string buffer = "";
+            public readonly AESDataEncrypt Aes = new AESDataEncrypt();
+
+            public StageClient(int port)
+            {
+                tcp = new TcpClient("127.0.0.1", port);
+                stream = tcp.GetStream();
+                stream.ReadTimeout = 10000;
+                writer = new StreamWriter(stream, new UTF8Encoding(false));
+            }
+
+            /// <summary>
+            /// Runs the handshake; returns the server's answer to the password.
+            /// </summary>
+            public SocketCommand.SocketHeader Connect(string nickname, string password)
+            {
+                Receive(SocketCommandType.ToClient_ServerRequestWhichServiceRequired);
+                Send(SocketCommandType.ToServer_ClientSendsServiceTypeNumber, CommonEnums.MulticastType.StageDisplay.ToString());
+                string serverKey = Receive(SocketCommandType.ToClient_ServerRequestConnectPassword).Item1.MessageData2;
+                Send(SocketCommandType.ToServer_ClientSendConnectPassword, nickname + "\n" + CommonMethods.Encrypt(password, serverKey), rsa.GetPublicKeyXML());
+                var reply = Receive(SocketCommandType.ToClient_ServerAcceptsConnection, SocketCommandType.ToClient_ServerRefusedConnection).Item1;
+                if (reply.Command == SocketCommandType.ToClient_ServerAcceptsConnection)
+                {
+                    Aes.SetKeyIv(Convert.FromBase64String(rsa.Decrypt(reply.MessageData2)), Convert.FromBase64String(rsa.Decrypt(reply.MessageData3)));
+                }
+                return reply;
+            }
+
+            public void Send(SocketCommandType command, string msg1 = "", string msg2 = "")
+            {
+                writer.Write(new SocketCommand().Command_ToCompleteXMLString(inCommand: command, Msg1: msg1, Msg2: msg2));
+                writer.Flush();
+            }
+
+            /// <summary>
+            /// The next message with one of the wanted commands (others are skipped): its header
+            /// and the whole document.
+            /// </summary>
+            public Tuple<SocketCommand.SocketHeader, string> Receive(params SocketCommandType[] wanted)
+            {
+                while (true)
+                {
+                    int end = buffer.IndexOf("</Veldatra>");
+                    if (end >= 0)
+                    {
+                        string doc = buffer.Substring(0, end + "</Veldatra>".Length);
+                        buffer = buffer.Substring(doc.Length);
+                        var command = new SocketCommand();
+                        command.LoadSocketHeader_FromXMLString(doc);
+                        if (Array.IndexOf(wanted, command.HeaderInfo.Command) >= 0)
+                        {
+                            return Tuple.Create(command.HeaderInfo, doc);
+                        }
+                        continue;
+                    }
+                    byte[] bytes = new byte[8192];
+                    int n = stream.Read(bytes, 0, bytes.Length);
+                    Assert.True(n > 0, "The server closed the connection");
+                    char[] chars = new char[Encoding.UTF8.GetMaxCharCount(n)];
+                    buffer += new string(chars, 0, decoder.GetChars(bytes, 0, n, chars, 0));
+                }
+            }
+
+            public bool ClosedByServer(int timeoutMs)
+            {
+                stream.ReadTimeout = timeoutMs;
+                try
+                {
+                    return stream.Read(new byte[8192], 0, 8192) == 0;
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }
+
+            public void Dispose()
+            {
+                tcp.Close();
+            }
+        }
+    }
+}
