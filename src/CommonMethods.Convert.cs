@@ -99,5 +99,29 @@ namespace Veldatra
             }
             return sb.ToString();
         }
+
+        /// <summary>
+        /// A whole number as six digits ("42" gives "000042"), the fixed-width index used in
+        /// sortable list keys; text that is not a number counts as 0.
+        /// </summary>
+        internal static string Format6(string InNumber)
+        {
+            return StringToInt(InNumber).ToString("000000");
+        }
+
+        /// <summary>
+        /// Seconds since midnight of an "HH:mm:ss" (or "HH:mm") time; -1 when it is not a valid
+        /// time. With FromNow the result counts from the current time of day instead.
+        /// </summary>
+        internal static int ConvertTimeStringToSeconds(string InTime, bool FromNow = false)
+        {
+            TimeSpan time;
+            if (InTime == null || !TimeSpan.TryParseExact(InTime.Trim(), new[] { @"hh\:mm\:ss", @"h\:mm\:ss", @"hh\:mm", @"h\:mm" }, CultureInfo.InvariantCulture, out time) || time.TotalDays >= 1)
+            {
+                return -1;
+            }
+            int seconds = (int)time.TotalSeconds;
+            return FromNow ? seconds - (int)DateTime.Now.TimeOfDay.TotalSeconds : seconds;
+        }
     }
 }

@@ -147,5 +147,16 @@ namespace Veldatra
             }
             return result;
         }
+
+        /// <summary>
+        /// Shows the language window so the operator can choose the interface language.
+        /// </summary>
+        internal static void LetUserSelectLanguage()
+        {
+            using (FrmLanguage frmLanguage = new FrmLanguage())
+            {
+                frmLanguage.ShowDialog();
+            }
+        }
     }
 }

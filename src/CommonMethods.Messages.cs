@@ -46,5 +46,13 @@ namespace Veldatra
             {
             }
         }
+
+        /// <summary>
+        /// True when a window is open on screen (created, not closed and shown).
+        /// </summary>
+        internal static bool FormInUse(Form InForm)
+        {
+            return InForm != null && !InForm.IsDisposed && InForm.Visible;
+        }
     }
 }

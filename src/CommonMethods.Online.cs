@@ -45,11 +45,30 @@ namespace Veldatra
             }
 
             Uri defaultUri;
-            if (string.IsNullOrWhiteSpace(baseUrl) || !Uri.TryCreate(InDefaultUrl, UriKind.Absolute, out defaultUri))
+            if (!Uri.TryCreate(InDefaultUrl, UriKind.Absolute, out defaultUri))
             {
                 return InDefaultUrl;
             }
-            return baseUrl.Trim().TrimEnd('/') + defaultUri.PathAndQuery;
+            string url = string.IsNullOrWhiteSpace(baseUrl) ? InDefaultUrl : baseUrl.Trim().TrimEnd('/') + defaultUri.PathAndQuery;
+            AllowManyConnections(url);
+            return url;
+        }
+
+        /// <summary>
+        /// The windows ask for their three lists at once and leave each reply stream for the
+        /// garbage collector. Under Mono a connection stays taken until its stream is closed, so
+        /// with the usual limit of two connections per site the third list would never come: the
+        /// site of the online lists gets no such limit.
+        /// </summary>
+        private static void AllowManyConnections(string InUrl)
+        {
+            try
+            {
+                ServicePointManager.FindServicePoint(new Uri(InUrl)).ConnectionLimit = int.MaxValue;
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private static readonly Regex OnlinePageNoise = new Regex(@"<(head|script|style)\b.*?</\1\s*>|<!--.*?-->", RegexOptions.Singleline | RegexOptions.IgnoreCase);

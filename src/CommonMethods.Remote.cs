@@ -402,18 +402,43 @@ namespace Veldatra
 
         /// <summary>
         /// Writes each value field of InObject (text, numbers, flags, enums, colours, fonts and
-        /// arrays of these, arrays only with their non-default entries) as an element named
-        /// after the field.
+        /// arrays of these) as an element named after the field; an array as child elements
+        /// &lt;e i="index"&gt; ("row,column" for two dimensions) for its non-default entries only.
         /// </summary>
         private static void WriteObjectFields(XmlWriter w, object InObject, string[] InSkip)
         {
             foreach (FieldInfo field in TransferableFields(InObject.GetType(), InSkip))
             {
-                string text = FieldToText(field.GetValue(InObject));
-                if (text != null)
+                object value = field.GetValue(InObject);
+                Array array = value as Array;
+                if (array == null)
                 {
-                    w.WriteElementString(field.Name, SocketCommand.XmlSafe(text));
+                    if (!field.FieldType.IsArray)
+                    {
+                        w.WriteElementString(field.Name, SocketCommand.XmlSafe(ValueToText(value)));
+                    }
+                    continue;
                 }
+                if (array.Rank > 2)
+                {
+                    continue;
+                }
+                w.WriteStartElement(field.Name);
+                object defaultValue = field.FieldType.GetElementType().IsValueType ? Activator.CreateInstance(field.FieldType.GetElementType()) : null;
+                int columns = array.Rank == 2 ? array.GetLength(1) : 1;
+                for (int n = 0; n < array.Length; n++)
+                {
+                    object v = array.Rank == 2 ? array.GetValue(n / columns, n % columns) : array.GetValue(n);
+                    if (v == null || v.Equals(defaultValue) || (v is string && (string)v == ""))
+                    {
+                        continue;
+                    }
+                    w.WriteStartElement("e");
+                    w.WriteAttributeString("i", array.Rank == 2 ? (n / columns) + "," + (n % columns) : n.ToString());
+                    w.WriteString(SocketCommand.XmlSafe(ValueToText(v)));
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
             }
         }
 
@@ -428,11 +453,46 @@ namespace Veldatra
                 }
                 try
                 {
-                    object value = TextToField(field.FieldType, node.InnerText, field.GetValue(InObject));
-                    if (value != null)
+                    if (!field.FieldType.IsArray)
                     {
-                        field.SetValue(InObject, value);
+                        object value = TextToValue(field.FieldType, node.InnerText);
+                        if (value != null)
+                        {
+                            field.SetValue(InObject, value);
+                        }
+                        continue;
                     }
+                    Array current = field.GetValue(InObject) as Array;
+                    if (current == null)
+                    {
+                        continue;
+                    }
+                    // A fresh array of the receiver's size, filled with the entries sent.
+                    Type element = field.FieldType.GetElementType();
+                    Array array = Array.CreateInstance(element, Enumerable.Range(0, current.Rank).Select(r => current.GetLength(r)).ToArray());
+                    foreach (XmlNode entry in node.SelectNodes("e"))
+                    {
+                        XmlAttribute index = entry.Attributes["i"];
+                        if (index == null)
+                        {
+                            continue;
+                        }
+                        int[] indices = index.Value.Split(',').Select(x => StringToInt(x, true)).ToArray();
+                        if (indices.Length != array.Rank)
+                        {
+                            continue;
+                        }
+                        bool inRange = true;
+                        for (int r = 0; r < indices.Length; r++)
+                        {
+                            inRange = inRange && indices[r] >= 0 && indices[r] < array.GetLength(r);
+                        }
+                        if (inRange)
+                        {
+                            array.SetValue(TextToValue(element, entry.InnerText), indices);
+                        }
+                    }
+                    field.SetValue(InObject, array);
                 }
                 catch (Exception)
                 {
@@ -495,81 +555,6 @@ namespace Veldatra
             return null;
         }
 
-        /// <summary>
-        /// A field value as text; arrays as "index=value" entries separated by "\u001f" (a
-        /// two-dimensional one as "row,column=value"), default entries left out. Null means
-        /// nothing to write.
-        /// </summary>
-        private static string FieldToText(object InValue)
-        {
-            Array array = InValue as Array;
-            if (array == null)
-            {
-                return InValue is Array ? null : ValueToText(InValue);
-            }
-            StringBuilder sb = new StringBuilder();
-            object defaultValue = array.GetType().GetElementType().IsValueType ? Activator.CreateInstance(array.GetType().GetElementType()) : null;
-            if (array.Rank == 1)
-            {
-                for (int i = 0; i < array.Length; i++)
-                {
-                    object v = array.GetValue(i);
-                    if (v == null || v.Equals(defaultValue) || (v is string && (string)v == "")) { continue; }
-                    sb.Append(i).Append('=').Append(ValueToText(v).Replace("\u001f", "")).Append('\u001f');
-                }
-            }
-            else if (array.Rank == 2)
-            {
-                for (int i = 0; i < array.GetLength(0); i++)
-                {
-                    for (int j = 0; j < array.GetLength(1); j++)
-                    {
-                        object v = array.GetValue(i, j);
-                        if (v == null || v.Equals(defaultValue) || (v is string && (string)v == "")) { continue; }
-                        sb.Append(i).Append(',').Append(j).Append('=').Append(ValueToText(v).Replace("\u001f", "")).Append('\u001f');
-                    }
-                }
-            }
-            else
-            {
-                return null;
-            }
-            return sb.ToString();
-        }
-
-        private static object TextToField(Type InType, string InText, object InCurrent)
-        {
-            if (!InType.IsArray)
-            {
-                return TextToValue(InType, InText);
-            }
-            Array current = InCurrent as Array;
-            if (current == null)
-            {
-                return null;
-            }
-            Type element = InType.GetElementType();
-            Array array = Array.CreateInstance(element, Enumerable.Range(0, current.Rank).Select(r => current.GetLength(r)).ToArray());
-            foreach (string entry in InText.Split(new[] { '\u001f' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                int eq = entry.IndexOf('=');
-                if (eq < 1) { continue; }
-                string[] index = entry.Substring(0, eq).Split(',');
-                object value = TextToValue(element, entry.Substring(eq + 1));
-                if (index.Length != array.Rank) { continue; }
-                int[] indices = index.Select(x => StringToInt(x, true)).ToArray();
-                bool inRange = true;
-                for (int r = 0; r < indices.Length; r++)
-                {
-                    inRange = inRange && indices[r] >= 0 && indices[r] < array.GetLength(r);
-                }
-                if (inRange)
-                {
-                    array.SetValue(value, indices);
-                }
-            }
-            return array;
-        }
         #endregion
 
         #region Stage display lyrics
@@ -908,6 +893,70 @@ namespace Veldatra
                 return "";
             }
         }
+        /// <summary>
+        /// Installs a received dataset: every zip in InFolder is unpacked; song databases (.db)
+        /// are added to the databases list, any other file is installed as a Bible (copied to the
+        /// Bibles folder and registered under its file name). The folder is removed afterwards.
+        /// </summary>
+        internal static void ApplyTransferredBiblesAndDatabases(string InFolder)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(InFolder) || !Directory.Exists(InFolder))
+                {
+                    return;
+                }
+                string unpacked = Path.Combine(InFolder, "unpacked");
+                Directory.CreateDirectory(unpacked);
+                string unpackedRoot = Path.GetFullPath(unpacked) + Path.DirectorySeparatorChar;
+                foreach (string zipFile in Directory.GetFiles(InFolder, "*.zip"))
+                {
+                    using (ZipArchive zip = ZipFile.OpenRead(zipFile))
+                    {
+                        foreach (ZipArchiveEntry entry in zip.Entries)
+                        {
+                            if (entry.Name == "")
+                            {
+                                continue;
+                            }
+                            string target = Path.GetFullPath(Path.Combine(unpacked, Path.GetFileName(entry.Name)));
+                            if (!target.StartsWith(unpackedRoot, StringComparison.Ordinal))
+                            {
+                                continue;
+                            }
+                            entry.ExtractToFile(target, true);
+                        }
+                    }
+                }
+
+                foreach (string file in Directory.GetFiles(unpacked))
+                {
+                    if (Path.GetExtension(file).ToLowerInvariant() == ".db")
+                    {
+                        if (ItemsAdminDatabase != null)
+                        {
+                            ItemsAdminDatabase.DuplicateAnItemsDatabase(file);
+                        }
+                    }
+                    else if (BiblesAdminDatabase != null && !string.IsNullOrEmpty(CommonValues.FullPathBiblesDir))
+                    {
+                        string bibleFile = GetUniqueFileName(Path.Combine(CommonValues.FullPathBiblesDir, Path.GetFileName(file)));
+                        File.Copy(file, bibleFile);
+                        OneBibleAdminItemStructure bible = new OneBibleAdminItemStructure();
+                        bible.Init();
+                        bible.identifier = Path.GetFileNameWithoutExtension(bibleFile);
+                        bible.name = bible.identifier;
+                        bible.filename = Path.GetFileName(bibleFile);
+                        bible.use = 1;
+                        BiblesAdminDatabase.AddNewBible(bible);
+                    }
+                }
+                Directory.Delete(InFolder, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
         #endregion
 
         #region Multicast server state
@@ -1024,6 +1073,12 @@ namespace Veldatra
             CommonValues.multicastPresetMessageText4 = GetUserSettings(s, CommonValues.regMulticastPresetMessageText4, "");
             CommonValues.multicastPresetMessageText5 = GetUserSettings(s, CommonValues.regMulticastPresetMessageText5, "");
             CommonValues.multicastPresetMessageText6 = GetUserSettings(s, CommonValues.regMulticastPresetMessageText6, "");
+            if ((CommonValues.MulticastServerName ?? "") == "")
+            {
+                // The name the operator's chat messages and the welcome text carry: this PC's.
+                string name = Environment.MachineName.Replace(" ", "_");
+                CommonValues.MulticastServerName = name.Length > 12 ? name.Substring(0, 12) : name;
+            }
             LoadMulticastServices();
         }
 
@@ -1070,6 +1125,15 @@ namespace Veldatra
             SaveUserSettings(s, CommonValues.regMulticastLiveScreenControllerPassword, CommonValues.multicastLiveScreenControllerPassword ?? "");
             SaveUserSettingsToFile();
             LoadMulticastServices();
+            SocketServer server = CommonValues.MulticastServer;
+            if (server != null)
+            {
+                for (int i = 0; i < CommonValues.multicastService.Count; i++)
+                {
+                    server.UpdatePassword(i, CommonValues.multicastService[i].generalPassword);
+                    server.UpdateControllerPassword(i, CommonValues.multicastService[i].controllerPassword);
+                }
+            }
         }
 
         /// <summary>

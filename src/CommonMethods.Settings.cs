@@ -302,6 +302,8 @@ namespace Veldatra
                 }
 
                 LoadConfigSettings();
+                LoadOptionsData();
+                LoadMonitorsData();
                 CommonValues.MediaDir = GetUserSettings(CommonValues.regOptions, CommonValues.regMediaDir, CommonValues.FullPathMediaDir);
                 CommonValues.ImportFromDir = GetUserSettings(CommonValues.regOptions, CommonValues.regImportFromDir, CommonValues.AssignedVeldaTraDir);
                 CommonValues.ExportToDir = GetUserSettings(CommonValues.regOptions, CommonValues.regExportToDir, CommonValues.FullPathOutputsDir);

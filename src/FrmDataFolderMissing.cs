@@ -95,10 +95,10 @@ public class FrmDataFolderMissing : Form
             CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ControlId.DataFolderMissing_SelectValidFolder), "", isInfo: false);
             return;
         }
-        // Paths are stored with a trailing backslash, so "D:\Data" becomes "D:\Data\".
-        if (CommonMethods.Right(text, 1) != "\\")
+        // Paths are stored with a trailing separator, so "D:\Data" becomes "D:\Data\".
+        if (CommonMethods.Right(text, 1) != Path.DirectorySeparatorChar.ToString())
         {
-            text += "\\";
+            text += Path.DirectorySeparatorChar;
         }
         if (Directory.Exists(text))
         {

@@ -196,7 +196,7 @@ namespace Veldatra
             }
             else
             {
-                CommonValues.TotalLanguageHistory = CommonValues.MaxUserEditHistory;
+                CommonValues.TotalLanguageHistory = CommonValues.MaxLanguageHistory;
             }
 
             // Move items down
@@ -400,7 +400,7 @@ namespace Veldatra
                         {
                             // Get selected language                
                             string language = listViewLanguagesList.SelectedItems[i1].Text.ToLower();
-                            string filename = listViewLanguagesList.SelectedItems[i1].SubItems[3].Text.ToLower();
+                            string filename = listViewLanguagesList.SelectedItems[i1].SubItems[3].Text;
                             string DeletePath = Path.Combine(CommonValues.AssignedVeldaTraDir, CommonValues.DefaultLanguagesDir, filename);
                             string DeleteFolder = listViewLanguagesList.SelectedItems[i1].SubItems[1].Text.ToLower();
 
@@ -459,7 +459,7 @@ namespace Veldatra
                         // Get selected language
                         int selectedRow = CommonMethods.GetSelectedIndex(listViewLanguagesList);
                         string language = listViewLanguagesList.Items[selectedRow].Text.ToLower();
-                        string filename = listViewLanguagesList.Items[selectedRow].SubItems[3].Text.ToLower();
+                        string filename = listViewLanguagesList.Items[selectedRow].SubItems[3].Text;
                         string DeletePath = Path.Combine(CommonValues.AssignedVeldaTraDir, CommonValues.DefaultLanguagesDir, filename);
                         string DeleteFolder = listViewLanguagesList.Items[selectedRow].SubItems[1].Text.ToLower();
 
@@ -491,7 +491,7 @@ namespace Veldatra
                 {
                     // Get selected language
                     string language = listViewLanguagesList.Items[selectedRow].Text.ToLower();
-                    string filename = listViewLanguagesList.Items[selectedRow].SubItems[3].Text.ToLower();
+                    string filename = listViewLanguagesList.Items[selectedRow].SubItems[3].Text;
                     string DeletePath = Path.Combine(CommonValues.AssignedVeldaTraDir, CommonValues.DefaultLanguagesDir, filename);
                     string DeleteFolder = listViewLanguagesList.Items[selectedRow].SubItems[1].Text.ToLower();
 

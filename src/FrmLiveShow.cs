@@ -53,6 +53,9 @@ namespace Veldatra
             if (CommonMethods.SizeLyricsScreen(0, CommonEnums.MonitorAttachment.attached))
             {
                 Bounds = new System.Drawing.Rectangle(CommonValues.LS_Left, CommonValues.LS_Top, Math.Max(CommonValues.LS_Width, 1), Math.Max(CommonValues.LS_Height, 1));
+                // The drawing surface must cover the whole monitor, whatever frame the system keeps.
+                ClientSize = new System.Drawing.Size(Math.Max(CommonValues.LS_Width, 1), Math.Max(CommonValues.LS_Height, 1));
+                Location = new System.Drawing.Point(CommonValues.LS_Left - (Width - ClientSize.Width) / 2, CommonValues.LS_Top - (Height - ClientSize.Height) / 2);
             }
             if (!CommonValues.LiveScreenAsSingleMonitor)
             {
@@ -69,8 +72,8 @@ namespace Veldatra
             {
                 if (CommonValues.WMP_Present && CommonValues.MediaPlayerWindow != null)
                 {
-                    CommonValues.MediaPlayerWindow.InitForm(false);
                     CommonValues.MediaPlayerWindow.Show();
+                    CommonValues.MediaPlayerWindow.Remote_ResizeMediaWindow();
                 }
             }
             catch (Exception)

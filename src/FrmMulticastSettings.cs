@@ -16,6 +16,7 @@ namespace Veldatra
             textBoxMulticastConfidencePassword.ReadOnly = CommonValues.MulticastRunning;
             textBoxMulticastLiveShowPassword.ReadOnly = CommonValues.MulticastRunning;
             textBoxMulticastConfidenceControllerPassword.ReadOnly = CommonValues.MulticastRunning;
+            textBoxMulticastLiveShowControllerPassword.ReadOnly = CommonValues.MulticastRunning;
 
             textBoxMulticastConfidencePassword.Text                 = CommonValues.multicastStageDisplayPassword;
             textBoxMulticastConfidenceControllerPassword.Text       = CommonValues.multicastStageDisplayControllerPassword;
@@ -30,8 +31,8 @@ namespace Veldatra
             labelMulticastServerPortNumber.Text             = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_portnumber) + "  " + CommonValues.multicastPortNumber.ToString();
             this.Text                                       = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_FrmMulticastSettings);
             this.btnMulticastLiveShowUnMaskPassword.Text    = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_MulticastTxCAMUnMaskPassword);
-            this.label8.Text                                = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_PasswordLS);
-            this.label10.Text                               = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_PasswordCM);
+            this.label8.Text                                = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_PasswordCM);
+            this.label10.Text                               = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_PasswordLS);
             this.label11.Text                               = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_ControllerCM);
             this.label14.Text                               = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_ControllerLS);
             groupBoxCM.Text                                 = CommonMethods.GetuiUserDefault(ControlId.MulticastSettings_groupBoxMulticastReceiveStageDisplay);

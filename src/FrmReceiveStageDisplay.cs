@@ -331,7 +331,7 @@ namespace Veldatra
                     {
                         CommonMethods.ShowDBSlide(ref CommonValues.RemoteItem[RMNumber], ref stageDisplayScreen,
                             ReferenceMessageString != "", ImageTransitionControl.TransitionAction.AsStored, false,
-                            CommonValues.AttachedScreenDisplayPanel[RMNumber]);
+                            CommonValues.ReceiveScreenDisplayPanel[RMNumber]);
                     }
                 }
             }
@@ -2067,6 +2067,8 @@ namespace Veldatra
             Reader = new StreamReader(ClientStream);
             Writer = new StreamWriter(ClientStream);
             byte[] buffer = new byte[8192];
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
             int i;
             string SaveString = "";
             do
@@ -2086,7 +2088,7 @@ namespace Veldatra
                             {
                                 break;
                             }
-                            OneHopData = System.Text.Encoding.UTF8.GetString(buffer, 0, i);
+                            OneHopData = new string(chars, 0, decoder.GetChars(buffer, 0, i, chars, 0));
                         }
                         SaveString = SaveString + OneHopData;
                         OneHopData = "";
@@ -2149,6 +2151,11 @@ namespace Veldatra
                     {
                         break;
                     }
+                }
+                else if (ThisClient.Client.Poll(10000, SelectMode.SelectRead) && ThisClient.Client.Available == 0)
+                {
+                    // The server has gone without saying so
+                    break;
                 }
             } while (CommonValues.RemoteItemsMonitorA_IsActive);
             // Reached on every exit path, so the shared connected flag drops whatever ended the

@@ -1637,6 +1637,7 @@ namespace Veldatra
             this.WorshipListItems.Location = new System.Drawing.Point(85, 88);
             this.WorshipListItems.MultiSelect = false;
             this.WorshipListItems.Name = "WorshipListItems";
+            this.WorshipListItems.Resize += new System.EventHandler(this.WorshipListItems_Resize);
             this.WorshipListItems.ShowGroups = false;
             this.WorshipListItems.ShowItemToolTips = true;
             this.WorshipListItems.Size = new System.Drawing.Size(68, 65);

@@ -756,7 +756,8 @@ namespace Veldatra
 
             if (alertLive)
             {
-                if (DateTime.Now >= alertEnd)
+                // A screen that keeps the main alert's time also ends when the operator stops the alert.
+                if (DateTime.Now >= alertEnd || (alertUpdatesTimeRemaining && !CommonValues.MessageAlertLive && !CommonValues.PrefixAlertLive))
                 {
                     StopAlert();
                 }

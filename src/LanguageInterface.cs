@@ -259,9 +259,9 @@ namespace Veldatra
                             uiLangInfoSet.date = ExtractTranslation(InLines[4], 5);
                             if (uiLangInfoSet.date.Length > 20) { uiLangInfoSet.date = uiLangInfoSet.date.Substring(0, 20); }
 
-                            // Only the lower-cased file name is stored, with no folder. For
-                            // example, C:\x\Deutsch.txt gives "deutsch.txt".
-                            uiLangInfoSet.filename = System.IO.Path.GetFileName(InFileName).ToLower();
+                            // Only the file name is stored, with no folder. For example,
+                            // C:\x\Deutsch.txt gives "Deutsch.txt".
+                            uiLangInfoSet.filename = System.IO.Path.GetFileName(InFileName);
                         }
 
                         // When the file is invalid, the header set is returned empty and neither

@@ -170,6 +170,9 @@ namespace Veldatra.Stubs
 
         private static void Send(HttpListenerResponse InResponse, string InContentType, byte[] InBody, string InAttachmentName)
         {
+            // Each answer closes its connection, as clients such as WebClient.OpenReadAsync may
+            // leave the reply stream open and so hold on to a kept-alive connection.
+            InResponse.KeepAlive = false;
             InResponse.ContentType = InContentType;
             if (InAttachmentName != null)
             {

@@ -66,7 +66,7 @@ namespace Veldatra.Tests
                 Assert.Equal("Deutsch", set.language);
                 Assert.Equal("Datenbanken", CommonMethods.GetuiUserDefault(ControlId.Main_tabFolders));
                 Assert.Equal("Databases", CommonMethods.GetuiEnglish(ControlId.Main_tabFolders));
-                Assert.Equal("deutsch.txt", CommonMethods.GetUserSettings("Settings", "Language", ""));
+                Assert.Equal("Deutsch.txt", CommonMethods.GetUserSettings("Settings", "Language", ""));
             }
             finally
             {
@@ -81,6 +81,18 @@ namespace Veldatra.Tests
         {
             Assert.Equal("", CommonMethods.LoadSelectedLanguage("missing.txt", "missing", false, false).language);
             Assert.Equal("English", CommonMethods.LoadSelectedLanguage("missing.txt", "missing", true, false).language);
+        }
+
+        [Fact]
+        public void ChineseSwitchesBetweenTraditionalAndSimplified()
+        {
+            string text = "\u6F22\u5B57";   // Traditional
+            Assert.Equal(CommonMethods.ChineseToSimplified, CommonMethods.SwitchChinese(ref text));
+            Assert.Equal("\u6C49\u5B57", text);
+            Assert.Equal(CommonMethods.ChineseToTraditional, CommonMethods.SwitchChinese(ref text));
+            Assert.Equal("\u6F22\u5B57", text);
+            string latin = "Amazing grace";
+            Assert.Equal(-1, CommonMethods.SwitchChinese(ref latin));
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Veldatra.Tests
@@ -53,6 +55,7 @@ namespace Veldatra.Tests
             using (var client = new StageClient(port))
             {
                 Assert.StartsWith("Tester\nx\n", client.Connect("Tester", "stage1").MessageData1);
+                Assert.Equal(CommonValues.ServerAesEncrypt.GetKey(), client.Aes.GetKey());
                 client.Send(SocketCommandType.ToServer_RemoteScreenConnected);
 
                 var schedule = new List<ItemsAndNotationsLine>();
@@ -67,22 +70,67 @@ namespace Veldatra.Tests
                 Assert.Equal("Amazing Grace", received.Title);
                 Assert.Equal("Amazing grace, how sweet the sound", received.ItemsAndNotationsList[0].Main);
                 Assert.Equal(1, server.TotalClients(0));
+                Assert.Equal(1, CommonMethods.MulticastRunningStatus());
             }
         }
 
         [Fact]
-        public void ChatMessageFromStageDisplayReachesServerAndClients()
+        public void RemoteStageDisplayShowsItemAndScheduleAndItsChatReachesTheServer()
         {
+            SetLiveItem();
+            CommonMethods.SetCachedXMLString(CommonEnums.CachedXMLString.Schedule, CommonMethods.WorshipList_ToCompleteXMLString(
+                new List<ItemsAndNotationsLine> { new ItemsAndNotationsLine { SubItems0 = "Psalm 23" }, new ItemsAndNotationsLine { SubItems0 = "Amazing Grace" } }));
+            CommonMethods.SetCachedXMLString(CommonEnums.CachedXMLString.NextItem, "Amazing grace, how sweet the sound");
             CommonValues.EnableStageDisplayMessaging = true;
-            using (var client = new StageClient(port))
+            CommonValues.receiveMulticastonfidenceIP = "127.0.0.1";
+            CommonValues.receiveMulticastStageDisplayPortNumber = port;
+            CommonValues.receiveMulticastStageDisplayPassword = "stage1";
+            CommonValues.multicastMonitorNickname = "Bass";
+            CommonValues.RM_MonitorOption[1] = 0;
+            // The window asks for its settings first: accept them as they are.
+            var accept = new Timer { Interval = 200 };
+            accept.Tick += (s, e) =>
             {
-                client.Connect("Drummer", "boss1");
-                client.Send(SocketCommandType.ToServer_NewChatMessage, client.Aes.EncryptStringToString("Slow down please"));
+                var dialog = Application.OpenForms.OfType<FrmReceiveStageDisplaySettings>().FirstOrDefault();
+                if (dialog != null) { accept.Stop(); ((Button)dialog.Controls.Find("BtnOK", true)[0]).PerformClick(); }
+            };
+            accept.Start();
 
-                var echo = client.Receive(SocketCommandType.ToClient_NewChatMessage);
-                Assert.Equal("Drummer Slow down please", client.Aes.DecryptStringFromString(echo.Item1.MessageData1));
-                Assert.Equal("Drummer Slow down please", CommonValues.MessageArrayMessages[1, CommonValues.NewMessageIndex]);
-                Assert.Equal("0", CommonValues.MessageArrayMessages[0, CommonValues.NewMessageIndex]);
+            using (var display = new FrmReceiveStageDisplay(1))
+            {
+                display.Show();
+                var lyrics = (RichTextBox)display.Controls.Find("CurrentItemLyrics", true)[0];
+                var schedule = (ListView)display.Controls.Find("WorshipListItems", true)[0];
+                var next = (RichTextBox)display.Controls.Find("NextItemLyrics", true)[0];
+                Assert.True(WaitFor(() => CommonValues.RM_Connected[1] && lyrics.Text.Contains("He makes me lie down") && schedule.Items.Count == 2 && next.Text.StartsWith("Amazing grace")));
+
+                display.Controls.Find("textBoxMessage", true)[0].Text = "Louder please";
+                ((ToolStrip)display.Controls.Find("toolStripMessaging", true)[0]).Items[0].PerformClick();
+                var history = (RichTextBox)display.Controls.Find("StageDisplayMessages", true)[0];
+                Assert.True(WaitFor(() => history.Text.Contains("Bass> Louder please")));
+                Assert.Equal("Bass Louder please", CommonValues.MessageArrayMessages[1, CommonValues.NewMessageIndex]);
+                display.Close();
+            }
+        }
+
+        [Fact]
+        public void LocalStageDisplayShowsItemNextItemAndMessages()
+        {
+            SetLiveItem();
+            CommonValues.LM_MonitorOption[1] = 0;
+            using (var display = new FrmStageDisplay(1))
+            {
+                display.Show();
+                display.Remote_ItemChanged(CommonMethods.GetCachedXMLString(CommonEnums.CachedXMLString.CurrentItem));
+                display.Remote_NextItemChanged("Amazing grace, how sweet the sound");
+                display.Remote_SlideChanged("");
+                display.Remote_NewMessage("Bob Hello there");
+                var lyrics = (RichTextBox)display.Controls.Find("CurrentItemLyrics", true)[0];
+                var next = (RichTextBox)display.Controls.Find("NextItemLyrics", true)[0];
+                var history = (RichTextBox)display.Controls.Find("StageDisplayMessages", true)[0];
+                Assert.True(WaitFor(() => lyrics.Text.Contains("He makes me lie down") && next.Text.StartsWith("Amazing grace") && history.Text.Contains("Bob> Hello there")));
+                Assert.Equal(lyrics.Text.IndexOf("He makes me lie down"), lyrics.SelectionStart);
+                display.Close();
             }
         }
 
@@ -108,6 +156,87 @@ namespace Veldatra.Tests
             command.LoadSocketHeader_FromXMLString(command.Command_ToCompleteXMLString(SocketCommandType.ToClient_SystemChatMessage, "A&B", "<x>\r\n", "", ""));
             Assert.Equal("<x>\r\n", command.HeaderInfo.MessageData1);
             Assert.Equal("A&B", command.HeaderInfo.ClientName);
+        }
+
+        [Fact]
+        public void RemoteLiveScreenConnectsAndShowsTheLiveSlide()
+        {
+            CommonValues.multicastLiveScreenPassword = "live1";
+            CommonMethods.LoadMulticastServices();
+            server.UpdatePassword(1, "live1");
+            CommonValues.LiveScreenRunning = true;
+            SetLiveItem();
+            CommonValues.receiveMulticastLiveScreenIP = "127.0.0.1";
+            CommonValues.receiveMulticastLiveScreenPortNumber = port;
+            CommonValues.receiveMulticastLiveScreenPassword = "live1";
+
+            using (var screen = new FrmReceiveLiveScreen())
+            {
+                screen.Show();
+                var surface = screen.Controls.OfType<ImageTransitionControl>().Single();
+                Assert.True(WaitFor(() => CommonValues.RemoteLiveItem.Title == "Psalm 23" && surface.SlideTexts.Any(t => t.Text.Contains("He makes me lie down"))));
+                Assert.True(CommonValues.RM_Connected[0]);
+                Assert.Equal(1, CommonMethods.MulticastClientCount(CommonEnums.MulticastType.LiveScreen));
+                screen.Close();
+            }
+            CommonValues.LiveScreenRunning = false;
+        }
+
+        [Fact]
+        public void PasswordsSavedInMulticastSettingsAreUsedByTheRunningServer()
+        {
+            using (var settings = new FrmMulticastSettings())
+            {
+                ((TextBox)settings.Controls.Find("textBoxMulticastConfidencePassword", true)[0]).Text = " stage2 ";
+                settings.SaveServerMulticastData();
+            }
+            Assert.Equal("stage2", CommonMethods.GetUserSettings(CommonValues.regMulticast, CommonValues.regMulticastStageDisplayPassword, ""));
+            using (var client = new StageClient(port))
+            {
+                Assert.Equal(SocketCommandType.ToClient_ServerAcceptsConnection, client.Connect("Keys", "stage2").Command);
+            }
+        }
+
+        [Fact]
+        public void QRCodeCarriesTheConnectionDetailsAndThePasswordUnderThePin()
+        {
+            CommonValues.multicastPortNumber = port;
+            string details = FrmMulticastQRCode.ConnectString(SocketCommandType.ToClient_StageDisplayConnectString, "4321");
+            using (var image = FrmMulticastQRCode.MakeQRCode(details, 300))
+            {
+                Assert.Equal(details, new ZXing.BarcodeReader().Decode(image).Text);
+            }
+            string[] parts = details.Split(';');
+            Assert.Equal(new[] { "161", "127.0.0.1", port.ToString() }, parts.Take(3));
+            Assert.Equal("stage1", FrmMulticastQRCode.PinCipher("4321", Convert.FromBase64String(parts[3])).DecryptStringFromString(parts[4]));
+            Assert.Equal("", FrmMulticastQRCode.PinCipher("1111", Convert.FromBase64String(parts[3])).DecryptStringFromString(parts[4]));
+        }
+
+        /// <summary>
+        /// A two-verse song live on its second slide, cached as the server sends it.
+        /// </summary>
+        static void SetLiveItem()
+        {
+            CommonValues.OutputItem.Type = "S";
+            CommonValues.OutputItem.Title = "Psalm 23";
+            CommonValues.OutputItem.CompleteContent = "[1]\nThe Lord is my shepherd\n[2]\nHe makes me lie down";
+            CommonValues.OutputItem.SongSequence = "";
+            ItemSettings output = CommonValues.OutputItem;
+            CommonMethods.FormatDisplayLyrics(ref output, true, true, true, true);
+            CommonValues.OutputItem.CurSlide = 2;
+            CommonMethods.SetCachedXMLString(CommonEnums.CachedXMLString.CurrentItem, CommonMethods.Item_ToCompleteXMLString(++CommonValues.RemoteItemID));
+        }
+
+        static bool WaitFor(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(15);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (condition()) { return true; }
+                System.Threading.Thread.Sleep(20);
+            }
+            return false;
         }
 
         /// <summary>
