@@ -1327,6 +1327,7 @@ namespace Veldatra
         //Main Display Colour options
         internal const float BorderWidthFactor = 0.04f;
         //Preview area colours
+        internal static System.Drawing.Color BlackScreenColour = System.Drawing.Color.FromArgb(255, 0, 0, 0);
         internal static System.Drawing.Color Def_BackColour1 = BlackScreenColour;
         internal static System.Drawing.Color Def_BackColour2 = BlackScreenColour;
         internal static System.Drawing.Color Def_BackColourPattern = BlackScreenColour;
@@ -1459,7 +1460,6 @@ namespace Veldatra
         /// Capture uses pure black as its key, unlike TransparentColour above.
         /// </summary>
         internal static System.Drawing.Color CaptureTransparentColour = System.Drawing.Color.FromArgb(255, 0, 0, 0);
-        internal static System.Drawing.Color BlackScreenColour = System.Drawing.Color.FromArgb(255, 0, 0, 0);
         internal static System.Drawing.Color FocusedTextRegionColour = System.Drawing.Color.FromArgb(255, 223, 252, 255);
         internal static System.Drawing.Color NormalTextRegionBackColour = System.Drawing.Color.Black;
         internal static System.Drawing.Color TextRegionSlideTextColour = System.Drawing.Color.Red;
@@ -2443,7 +2443,10 @@ namespace Veldatra
 
         //Interface
         internal static LanguageInterface UiDisplay = new LanguageInterface();
-        //Item and display panel settings
+        //Item and display panel settings (the default colours come first: the item formats read them)
+        internal static System.Drawing.Color DefaultBackColour1 = System.Drawing.Color.FromArgb(CommonMethods.ObjToInt(-16777056));
+        internal static System.Drawing.Color DefaultBackColour2 = System.Drawing.Color.FromArgb(CommonMethods.ObjToInt(-16777056));
+        internal static System.Drawing.Color DefaultForeColour = System.Drawing.Color.FromArgb(CommonMethods.ObjToInt(-1));
         internal static ItemSettings PreviewItem = new ItemSettings();
         /// <summary>
         /// Preview, output and live each keep separate settings, so changing the preview does not
@@ -2506,9 +2509,6 @@ namespace Veldatra
         internal static int PP_SlidesCount = 0;
         internal static int PP_SlidesNum = 0;
         //Selecting defaults options
-        internal static System.Drawing.Color DefaultBackColour1 = System.Drawing.Color.FromArgb(CommonMethods.ObjToInt(-16777056));
-        internal static System.Drawing.Color DefaultBackColour2 = System.Drawing.Color.FromArgb(CommonMethods.ObjToInt(-16777056));
-        internal static System.Drawing.Color DefaultForeColour = System.Drawing.Color.FromArgb(CommonMethods.ObjToInt(-1));
         internal static CommonEnums.RotateRepeatStyle AutoRotateStyle = CommonEnums.RotateRepeatStyle.GroupedItemsRepeat;
         internal static Boolean AutoRotateOn = true;
         internal static int PowerpointListingStyle = 0;

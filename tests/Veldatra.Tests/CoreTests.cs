@@ -94,5 +94,13 @@ namespace Veldatra.Tests
             string latin = "Amazing grace";
             Assert.Equal(-1, CommonMethods.SwitchChinese(ref latin));
         }
+
+        [Fact]
+        public void DefaultColoursAreSetBeforeTheItemsThatReadThem()
+        {
+            Assert.Equal(255, CommonValues.Def_BackColour1.A);
+            Assert.Equal(CommonValues.DefaultForeColour.ToArgb(), CommonValues.PreviewItem.Format.FontColour1.ToArgb());
+            Assert.Equal(255, CommonValues.PreviewItem.Format.ScreenColour1.A);
+        }
     }
 }
