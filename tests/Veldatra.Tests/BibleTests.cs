@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Veldatra.Stubs;
 using Xunit;
+using static Veldatra.Tests.TestHelpers;
 
 namespace Veldatra.Tests
 {
@@ -374,37 +375,6 @@ namespace Veldatra.Tests
             return args.CancelEdit;
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            MethodInfo method = o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).First(m => m.Name == name && m.GetParameters().Length == args.Length);
-            try
-            {
-                method.Invoke(o, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        static bool WaitFor(Func<bool> condition, int milliseconds)
-        {
-            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition())
-            {
-                if (DateTime.Now > until) { return false; }
-                Application.DoEvents();
-                TestThreadContext.Instance.RunPosted();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
         static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "veldatra-bibles-" + Guid.NewGuid().ToString("N"));
@@ -451,59 +421,6 @@ namespace Veldatra.Tests
                 if (Directory.Exists(data)) { return data; }
             }
             throw new DirectoryNotFoundException("tests/Veldatra.Tests/Data/Bibles");
-        }
-
-        /// <summary>
-        /// In the program every window lives on one thread, whose message loop runs the web
-        /// requests' completions. Here each test may run on another thread than the one that made
-        /// the first control (where Mono's WinForms context sends them), so the window under test
-        /// uses this context instead: completions wait in a queue that WaitFor runs on the test's
-        /// thread.
-        /// </summary>
-        sealed class TestThreadContext : SynchronizationContext
-        {
-            public static readonly TestThreadContext Instance = new TestThreadContext();
-            readonly System.Collections.Concurrent.ConcurrentQueue<Tuple<SendOrPostCallback, object>> posted = new System.Collections.Concurrent.ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
-
-            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(Tuple.Create(d, state)); }
-            public override SynchronizationContext CreateCopy() { return this; }
-
-            public void RunPosted()
-            {
-                Tuple<SendOrPostCallback, object> item;
-                while (posted.TryDequeue(out item)) { item.Item1(item.Item2); }
-            }
-        }
-
-        /// <summary>
-        /// Answers the message boxes the program shows while it is in use (Yes / OK) and keeps
-        /// their texts. The timer ticks on the test's thread, inside the boxes' own message loops.
-        /// </summary>
-        sealed class MessageBoxes : IDisposable
-        {
-            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            public List<string> Seen { get; } = new List<string>();
-
-            public MessageBoxes()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Seen.Add(box.Text + ": " + (text == null ? "" : text.GetValue(box)));
-                        box.DialogResult = DialogResult.Yes;
-                        box.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
         }
     }
 }

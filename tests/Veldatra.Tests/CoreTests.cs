@@ -17,7 +17,7 @@ namespace Veldatra.Tests
         [Fact]
         public void PortableDataFolderAndProfileAreSetUp()
         {
-            Assert.True(CommonValues.PortableMode);
+            Assert.True(app.PortableFolderChosen);
             Assert.Equal(app.DataFolder, CommonValues.AssignedVeldaTraDir);
             Assert.True(File.Exists(Path.Combine(app.DataFolder, "Admin", "UserProfiles", "Portable.xml")));
             Assert.True(File.Exists(CommonValues.ItemsAdminFullPathFileName));
