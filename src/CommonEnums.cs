@@ -94,6 +94,11 @@ namespace Veldatra {
                         , WhiteScreen = 26, Ques=27, MD=28, MDBracket = 29, LiveCam=30, LiveCamFramed=31, PPX=32, PPXBracket=33, WDX=34, WDXBracket=35
                         , JPG=38, JPGBracket=39, Play=40, Pause=41, FD=42, FDBracket=43, AUD=44, AUDBracket=45
         }
+        /// <summary>
+        /// Positions in the main window's imageListSys of the flashing output buttons (the same
+        /// images as ItemIcon BlackScreen/Framed, BlueScreen/Framed and LiveCam/Framed).
+        /// </summary>
+        public enum IconIndex { Black = 15, Black_Selected = 16, Clear = 17, Clear_Selected = 18, PresentationSlide = 30, PresentationSlide_Selected = 31 }
         public enum ItemSource { None=0, ItemsList=1, HolyBibles=2, InfoScreens=3, Documents=4, Media=5, Schedule=6, Booklet=7, FullScreenAlert=8 }
         public enum KeyDirection { FirstOne=0, PrevOne=1, PrevOne_Comma=2, NextOne=3, NextOne_Period=4, LastOne=5, PrevVerse=6, NextVerse=7, Refresh=8 }
         internal enum LMCapoOption { CapoZero=0, FromServer=1, FromItem=2 }
@@ -107,7 +112,7 @@ namespace Veldatra {
         internal enum MonitorType { Primary = 0, Secondary1 = 1, Secondary2 = 2, Secondary3 = 3, Custom = 4, None = 5 }
         internal enum MulticastStoredDataType { Schedule = 0, CurrentItem = 1, NextItem = 2 }
         internal enum MulticastType { StageDisplay = 0, LiveScreen = 1, DataTransfer = 2, StageDisplayController = 3, LiveScreenController = 4 }
-        public enum NotifyScreens { AllScreens = 0, LiveScreenOnly = 1, OtherScreensOnly = 2, AllScreensExcludeConfidence = 3 }
+        public enum NotifyScreens { AllScreens = 0, LiveScreenOnly = 1, OtherScreensOnly = 2, AllScreensExcludeConfidence = 3, PreviewScreenOnly = 4 }
         internal enum OffOnDefault { Off = 0, On = 1, Default = 2 }
         /// <summary>
         /// The first five members match SongsItem in both name and number.
@@ -142,7 +147,7 @@ namespace Veldatra {
         /// </summary>
         internal enum ReinstallRequired { NewInstall = 0, InstallFromV4 = 1, InstallFromV4Beta = 2, InstallFromV5Beta1 = 3, UserToSelect = 4, UserToSelectOrConvert = 5, NoActionRequired = 6 }
         public enum RemoteScreenType { None = 0, Live = 1, StageDisplay = 2 }
-        public enum RotateRepeatStyle { OneItem = 0, OneItemRepeat = 1, OneItemRepeatSlideShow = 2, GroupedItems = 3, GroupedItemsRepeat = 4 }
+        public enum RotateRepeatStyle { OneItem = 0, OneItemRepeat = 1, OneItemRepeatSlideShow = 2, GroupedItems = 3, GroupedItemsRepeat = 4, OneItemStop = OneItem, AllItems = OneItem }
         internal enum SettingsCategory { RotateString = 10 }
         internal enum ShowHeadingsStyle { None = 0, All = 1, AtStartOnly = 2 }
         public enum SoftwareUpdateAvailable { None = 0, NormalUpdate = 1, BetaUpdate = 2, BetaWithBetaUpdate = 3 }
@@ -151,6 +156,12 @@ namespace Veldatra {
         internal enum SortByFileAttribute { NameAscending = 0, NameDescending = 1, CreatedDateAscending = 2, CreatedDateDescending = 3, ModifiedDateAscending = 4, ModifiedDateDescending = 5, Random = 6 }
         internal enum StageDisplaySideBarBox { CurrentItem = 1, Schedule = 2, NextItem = 3, Messages = 4 }
         public enum ThumbImagesType { Backgrounds=0, PreviewPP=1, OutputPP=2 }
+        /// <summary>
+        /// What FrmMain.TimeChanged is asked to do: the countdown timer actions (Reset -1, Pause 0,
+        /// Start 1, the Tags of its buttons), re-apply the clock settings (-2), or the first set-up
+        /// at start (-3).
+        /// </summary>
+        internal enum TimeChangedModeTypeEnum { Initial_Load = -3, ReApplySettings = -2, Reset = -1, Pause = 0, Start = 1 }
         internal enum TimeSystemType { TimeNow = 0, CountDown = 1 }
         public enum TitleQuotesType {doublequote=0, single=1, none=2 }
         internal enum UsageMode { Schedule = 0, Booklet = 1, IndividualFormat = 2, CopyTemplate=3, ScheduleTemplate=4, BookletTemplate=5, RemoteItem=6 }

@@ -26,11 +26,11 @@ namespace Veldatra
 
         /// <summary>
         /// Opens a web address, file or folder with the program the desktop uses for it. Nothing
-        /// happens when there is no such program.
+        /// happens when there is no such program; false then (or for an empty location).
         /// </summary>
-        internal static void OpenLinkLocation(string InLocation)
+        internal static bool OpenLinkLocation(string InLocation)
         {
-            if (string.IsNullOrEmpty(InLocation)) { return; }
+            if (string.IsNullOrEmpty(InLocation)) { return false; }
             try
             {
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
@@ -41,9 +41,11 @@ namespace Veldatra
                 {
                     Process.Start(InLocation);
                 }
+                return true;
             }
             catch
             {
+                return false;
             }
         }
 

@@ -290,6 +290,10 @@ namespace Veldatra
             try
             {
                 if (CommonValues.RegistryDataPresent) { CommonValues.MySettings.ConvertRegistry(); }
+                // An older install (v5 Beta3) kept its list of databases in LyricsAdmin.db: that list is
+                // taken over, and its Bibles and rotate patterns are converted further below.
+                bool convertBeta3 = File.Exists(CommonValues.ItemsAdminFullPathFileNameV5b3) && !File.Exists(CommonValues.ItemsAdminFullPathFileName)
+                    && CopyFile(CommonValues.ItemsAdminFullPathFileNameV5b3, CommonValues.ItemsAdminFullPathFileName);
                 ItemsAdminDatabase = new ItemsAdmin(CommonValues.ItemsAdminFullPathFileName);
                 BiblesAdminDatabase = new BiblesAdmin(CommonValues.BiblesAdminFullPathFileName);
                 UsagesAdminDatabase = new UsagesAdmin(CommonValues.UsagesAdminFullPathFileName);
@@ -308,6 +312,14 @@ namespace Veldatra
                 CommonValues.ImportFromDir = GetUserSettings(CommonValues.regOptions, CommonValues.regImportFromDir, CommonValues.AssignedVeldaTraDir);
                 CommonValues.ExportToDir = GetUserSettings(CommonValues.regOptions, CommonValues.regExportToDir, CommonValues.FullPathOutputsDir);
                 CommonValues.PraiseOutputDir = GetUserSettings(CommonValues.regOptions, CommonValues.regPraiseOutputDir, CommonValues.FullPathOutputsDir);
+                EnsureVerseSymbols();
+                if (convertBeta3)
+                {
+                    using (FrmConvertBeta3toBeta4 convert = new FrmConvertBeta3toBeta4())
+                    {
+                        convert.ShowDialog();
+                    }
+                }
 
                 LoadLanguagesList();
                 string language = GetUserSettings(CommonValues.regSettings, CommonValues.regLanguage, "English");

@@ -101,9 +101,9 @@ namespace Veldatra
                     progressBarConvert.Value = progress;
                     loadbiblefile = listOfBiblesFiltered[i].filename;
 
-                    // Entries already ending in ".db" are skipped, so a Bible converted earlier is
+                    // Entries already ending in ".SQLite3" are skipped, so a Bible converted earlier is
                     // not converted again.
-                    if (loadbiblefile != "" && Path.GetExtension(loadbiblefile) != ".db")
+                    if (loadbiblefile != "" && Path.GetExtension(loadbiblefile).ToLower() != ".sqlite3")
                     {
                         OneBibleDef oneBiblenew = new OneBibleDef(Path.Combine(CommonValues.FullPathBiblesDir, loadbiblefile));
                         newbiblefile = oneBiblenew.ExportToMyBibleFormat(CommonValues.FullPathBiblesDir, true);
@@ -121,7 +121,7 @@ namespace Veldatra
             // Move all Bibles that are NOT in listOfBiblesFiltered.
             CommonMethods.BiblesAdminDatabase.GenerateListofBibles(ref listOfBiblesFiltered, false, ""); // Reload
 
-            // The list was rebuilt just above, so renamed Bibles are matched by their new ".db"
+            // The list was rebuilt just above, so renamed Bibles are matched by their new ".SQLite3"
             // names. Every other file in the folder, including each replaced source file, is moved
             // aside.
             try

@@ -102,12 +102,12 @@ namespace Veldatra
             CommonValues.ImportIntoFolderDone = false; // used to cue refresh of the display form after import
 
             // get the latest database of available items
-            VeldatraOnlineUrl = "https://www.veldatra.example/main/online/databases/";
+            VeldatraOnlineUrl = CommonMethods.OnlineUrl(CommonValues.veldatraDatabasesUrl);
             // Three independent async requests, one per online tab. Each fills only its own panel,
             // in whatever order the replies arrive.
             ListOnelineDatabases(VeldatraOnlineUrl, CommonEnums.OnlineSource.Veldatra);
-            ListOnelineDatabases("https://www.veldatra.example/main/online/otherdatabases/", CommonEnums.OnlineSource.Others);
-            ListOnelineDatabases("https://www.veldatra.example/main/online/databaseswebsites/", CommonEnums.OnlineSource.Websites);
+            ListOnelineDatabases(CommonMethods.OnlineUrl(CommonValues.veldatraOtherDatabasesUrl), CommonEnums.OnlineSource.Others);
+            ListOnelineDatabases(CommonMethods.OnlineUrl(CommonValues.veldatraDatabasesWebsitesUrl), CommonEnums.OnlineSource.Websites);
         }
 
         #endregion
@@ -391,6 +391,10 @@ namespace Veldatra
                     }
                 }
                 BuildImportFolderList_VeldatraDatabase(importFileName);
+            }
+            else if (VeldatraDatabaseType == CommonEnums.databaseType.VeldatraMdb | VeldatraDatabaseType == CommonEnums.databaseType.ZippedVeldatraMdb)
+            {
+                BuildImportFolderList_MDB(VeldatraDatabaseType == CommonEnums.databaseType.ZippedVeldatraMdb ? CommonMethods.ExtractZipOneEntry(importFileName) : importFileName);
             }
             else if (VeldatraDatabaseType == CommonEnums.databaseType.OpenSong | VeldatraDatabaseType == CommonEnums.databaseType.ZippedOpenSong)
             {
@@ -1555,10 +1559,10 @@ namespace Veldatra
                         InString = "";
                     }
 
-                    // An element is used only if it is longer than two characters, code letter
-                    // included. "n12" is read, but "n5" or a bare "k" is dropped, and that field
-                    // keeps its earlier value.
-                    if (linkData.Length > 2)
+                    // An element is used only if it is longer than one character, code letter
+                    // included. "n5" is read, but a bare "k" is dropped, and that field keeps its
+                    // earlier value.
+                    if (linkData.Length > 1)
                     {
                         // linkData[0] is the code letter, and prefixing ">" gives the keys tested
                         // below. Codes not listed below are ignored.

@@ -91,7 +91,7 @@ namespace Veldatra
         private string TimerCountDownEndString = "";
 
 
-        private OneItemAdminItemStructure SelectedItemsDatabaseFormat = new CommonValues.OneItemAdminItemStructure();
+        private OneItemAdminItemStructure SelectedItemsDatabaseFormat = new OneItemAdminItemStructure();
         private string SelectedItemsDatabaseName = "";
         private string SelectedItemsDatabaseFileName = "";
 

@@ -607,7 +607,7 @@ namespace Veldatra
 			this.ResizeComboAndToolBar(tabControlSource, ref ImagesFolder, ref panelImage1);
             // The thumbnails reload only when their tab is showing. Otherwise a changed flag is
             // set so the tab can reload when it is next selected.
-            if (this.tabControlSource.SelectedTab != null && this.tabControlSource.SelectedTab.Name == tabPreviewImages.Name)
+            if (this.tabControlPreview.SelectedTab != null && this.tabControlPreview.SelectedTab.Name == tabPreviewImages.Name)
             {
                 LoadBackgroundThumbImages();
             }

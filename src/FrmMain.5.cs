@@ -442,7 +442,7 @@ namespace Veldatra
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.Q);
             }
-            else if (keyCode == Keys.M)
+            else if (ShiftKey && keyCode == Keys.M)
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.M);
             }
@@ -462,7 +462,7 @@ namespace Veldatra
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.F);
             }
-            else if (keyCode == Keys.G)
+            else if (ShiftKey && keyCode == Keys.G)
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.G);
             }
@@ -778,6 +778,8 @@ namespace Veldatra
         }
         private void MoveSlidePreviewItem(ItemSettings InItem, CommonEnums.KeyDirection InDirection,bool JumpToStartOfVerse)
         {
+            if (InDirection == CommonEnums.KeyDirection.NextOne_Period) InDirection = CommonEnums.KeyDirection.NextOne;
+            if (InDirection == CommonEnums.KeyDirection.PrevOne_Comma) InDirection = CommonEnums.KeyDirection.PrevOne;
             if (InDirection == CommonEnums.KeyDirection.FirstOne)
                 InItem.CurSlide = 1;
             else if (InDirection == CommonEnums.KeyDirection.PrevOne)

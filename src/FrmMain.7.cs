@@ -491,7 +491,9 @@ namespace Veldatra
                                 }
 
                                 //stage display messaging service controls.
-                                if (LyricsWindow1.Visible || LyricsWindow2.Visible || LyricsWindow3.Visible) LyricsWindow1.Remote_AlertChanged(DataString);
+                                if (LyricsWindow1.Visible) LyricsWindow1.Remote_AlertChanged(DataString);
+                                if (LyricsWindow2.Visible) LyricsWindow2.Remote_AlertChanged(DataString);
+                                if (LyricsWindow3.Visible) LyricsWindow3.Remote_AlertChanged(DataString);
 
                                 if (CommonValues.MulticastRunning)
                                 {

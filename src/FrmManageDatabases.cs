@@ -1207,7 +1207,7 @@ namespace Veldatra
 				return;
 			}
 
-            CommonMethods.ShowMessage("");
+            CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ControlId.Options_ErrorFolderNameExists));
 			this.tbNewLyricsFolder.SelectAll();
 			this.tbNewLyricsFolder.Focus();
 		}
@@ -1242,7 +1242,7 @@ namespace Veldatra
 				return;
 			}
 
-            CommonMethods.ShowMessage("");
+            CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ControlId.FolderSettings_btnDatabaseCopyErrorFileNotFound));
 			this.tbNewLyricsFolder.SelectAll();
 			this.tbNewLyricsFolder.Focus();
 		}

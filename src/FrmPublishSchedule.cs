@@ -176,7 +176,7 @@ namespace Veldatra
                 pictureBoxChoosePin.Visible                 = false;
                 pictureBoxConfirmPin.Visible                = pictureBoxChoosePin.Visible; 
                 // The all-schedules link is the host address followed by the username.
-                linkLabelPublishResultsAllSchedules.Text    = "https://www.publish-host.example/" + publishUsernameStored;
+                linkLabelPublishResultsAllSchedules.Text    = CommonMethods.PublishSiteUrl("/" + publishUsernameStored);
             }
             else
             {
@@ -445,7 +445,7 @@ namespace Veldatra
 
         private async Task<bool> VerifyUserDetailsOnline(string unencryptedUsername, string unencryptedPassword)
         {
-            RestClient client = new RestClient("https://www.publish-host.example", unencryptedUsername, unencryptedPassword, "111", CommonValues.publishPostsPurgeLimit);
+            RestClient client = new RestClient(CommonMethods.PublishSiteUrl(), unencryptedUsername, unencryptedPassword, "111", CommonValues.publishPostsPurgeLimit);
 
             return await client.ValidateUser();
         }
@@ -643,7 +643,7 @@ namespace Veldatra
 
                     // delete posts on website and then create on here
 
-                    RestClient restClient = new RestClient("https://www.publish-host.example", unencryptedUsername, unencryptedPassword, "111", CommonValues.publishPostsPurgeLimit);
+                    RestClient restClient = new RestClient(CommonMethods.PublishSiteUrl(), unencryptedUsername, unencryptedPassword, "111", CommonValues.publishPostsPurgeLimit);
                     postResult = await restClient.CreatePostAndPurge(textBoxPublishScheduleTitle.Text, 
                                                                      rtf,
                                                                      publishStyle,
@@ -718,7 +718,7 @@ namespace Veldatra
 
             buttonClose.Text                            = CommonMethods.GetuiUserDefault(ControlId.FrmPublishSchedule_buttonClose, false);
             linkLabelRegister.Text                      = CommonMethods.GetuiUserDefault(ControlId.FrmPublishSchedule_linkLabelRegister, false);
-            toolTip1.SetToolTip(linkLabelRegister, "https://www.publish-host.example/accounts/register/");
+            toolTip1.SetToolTip(linkLabelRegister, CommonMethods.PublishSiteUrl("/accounts/register/"));
         }
 
         private void linkLabelUploadResultsAllSchedules_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1347,7 +1347,7 @@ namespace Veldatra
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.publish-host.example/accounts/register/");
+                System.Diagnostics.Process.Start(CommonMethods.PublishSiteUrl("/accounts/register/"));
             }
             catch (Exception)
             {

@@ -147,6 +147,7 @@ namespace Veldatra
         {
                 GenerateListofItemsDatabases(ref InUseOnlyItemsDatabases);
                 GenerateListofItemsDatabases(ref AllItemsDatabases, false);
+                CommonValues.InstalledItemsDatabases = AllItemsDatabases;
         }
         /// <summary>
         /// Returns the registered name when addToDatabaseAdmin is true. When it is false, the

@@ -1,0 +1,11 @@
+namespace Veldatra
+{
+    /// <summary>
+    /// The song-database helpers FrmMain.12.cs imports with "using static Veldatra.LyricsDb". The
+    /// main window reads and writes song databases through ItemsDatabase and ItemsAdmin, so the
+    /// import brings in no member.
+    /// </summary>
+    internal static class LyricsDb
+    {
+    }
+}
