@@ -920,7 +920,20 @@ namespace Veldatra
             string key = Mid(id, 1);
             string format = InFormat ?? "";
 
+            // What the caller set about where the item is shown stays as it was.
+            CommonEnums.ItemSource source = InItem.Source;
+            bool outputStyle = InItem.OutputStyleScreen;
+            int curItemNo = InItem.CurItemNo;
+            int totalItems = InItem.TotalItems;
+            string mainText = InItem.InMainItemText;
+            string subText = InItem.InSubItemItem1Text;
             InItem.Initialise(InItem.monitorIndex);
+            InItem.Source = source;
+            InItem.OutputStyleScreen = outputStyle;
+            InItem.CurItemNo = curItemNo;
+            InItem.TotalItems = totalItems;
+            InItem.InMainItemText = mainText;
+            InItem.InSubItemItem1Text = subText;
             InItem.Type = type;
             InItem.ItemID = key;
             InItem.IDString = id;
@@ -942,6 +955,8 @@ namespace Veldatra
             InItem.Format.ImageString = "";
             InItem.Format.TempImageFileName = "";
             string storedFormat = "";
+            string embeddedPicture = "";
+            string embeddedImage = "";
 
             try
             {
@@ -995,6 +1010,8 @@ namespace Veldatra
                             if (LoadXMLInfoScreen(key, ref InItem, true))
                             {
                                 storedFormat = InItem.Format.FormatString;
+                                embeddedPicture = InItem.Format.TempImageFileName;
+                                embeddedImage = InItem.Format.ImageString;
                             }
                             if (Trim(InItem.Title) == "")
                             {
@@ -1054,6 +1071,16 @@ namespace Veldatra
             }
 
             LoadIndividualFormatData(ref InItem, format != "" ? format : storedFormat);
+            if (embeddedPicture != "")
+            {
+                // The picture carried in the info screen file stands in for one that is not here.
+                InItem.Format.TempImageFileName = embeddedPicture;
+                InItem.Format.ImageString = embeddedImage;
+                if (!InItem.UseDatabaseDefaultFormat && (InItem.Format.BackgroundPicture == "" || !File.Exists(InItem.Format.BackgroundPicture)))
+                {
+                    InItem.Format.BackgroundPicture = embeddedPicture;
+                }
+            }
             if (type == "F")
             {
                 InItem.Format.ShowSlideTransition = InItem.FolderTransition;
@@ -1310,7 +1337,8 @@ namespace Veldatra
                 {
                     formatString = InItem.UseDatabaseDefaultFormat && Trim(InItem.Format.FormatString) == "" ? "" : FormatToString(InItem.Format, false);
                 }
-                string picture = EmbedImage ? (InItem.Format.BackgroundPicture ?? "") : "";
+                // Only an item with its own format has its own picture to carry.
+                string picture = EmbedImage && formatString != "" ? (InItem.Format.BackgroundPicture ?? "") : "";
 
                 XmlWriterSettings settings = new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false), NewLineHandling = NewLineHandling.Entitize };
                 string temp = InFileName + ".tmp";

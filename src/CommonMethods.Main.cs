@@ -493,16 +493,22 @@ namespace Veldatra
         private static readonly Regex PassageGroup = new Regex(@"(?<![\d])(\d{1,3});(\d{1,3});(\d{1,3});(\d{1,3});(\d{1,3});");
 
         /// <summary>
-        /// The "book;chapter;verse;endchapter;endverse;" groups of a Bible item id: either a
-        /// passage string with a leading version digit (as CopyAdhocBiblesPassageForDisplay
-        /// stores), or any id holding such groups. InVersion returns the version digit ("1").
+        /// The "book;chapter;verse;endchapter;endverse;" groups of a Bible item id: a stored Bible
+        /// passage string ("heading;file1;file2;groups", see SplitBibleString) or an ad hoc passage
+        /// string (a version digit, then the groups). InVersion returns that digit ("1" for a
+        /// stored string).
         /// </summary>
         internal static List<int[]> BiblePassageGroups(string InItemID, out string InVersion)
         {
             InVersion = "1";
             List<int[]> groups = new List<int[]>();
             string id = InItemID ?? "";
-            if (id.Length > 1 && (id[0] == '1' || id[0] == '2') && PassageGroup.IsMatch(id.Substring(1)) && PassageGroup.Match(id.Substring(1)).Index == 0)
+            string heading = "", file1 = "", file2 = "", passages = "";
+            if (SplitBibleString(id, ref heading, ref file1, ref file2, ref passages) && PassageGroup.IsMatch(passages))
+            {
+                id = passages;
+            }
+            else if (id.Length > 1 && (id[0] == '1' || id[0] == '2') && PassageGroup.Match(id.Substring(1)).Index == 0 && PassageGroup.IsMatch(id.Substring(1)))
             {
                 InVersion = id.Substring(0, 1);
                 id = id.Substring(1);
@@ -524,22 +530,28 @@ namespace Veldatra
             return InBook + ";" + InChapter + ";" + InVerse + ";" + InEndChapter + ";" + InEndVerse + ";";
         }
 
-        private static List<BibleVerseSet> LoadVersesOfGroup(string InVersion, string InGroup)
+        private static OneBibleDef BibleOfPassageFile(string InFile)
         {
+            if (string.IsNullOrEmpty(InFile))
+            {
+                return null;
+            }
             try
             {
-                return LoadBibleVerses(InVersion + InGroup) ?? new List<BibleVerseSet>();
+                string path = Path.IsPathRooted(InFile) ? InFile : Path.Combine(CommonValues.FullPathBiblesDir ?? "", InFile);
+                return File.Exists(path) ? MainVerseSearch.GetBible(path) : null;
             }
             catch (Exception)
             {
-                return new List<BibleVerseSet>();
+                return null;
             }
         }
 
         /// <summary>
-        /// The passage string ("&lt;version&gt;book;chapter;verse;endchapter;endverse;") of the
-        /// AdditionalCountBeyondSearchedPassage verses after (InDirection 1) or before (-1) the
-        /// Bible item's passage, running into the next or previous chapter when needed. InCode
+        /// The passage of the AdditionalCountBeyondSearchedPassage verses after (InDirection 1) or
+        /// before (-1) the Bible item's passage, running into the next or previous chapter when
+        /// the passage ends or starts a chapter. It comes back in the form of the item's id (a
+        /// stored passage string with the same Bibles, or an ad hoc passage string). InCode
         /// returns the item's format, so the added verses look the same. "" when there are none.
         /// </summary>
         internal static string GetAdditionalBibleVerses(ItemSettings InItem, bool InJumpToStartOfVerse, int InDirection, ref string InCode)
@@ -548,55 +560,66 @@ namespace Veldatra
             {
                 return "";
             }
+            string id = InItem.ItemID ?? "";
+            string heading = "", file1 = "", file2 = "", passages = "";
+            bool stored = SplitBibleString(id, ref heading, ref file1, ref file2, ref passages);
             string version;
-            List<int[]> groups = BiblePassageGroups(InItem.ItemID, out version);
+            List<int[]> groups = BiblePassageGroups(id, out version);
             if (groups.Count == 0)
             {
                 return "";
             }
+            OneBibleDef bible = stored ? BibleOfPassageFile(file1)
+                : BibleOfPassageFile(version == "2" ? MainVerseSearch.LastSearch.FileName2 : MainVerseSearch.LastSearch.FileName);
+            if (bible == null)
+            {
+                return "";
+            }
             int count = AdditionalCountBeyondSearchedPassage;
-            string result = "";
+            string group;
             if (InDirection > 0)
             {
                 int[] last = groups[groups.Count - 1];
-                int book = last[0], chapter = last[3], verse = last[4];
-                string group = PassageGroupString(book, chapter, verse + 1, chapter, verse + count);
-                if (LoadVersesOfGroup(version, group).Count == 0)
+                int book = last[0];
+                int chapter = last[3] > 0 ? last[3] : last[1];
+                int maxVerse = bible.GetMaxVerseInChapter(book, chapter);
+                int verse = last[4] > 0 ? last[4] : maxVerse;
+                if (maxVerse > 0 && verse < maxVerse)
                 {
-                    group = PassageGroupString(book, chapter + 1, 1, chapter + 1, count);
-                    if (LoadVersesOfGroup(version, group).Count == 0)
+                    group = PassageGroupString(book, chapter, verse + 1, chapter, Math.Min(verse + count, maxVerse));
+                }
+                else
+                {
+                    int nextMax = bible.GetMaxVerseInChapter(book, chapter + 1);
+                    if (nextMax < 1)
                     {
                         return "";
                     }
+                    group = PassageGroupString(book, chapter + 1, 1, chapter + 1, Math.Min(count, nextMax));
                 }
-                result = version + group;
             }
             else
             {
                 int[] first = groups[0];
-                int book = first[0], chapter = first[1], verse = first[2];
+                int book = first[0];
+                int chapter = first[1];
+                int verse = Math.Max(first[2], 1);
                 if (verse > 1)
                 {
-                    result = version + PassageGroupString(book, chapter, Math.Max(1, verse - count), chapter, verse - 1);
-                }
-                else if (chapter > 1)
-                {
-                    // The last verses of the chapter before: load it whole and take its end.
-                    List<BibleVerseSet> previous = LoadVersesOfGroup(version, PassageGroupString(book, chapter - 1, 1, chapter - 1, 999));
-                    if (previous.Count == 0)
-                    {
-                        return "";
-                    }
-                    int lastVerse = previous[previous.Count - 1].Verse;
-                    result = version + PassageGroupString(book, chapter - 1, Math.Max(1, lastVerse - count + 1), chapter - 1, lastVerse);
+                    group = PassageGroupString(book, chapter, Math.Max(1, verse - count), chapter, verse - 1);
                 }
                 else
                 {
-                    return "";
+                    int previousMax = chapter > 1 ? bible.GetMaxVerseInChapter(book, chapter - 1) : 0;
+                    if (previousMax < 1)
+                    {
+                        return "";
+                    }
+                    group = PassageGroupString(book, chapter - 1, Math.Max(1, previousMax - count + 1), chapter - 1, previousMax);
                 }
             }
             InCode = InItem.Format.FormatString ?? "";
-            return result;
+            return stored ? "1;" + file1 + ";" + file2 + ";" + group : version + group;
         }
 
         #endregion

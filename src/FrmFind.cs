@@ -25,7 +25,6 @@ namespace Veldatra
 
         private void FrmFind_Load(object sender, EventArgs e)
         {
-            CommonValues.FindItemsFormOpen = true;
             Find_Loadui();
 
             comboKey.Items.Clear();
@@ -35,8 +34,21 @@ namespace Veldatra
             comboTiming.Items.Add("");
             comboTiming.Items.AddRange(FrmEditItem.MusicTimings);
 
-            LoadDatabases();
             LoadBibles();
+        }
+
+        /// <summary>
+        /// Each time the window is shown (the main window keeps one and shows it again) it lists
+        /// the databases in use and the options of the last search.
+        /// </summary>
+        private void FrmFind_VisibleChanged(object sender, EventArgs e)
+        {
+            if (!Visible)
+            {
+                return;
+            }
+            CommonValues.FindItemsFormOpen = true;
+            LoadDatabases();
             RestoreSearchParams();
             timerLanguage.Start();
         }

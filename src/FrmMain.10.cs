@@ -461,7 +461,7 @@ namespace Veldatra
 
             // A click away from any row can leave info.Item null, and that row is then read
             // without a check.
-            if (info != null)
+            if (info != null && info.Item != null)
             {
                 // The row's column 1 holds its schedule position; the row marked "-1", the item
                 // already presented and positions past the end of the schedule are ignored.

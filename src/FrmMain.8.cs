@@ -63,7 +63,7 @@ namespace Veldatra
                 }
                 else
                 {
-                    CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(EnumLanguage.ui.Main_SelOneInfoscreen));
+                    CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Main_SelOneInfoscreen));
                 }
             }
         }

@@ -102,7 +102,6 @@ namespace Veldatra
                 BuildVerseButtons(InItem, true);
                 DisplayLyrics(InItem, InItem.CurSlide, InScrollToTop);
                 ShowSlide(ref InItem, ImageTransitionControl.TransitionAction.None);
-                ImplementHighlight(InItem, InScrollToTop);
                 DisplayItemInformation();
                 DisplaySettingsLabel(InItem);
                 DisplayPreviewItemMediaIcons();
@@ -115,7 +114,6 @@ namespace Veldatra
                 BuildVerseButtons(InItem, true);
                 DisplayLyrics(InItem, InItem.CurSlide, InScrollToTop);
                 ShowSlide(ref InItem, (type == "G" && CommonValues.GapItemUseFade) ? ImageTransitionControl.TransitionAction.Fade : ImageTransitionControl.TransitionAction.AsStored);
-                ImplementHighlight(InItem, InScrollToTop);
                 DisplaySettingsLabel(InItem);
                 DisplayOutputItemMediaIcons();
                 DisplayOutputItemAutoRotateLabel();

@@ -117,11 +117,11 @@ namespace Veldatra
             CommonValues.scheduleNotes = notes;
             CommonValues.CurSchedule = scheduleName;
             ValidateWorshipListItems(false);
-            UpdateScheduleAutoStartFromList();
+            LoadScheduleAutoStartTimes();
 
             if (InMode == 0)
             {
-                CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonValues.regCurSchedule, scheduleName);
+                CommonMethods.SaveUserSettings(CommonValues.regSettings, CommonValues.regCurSchedule, scheduleName);
                 CommonValues.BottomBorderFactor = CommonMethods.CurrentScheduleSettings.PanelSettings.PanelHeight / 100.0;
                 UpdateDisplayPanelFields();
                 CommonMethods.UpdateAllDisplayPanels(CommonMethods.CurrentScheduleSettings.PanelSettings);
@@ -137,21 +137,6 @@ namespace Veldatra
                 NotifyOutputs(CommonEnums.OutputShowAction.ScheduleChanged);
             }
             return scheduleName;
-        }
-
-        /// <summary>The auto-start times stored in the rows (column 10) become the auto-start state.</summary>
-        private void UpdateScheduleAutoStartFromList()
-        {
-            List<TwoStringsColumns> times = new List<TwoStringsColumns>();
-            for (int i = 0; i < WorshipListItems.Items.Count; i++)
-            {
-                string time = WorshipListItems.Items[i].SubItems[10].Text;
-                if (time != "" && CommonMethods.ConvertTimeStringToSeconds(time) >= 0)
-                {
-                    times.Add(new TwoStringsColumns { col1 = i.ToString(), col2 = time });
-                }
-            }
-            UpdateScheduleItemAutoStartVariables(times);
         }
 
         /// <summary>
@@ -615,7 +600,7 @@ namespace Veldatra
                 CommonMethods.SaveIndexFile(ScheduleFileName(newSchedule), ref rows, CommonEnums.UsageMode.Schedule, true, "", notes, settings);
 
                 CommonValues.CurSchedule = newSchedule;
-                CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonValues.regCurSchedule, newSchedule);
+                CommonMethods.SaveUserSettings(CommonValues.regSettings, CommonValues.regCurSchedule, newSchedule);
                 PopulateSchedulesList();
                 BuildInfoScreenFolderList(false);
                 if (CommonValues.importedSchedulesShowItemsFolder)
@@ -750,7 +735,7 @@ namespace Veldatra
         /// <summary>Keeps the current booklet's name in the user settings for the next start.</summary>
         private void WriteCurBooklet()
         {
-            CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonValues.regCurBooklet, CommonValues.CurPraiseBook ?? "");
+            CommonMethods.SaveUserSettings(CommonValues.regSettings, CommonValues.regCurBooklet, CommonValues.CurPraiseBook ?? "");
             CommonMethods.SaveUserSettingsToFile();
         }
 

@@ -464,7 +464,7 @@ namespace Veldatra
             ShowStatusBarSummary();
             if (found.Count == 0 && ShowNotFoundMessage)
             {
-                CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Main_NoItemsFound, false));
+                CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Export_NoItemsFound, false));
             }
         }
 
@@ -524,7 +524,7 @@ namespace Veldatra
                 MainBibleText.SelectionLength = 0;
                 if (count == 0 && ShowNotFoundMessage)
                 {
-                    CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Main_NoItemsFound, false));
+                    CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Export_NoItemsFound, false));
                 }
             }
             finally

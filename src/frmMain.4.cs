@@ -265,7 +265,7 @@ namespace Veldatra
                     }
                 }
 
-                if (CommonValues.CopyToFolder > 0)
+                if (CommonValues.CopyToFolder >= 0)
                 {
                     // add into database
                     var tempIDNos = ItemsDatabaseRef.AddNewItemsList(newOrderedItemslist, CommonEnums.DatabaseIfExistsInsertOption.RenameNew);
