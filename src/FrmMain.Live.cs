@@ -48,6 +48,63 @@ namespace Veldatra
 
         #endregion
 
+        #region Keyboard on the slide areas
+
+        /// <summary>
+        /// The show keys (ItemKeyPressed: items, slides, sections, rotate, gap, reference...)
+        /// work while the focus is on a slide area of the preview or the output: its slide boxes,
+        /// their panel or the sample screen. The picture slide panels get them through their own
+        /// PreviewKeyDown.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            if (key != Keys.None && key != Keys.ShiftKey && key != Keys.ControlKey && key != Keys.Menu
+                && (keyData & (Keys.Control | Keys.Alt)) == Keys.None)
+            {
+                int area = SlideAreaOf(FocusedControl());
+                if (area != 0)
+                {
+                    ItemKeyPressed(area > 0 ? CommonValues.OutputItem : CommonValues.PreviewItem, key, (keyData & Keys.Shift) == Keys.Shift, true);
+                    return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private Control FocusedControl()
+        {
+            Control control = ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+            {
+                control = ((ContainerControl)control).ActiveControl;
+            }
+            return control;
+        }
+
+        /// <summary>1 when InControl is part of the output's slide area, -1 the preview's, 0 neither.</summary>
+        private int SlideAreaOf(Control InControl)
+        {
+            for (Control c = InControl; c != null; c = c.Parent)
+            {
+                if (c == panelOutputRichTextBox || c == OutputScreen)
+                {
+                    return 1;
+                }
+                if (c == panelPreviewRichTextBox || c == PreviewScreen)
+                {
+                    return -1;
+                }
+                if (c == this)
+                {
+                    break;
+                }
+            }
+            return 0;
+        }
+
+        #endregion
+
         #region Live show, black and clear
 
         /// <summary>

@@ -263,10 +263,12 @@ namespace Veldatra
                     {
                         continue;
                     }
-                    int lines = Math.Max(1, box.Lines.Length);
-                    int lineHeight = box.Font.Height;
+                    // Wrapped lines count too: the text is measured at the box's width.
                     int border = box.BorderStyle == BorderStyle.None ? 2 : 6;
-                    box.SetBounds(0, top + scroll.Y, width, lines * lineHeight + border);
+                    Size text = TextRenderer.MeasureText(box.Text == "" ? " " : box.Text, box.Font, new Size(Math.Max(10, width - 10), int.MaxValue),
+                        TextFormatFlags.WordBreak | TextFormatFlags.TextBoxControl);
+                    int height = Math.Max(box.Font.Height, text.Height) + border;
+                    box.SetBounds(0, top + scroll.Y, width, height);
                     top += box.Height + 1;
                 }
             }
@@ -804,6 +806,79 @@ namespace Veldatra
             HB_SelectedPassagesChanged(MainHB_CurSelectedPassages, ref MainHB_CurSelectedTitle);
             MainHB_CurSelectedFormat = CommonValues.PreviewItem.Format.FormatString;
             return true;
+        }
+
+        /// <summary>The Bible and book whose text MainBibleText shows ("" when it shows something else).</summary>
+        private string HB_LoadedBookKey = "";
+
+        /// <summary>Another book chosen in the Bible panel: its text is shown.</summary>
+        private void MainBookLookup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            HB_LoadBookText(MainBookLookup.SelectedIndex + 1);
+        }
+
+        /// <summary>
+        /// Shows book InBook of the Region 1 Bible (CommonValues.MainBibleR1) in MainBibleText, one
+        /// paragraph "C:V text" per verse, and records in CommonValues.HB_VersesLocation where each
+        /// verse is (HBLoc columns: version, book, chapter, verse, start, length), so a typed
+        /// passage can be found and highlighted (DoMainBibleQueryPassage) and a selection read as a
+        /// passage (HB_StartBuildStringProcess). Nothing is done when that book is shown already.
+        /// </summary>
+        private void HB_LoadBookText(int InBook)
+        {
+            OneBibleDef bible = CommonValues.MainBibleR1;
+            if (bible == null || InBook < 1)
+            {
+                return;
+            }
+            string key = (bible.BibleFullPath ?? "") + "|" + InBook.ToString();
+            if (key == HB_LoadedBookKey && MainBibleText.Text != "")
+            {
+                return;
+            }
+            List<BibleVerseSet> verses = new List<BibleVerseSet>();
+            try
+            {
+                int chapters = bible.GetMaxChapterInBook(InBook);
+                if (chapters > 0)
+                {
+                    verses = bible.GetChapterVerses(InBook, 1, chapters);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            MainHB_SearchInProgress = true;
+            try
+            {
+                StringBuilder text = new StringBuilder();
+                int count = 0;
+                foreach (BibleVerseSet verse in verses)
+                {
+                    if (count >= CommonValues.HB_PassagesMax - 1)
+                    {
+                        break;
+                    }
+                    string line = verse.Chapter.ToString() + ":" + verse.Verse.ToString() + " " + CommonMethods.Trim(verse.BibleText);
+                    count++;
+                    CommonValues.HB_VersesLocation[count, (int)CommonEnums.HBLoc.VersionNo] = BibleVersionsRegion1.SelectedIndex;
+                    CommonValues.HB_VersesLocation[count, (int)CommonEnums.HBLoc.Book] = InBook;
+                    CommonValues.HB_VersesLocation[count, (int)CommonEnums.HBLoc.Chapter] = verse.Chapter;
+                    CommonValues.HB_VersesLocation[count, (int)CommonEnums.HBLoc.Verse] = verse.Verse;
+                    CommonValues.HB_VersesLocation[count, (int)CommonEnums.HBLoc.Start] = text.Length;
+                    CommonValues.HB_VersesLocation[count, (int)CommonEnums.HBLoc.Length] = line.Length + 2;
+                    text.Append(line).Append("\n\n");
+                }
+                CommonValues.HB_VersesLocation[0, 0] = count;
+                MainBibleText.Text = text.ToString();
+                MainBibleText.SelectionStart = 0;
+                MainBibleText.SelectionLength = 0;
+                HB_LoadedBookKey = count > 0 ? key : "";
+            }
+            finally
+            {
+                MainHB_SearchInProgress = false;
+            }
         }
 
         /// <summary>The book of a verse row (the book chosen in the book list when the row has none).</summary>

@@ -519,6 +519,7 @@ namespace Veldatra
                     text.Append(line).Append("\n\n");
                 }
                 CommonValues.HB_VersesLocation[0, 0] = count;
+                HB_LoadedBookKey = "";
                 MainBibleText.Text = text.ToString();
                 MainBibleText.SelectionStart = 0;
                 MainBibleText.SelectionLength = 0;
