@@ -308,6 +308,7 @@ namespace Veldatra
                 LoadConfigSettings();
                 LoadOptionsData();
                 LoadMonitorsData();
+                LoadMulticastSettings();
                 CommonValues.MediaDir = GetUserSettings(CommonValues.regOptions, CommonValues.regMediaDir, CommonValues.FullPathMediaDir);
                 CommonValues.ImportFromDir = GetUserSettings(CommonValues.regOptions, CommonValues.regImportFromDir, CommonValues.AssignedVeldaTraDir);
                 CommonValues.ExportToDir = GetUserSettings(CommonValues.regOptions, CommonValues.regExportToDir, CommonValues.FullPathOutputsDir);

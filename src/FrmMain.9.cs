@@ -580,7 +580,7 @@ namespace Veldatra
                     {
                         // The first request only reports to the check site. Its reply is discarded
                         // and any failure is ignored, so the version fetch still runs.
-                        string s1 = await client.GetStringAsync(CommonMethods.OnlineUrl(CommonValues.veldatraCheckLatestVersionURL));
+                        string s1 = await client.GetStringAsync(CommonMethods.SoftwareVersionReportUrl());
                     }
                     catch (Exception) { }
 
@@ -593,7 +593,7 @@ namespace Veldatra
                     {
                         // A failed fetch leaves content empty, which is then treated the same as a
                         // reply without the marker.
-                        content = await client.GetStringAsync(CommonMethods.OnlineUrl("https://updates.slideshow-vendor.example/versions/all/"));
+                        content = await client.GetStringAsync(CommonMethods.SoftwareVersionsPageUrl());
                     }
                     catch (Exception) { }
                     // Content counts as valid only if it contains the "Version:" marker; otherwise
@@ -823,8 +823,8 @@ namespace Veldatra
                     {
                         using (HttpClient client = new HttpClient())
                         {
-                        string s1 = await client.GetStringAsync(CommonMethods.OnlineUrl(CommonValues.veldatraCheckLatestVersionURL));
-                        string s2 = await client.GetStringAsync(CommonMethods.OnlineUrl("https://updates.slideshow-vendor.example/versions/all/"));
+                        string s1 = await client.GetStringAsync(CommonMethods.SoftwareVersionReportUrl());
+                        string s2 = await client.GetStringAsync(CommonMethods.SoftwareVersionsPageUrl());
                         }
                     }
                     catch (Exception) { }

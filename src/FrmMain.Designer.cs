@@ -1347,6 +1347,7 @@ namespace Veldatra
             this.Menu_Exit.Name = "Menu_Exit";
             this.Menu_Exit.Size = new System.Drawing.Size(220, 22);
             this.Menu_Exit.Text = "E&xit";
+            this.Menu_Exit.Click += new System.EventHandler(this.Menu_Exit_Click);
             // 
             // Menu_AddSong
             // 
@@ -1402,6 +1403,7 @@ namespace Veldatra
             this.Menu_Find.Name = "Menu_Find";
             this.Menu_Find.Size = new System.Drawing.Size(220, 22);
             this.Menu_Find.Text = "&Find";
+            this.Menu_Find.Click += new System.EventHandler(this.Menu_Find_Click);
             // 
             // toolStripSeparator21
             // 
@@ -1432,6 +1434,7 @@ namespace Veldatra
             this.toolStripMenuItemMainGeneralSettings.Name = "toolStripMenuItemMainGeneralSettings";
             this.toolStripMenuItemMainGeneralSettings.Size = new System.Drawing.Size(220, 22);
             this.toolStripMenuItemMainGeneralSettings.Text = "Settings";
+            this.toolStripMenuItemMainGeneralSettings.Click += new System.EventHandler(this.toolStripMenuItemMainGeneralSettings_Click);
             // 
             // toolStripSeparator5
             // 
@@ -1658,12 +1661,14 @@ namespace Veldatra
             this.Menu_AddToUsages.Name = "Menu_AddToUsages";
             this.Menu_AddToUsages.Size = new System.Drawing.Size(220, 22);
             this.Menu_AddToUsages.Text = "&Add Schedule to Usages";
+            this.Menu_AddToUsages.Click += new System.EventHandler(this.Menu_AddToUsages_Click);
             // 
             // Menu_Usages
             // 
             this.Menu_Usages.Name = "Menu_Usages";
             this.Menu_Usages.Size = new System.Drawing.Size(220, 22);
             this.Menu_Usages.Text = "View &Usages";
+            this.Menu_Usages.Click += new System.EventHandler(this.Menu_Usages_Click);
             // 
             // toolStripSeparator45
             // 
@@ -1800,6 +1805,7 @@ namespace Veldatra
             this.Main_New.Name = "Main_New";
             this.Main_New.Text = "New";
             this.Main_New.ToolTipText = "New";
+            this.Main_New.Click += new System.EventHandler(this.Menu_AddSong_Click);
             // 
             // Main_Edit
             // 
@@ -1809,6 +1815,7 @@ namespace Veldatra
             this.Main_Edit.Name = "Main_Edit";
             this.Main_Edit.Text = "Edit";
             this.Main_Edit.ToolTipText = "Edit";
+            this.Main_Edit.Click += new System.EventHandler(this.Menu_EditSong_Click);
             // 
             // Main_Copy
             // 
@@ -1836,6 +1843,7 @@ namespace Veldatra
             this.Main_Delete.Name = "Main_Delete";
             this.Main_Delete.Text = "Delete";
             this.Main_Delete.ToolTipText = "Delete";
+            this.Main_Delete.Click += new System.EventHandler(this.Menu_DeleteSong_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1876,6 +1884,7 @@ namespace Veldatra
             this.Main_GeneralSettings.Size = new System.Drawing.Size(23, 22);
             this.Main_GeneralSettings.Text = "GeneralSettings";
             this.Main_GeneralSettings.ToolTipText = "Settings";
+            this.Main_GeneralSettings.Click += new System.EventHandler(this.Main_GeneralSettings_Click);
             // 
             // Main_VeldatraFolder
             // 
@@ -1916,6 +1925,7 @@ namespace Veldatra
             this.Main_Find.Size = new System.Drawing.Size(23, 22);
             this.Main_Find.Text = "Find";
             this.Main_Find.ToolTipText = "Find";
+            this.Main_Find.Click += new System.EventHandler(this.Menu_Find_Click);
             // 
             // Main_QuickFindInput
             // 
@@ -1927,6 +1937,7 @@ namespace Veldatra
             this.Main_QuickFindInput.Text = "Search Phrase";
             this.Main_QuickFindInput.ToolTipText = "Enter phrase and press Keyboard Enter key";
             this.Main_QuickFindInput.TextChanged += new System.EventHandler(this.Main_QuickFindInput_TextChanged);
+            this.Main_QuickFindInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Main_QuickFindInput_KeyDown);
             // 
             // toolStripSeparatorMain_JumpToA
             // 
@@ -2254,6 +2265,7 @@ namespace Veldatra
             this.ItemsDatabaseList.Name = "ItemsDatabaseList";
             this.ItemsDatabaseList.Size = new System.Drawing.Size(170, 21);
             this.ItemsDatabaseList.TabIndex = 0;
+            this.ItemsDatabaseList.SelectedIndexChanged += new System.EventHandler(this.ItemsDatabaseList_SelectedIndexChanged);
             // 
             // panelFolders
             // 
@@ -2324,6 +2336,8 @@ namespace Veldatra
             this.ItemsList.TabIndex = 2;
             this.ItemsList.UseCompatibleStateImageBehavior = false;
             this.ItemsList.View = System.Windows.Forms.View.Details;
+            this.ItemsList.SelectedIndexChanged += new System.EventHandler(this.ItemsList_SelectedIndexChanged);
+            this.ItemsList.DoubleClick += new System.EventHandler(this.ItemsList_DoubleClick);
             // 
             // columnHeader1
             // 
@@ -2377,12 +2391,14 @@ namespace Veldatra
             this.CMenuSongs_SelectAll.Name = "CMenuSongs_SelectAll";
             this.CMenuSongs_SelectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuSongs_SelectAll.Text = "Select &All";
+            this.CMenuSongs_SelectAll.Click += new System.EventHandler(this.CMenuSongs_SelectAll_Click);
             // 
             // CMenuSongs_UnselectAll
             // 
             this.CMenuSongs_UnselectAll.Name = "CMenuSongs_UnselectAll";
             this.CMenuSongs_UnselectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuSongs_UnselectAll.Text = "&Unselect All";
+            this.CMenuSongs_UnselectAll.Click += new System.EventHandler(this.CMenuSongs_UnselectAll_Click);
             // 
             // toolStripSeparator10
             // 
@@ -2394,12 +2410,14 @@ namespace Veldatra
             this.CMenuSongs_AddShow.Name = "CMenuSongs_AddShow";
             this.CMenuSongs_AddShow.Size = new System.Drawing.Size(180, 22);
             this.CMenuSongs_AddShow.Text = "Add && &Show";
+            this.CMenuSongs_AddShow.Click += new System.EventHandler(this.CMenuSongs_AddShow_Click);
             // 
             // CMenuSongs_Edit
             // 
             this.CMenuSongs_Edit.Name = "CMenuSongs_Edit";
             this.CMenuSongs_Edit.Size = new System.Drawing.Size(180, 22);
             this.CMenuSongs_Edit.Text = "&Edit item";
+            this.CMenuSongs_Edit.Click += new System.EventHandler(this.Menu_EditSong_Click);
             // 
             // CMenuSongs_Copy
             // 
@@ -2417,6 +2435,7 @@ namespace Veldatra
             this.CMenuSongs_Refresh.Name = "CMenuSongs_Refresh";
             this.CMenuSongs_Refresh.Size = new System.Drawing.Size(180, 22);
             this.CMenuSongs_Refresh.Text = "&Refresh";
+            this.CMenuSongs_Refresh.Click += new System.EventHandler(this.CMenuSongs_Refresh_Click);
             // 
             // tabSourceBibles
             // 
@@ -2516,6 +2535,7 @@ namespace Veldatra
             this.MainBookLookup.Name = "MainBookLookup";
             this.MainBookLookup.Size = new System.Drawing.Size(110, 21);
             this.MainBookLookup.TabIndex = 3;
+            this.MainBookLookup.SelectedIndexChanged += new System.EventHandler(this.MainBookLookup_SelectedIndexChanged);
             // 
             // MainBibleUserLookup
             // 
@@ -3326,6 +3346,7 @@ namespace Veldatra
             this.SessionList.Name = "SessionList";
             this.SessionList.Size = new System.Drawing.Size(170, 21);
             this.SessionList.TabIndex = 0;
+            this.SessionList.SelectedIndexChanged += new System.EventHandler(this.SessionList_SelectedIndexChanged);
             // 
             // panelWorshipList1
             // 
@@ -3387,6 +3408,7 @@ namespace Veldatra
             this.columnHeader41,
             this.columnHeader42,
             this.columnHeader43});
+            this.WorshipListItems.AllowDrop = true;
             this.WorshipListItems.ContextMenuStrip = this.CMenuWorship;
             this.WorshipListItems.FullRowSelect = true;
             this.WorshipListItems.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
@@ -3398,6 +3420,10 @@ namespace Veldatra
             this.WorshipListItems.TabIndex = 2;
             this.WorshipListItems.UseCompatibleStateImageBehavior = false;
             this.WorshipListItems.View = System.Windows.Forms.View.Details;
+            this.WorshipListItems.SelectedIndexChanged += new System.EventHandler(this.WorshipListItems_SelectedIndexChanged);
+            this.WorshipListItems.DoubleClick += new System.EventHandler(this.WorshipListItems_DoubleClick);
+            this.WorshipListItems.DragEnter += new System.Windows.Forms.DragEventHandler(this.WorshipListItems_DragEnter);
+            this.WorshipListItems.DragDrop += new System.Windows.Forms.DragEventHandler(this.WorshipListItems_DragDrop);
             // 
             // columnHeader8
             // 
@@ -3625,12 +3651,14 @@ namespace Veldatra
             this.CMenuWorship_SelectAll.Name = "CMenuWorship_SelectAll";
             this.CMenuWorship_SelectAll.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_SelectAll.Text = "Select &All";
+            this.CMenuWorship_SelectAll.Click += new System.EventHandler(this.CMenuWorship_SelectAll_Click);
             // 
             // CMenuWorship_UnselectAll
             // 
             this.CMenuWorship_UnselectAll.Name = "CMenuWorship_UnselectAll";
             this.CMenuWorship_UnselectAll.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_UnselectAll.Text = "&Unselect All";
+            this.CMenuWorship_UnselectAll.Click += new System.EventHandler(this.CMenuWorship_UnselectAll_Click);
             // 
             // toolStripSeparator37
             // 
@@ -3642,6 +3670,7 @@ namespace Veldatra
             this.CMenuWorship_Edit.Name = "CMenuWorship_Edit";
             this.CMenuWorship_Edit.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_Edit.Text = "&Edit item";
+            this.CMenuWorship_Edit.Click += new System.EventHandler(this.CMenuWorship_Edit_Click);
             // 
             // CMenuWorship_Play
             // 
@@ -3654,6 +3683,7 @@ namespace Veldatra
             this.CMenuWorship_AddUsages.Name = "CMenuWorship_AddUsages";
             this.CMenuWorship_AddUsages.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_AddUsages.Text = "Add Items to &Usages";
+            this.CMenuWorship_AddUsages.Click += new System.EventHandler(this.CMenuWorship_AddUsages_Click);
             // 
             // toolStripSeparator38
             // 
@@ -3708,6 +3738,7 @@ namespace Veldatra
             this.PraiseBook.Name = "PraiseBook";
             this.PraiseBook.Size = new System.Drawing.Size(142, 21);
             this.PraiseBook.TabIndex = 0;
+            this.PraiseBook.SelectedIndexChanged += new System.EventHandler(this.PraiseBook_SelectedIndexChanged);
             // 
             // panelPraiseBook1
             // 
@@ -4420,6 +4451,7 @@ namespace Veldatra
             this.toolStripButtonPreviewItemUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewItemUp.Text = "toolStripButtonPreviewItemUp";
             this.toolStripButtonPreviewItemUp.ToolTipText = "Previous Item";
+            this.toolStripButtonPreviewItemUp.Click += new System.EventHandler(this.PreviewNavigate_Click);
             // 
             // toolStripButtonPreviewItemDown
             // 
@@ -4430,6 +4462,7 @@ namespace Veldatra
             this.toolStripButtonPreviewItemDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewItemDown.Text = "toolStripButtonPreviewItemDown";
             this.toolStripButtonPreviewItemDown.ToolTipText = "Next Item";
+            this.toolStripButtonPreviewItemDown.Click += new System.EventHandler(this.PreviewNavigate_Click);
             // 
             // toolStripButtonPreviewSlideUp
             // 
@@ -4440,6 +4473,7 @@ namespace Veldatra
             this.toolStripButtonPreviewSlideUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewSlideUp.Text = "toolStripButtonPreviewSlideUp";
             this.toolStripButtonPreviewSlideUp.ToolTipText = "Previous Slide";
+            this.toolStripButtonPreviewSlideUp.Click += new System.EventHandler(this.PreviewNavigate_Click);
             // 
             // toolStripButtonPreviewSlideDown
             // 
@@ -4450,6 +4484,7 @@ namespace Veldatra
             this.toolStripButtonPreviewSlideDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewSlideDown.Text = "toolStripButtonPreviewSlideDown";
             this.toolStripButtonPreviewSlideDown.ToolTipText = "Next Slide";
+            this.toolStripButtonPreviewSlideDown.Click += new System.EventHandler(this.PreviewNavigate_Click);
             // 
             // toolStripButton1
             // 
@@ -4545,6 +4580,7 @@ namespace Veldatra
             this.toolStripButtonPreviewToLive.Size = new System.Drawing.Size(36, 22);
             this.toolStripButtonPreviewToLive.Text = "LIVE";
             this.toolStripButtonPreviewToLive.ToolTipText = "Copy to Output and Start Live Screen";
+            this.toolStripButtonPreviewToLive.Click += new System.EventHandler(this.toolStripButtonPreviewToLive_Click);
             // 
             // toolStripSeparator29
             // 
@@ -4560,6 +4596,7 @@ namespace Veldatra
             this.toolStripButtonPreviewToOutput.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewToOutput.Text = "toolStripButtonPreviewToOutput";
             this.toolStripButtonPreviewToOutput.ToolTipText = "Copy to Output";
+            this.toolStripButtonPreviewToOutput.Click += new System.EventHandler(this.toolStripButtonPreviewToOutput_Click);
             // 
             // toolStripButtonPreviewToOutputMoveNext
             // 
@@ -4570,6 +4607,7 @@ namespace Veldatra
             this.toolStripButtonPreviewToOutputMoveNext.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewToOutputMoveNext.Text = "toolStripButtonPreviewToOutputMoveNext";
             this.toolStripButtonPreviewToOutputMoveNext.ToolTipText = "Copy to Output and Preview Next Schedule Item";
+            this.toolStripButtonPreviewToOutputMoveNext.Click += new System.EventHandler(this.toolStripButtonPreviewToOutputMoveNext_Click);
             // 
             // panelMainPreview
             // 
@@ -7174,6 +7212,7 @@ namespace Veldatra
             this.toolStripButtonOutputItemUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputItemUp.Text = "toolStripButtonOutputItemUp";
             this.toolStripButtonOutputItemUp.ToolTipText = "Previous Item";
+            this.toolStripButtonOutputItemUp.Click += new System.EventHandler(this.OutputNavigate_Click);
             // 
             // toolStripButtonOutputItemDown
             // 
@@ -7184,6 +7223,7 @@ namespace Veldatra
             this.toolStripButtonOutputItemDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputItemDown.Text = "toolStripButtonOutputItemDown";
             this.toolStripButtonOutputItemDown.ToolTipText = "Next Item";
+            this.toolStripButtonOutputItemDown.Click += new System.EventHandler(this.OutputNavigate_Click);
             // 
             // toolStripButtonOutputSlideUp
             // 
@@ -7194,6 +7234,7 @@ namespace Veldatra
             this.toolStripButtonOutputSlideUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputSlideUp.Text = "toolStripButtonOutputSlideUp";
             this.toolStripButtonOutputSlideUp.ToolTipText = "Previous Slide";
+            this.toolStripButtonOutputSlideUp.Click += new System.EventHandler(this.OutputNavigate_Click);
             // 
             // toolStripButtonOutputSlideDown
             // 
@@ -7204,6 +7245,7 @@ namespace Veldatra
             this.toolStripButtonOutputSlideDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputSlideDown.Text = "toolStripButtonOutputSlideDown";
             this.toolStripButtonOutputSlideDown.ToolTipText = "Next Slide";
+            this.toolStripButtonOutputSlideDown.Click += new System.EventHandler(this.OutputNavigate_Click);
             // 
             // panelLiveTop
             // 
@@ -7283,6 +7325,7 @@ namespace Veldatra
             this.toolStripButtonOutputScreenLive.Size = new System.Drawing.Size(36, 22);
             this.toolStripButtonOutputScreenLive.Text = "LIVE";
             this.toolStripButtonOutputScreenLive.ToolTipText = "Start Live Screen";
+            this.toolStripButtonOutputScreenLive.Click += new System.EventHandler(this.Menu_StartShow_Click);
             // 
             // toolStripSeparator40
             // 

@@ -440,7 +440,7 @@ namespace Veldatra
             // windows. Each flag is cleared before it is acted on, so a request is handled only
             // once per tick.
             if (CommonValues.InfoScreenFormOpen || CommonValues.InfoScreenLoadItem
-                || CommonValues.EditorFormOpen || CommonValues.EditorLoadItem
+                || CommonValues.EditorFormOpen || CommonValues.EditorLoadItem || CommonValues.EditorItemNew
                 || CommonValues.generalSettingsFormOpen)
             {
 
