@@ -26,7 +26,14 @@ namespace Veldatra
     internal static partial class CommonMethods
     {
         /// <summary>The format of the schedule now loaded (defaults for items without their own).</summary>
-        internal static ItemFormat CurrentScheduleSettings = new ItemFormat();
+        internal static ItemFormat CurrentScheduleSettings
+        {
+            // Made on first use: a field initialiser would run inside CommonValues' own static
+            // set-up (it calls CommonMethods), before the default colours an ItemFormat copies are set.
+            get { return currentScheduleSettings ?? (currentScheduleSettings = new ItemFormat()); }
+            set { currentScheduleSettings = value; }
+        }
+        private static ItemFormat currentScheduleSettings;
 
         #region sizes
 

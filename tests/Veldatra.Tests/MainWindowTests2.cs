@@ -38,21 +38,12 @@ namespace Veldatra.Tests
                         Call(f, "textBoxFileImport_Click", null, EventArgs.Empty);
                         Call(f, "BtnOK_Click", null, EventArgs.Empty);
                     });
-                    Assert.NotEqual(0, Field<ComboBox>(main, "BibleVersionsRegion1").Items.Count);
+                    Assert.NotEmpty(Field<ComboBox>(main, "BibleVersionsRegion1").Items);
 
                     // two new schedules from Manage > Schedules; the first one is chosen
-                    InDialog<FrmManageSchedules>(() => Field<ToolStripItem>(main, "Menu_WorshipLists").PerformClick(), f =>
-                    {
-                        foreach (string name in new[] { "Window A", "Window B" })
-                        {
-                            f.TypedName = name;
-                            Call(f, "AddNewBtn_Click", null, EventArgs.Empty);
-                        }
-                        Call(f, "BtnOK_Click", null, EventArgs.Empty);
-                    });
+                    MainWindow.NewSchedules(main, "Window A", "Window B");
                     ComboBox sessions = Field<ComboBox>(main, "SessionList");
                     ListView schedule = Field<ListView>(main, "WorshipListItems");
-                    sessions.SelectedIndex = sessions.FindStringExact("Window A");
                     Assert.Equal("Window A", CommonValues.CurSchedule);
                     Assert.Empty(schedule.Items);
 
@@ -120,6 +111,24 @@ namespace Veldatra.Tests
                 SynchronizationContext.SetSynchronizationContext(saved);
                 foreach (KeyValuePair<FieldInfo, object> pair in before) { pair.Key.SetValue(null, pair.Value); }
             }
+        }
+
+        /// <summary>
+        /// Makes schedules through Manage > Schedules and chooses the first in the schedules list.
+        /// </summary>
+        public static void NewSchedules(FrmMain main, params string[] names)
+        {
+            InDialog<FrmManageSchedules>(() => Field<ToolStripItem>(main, "Menu_WorshipLists").PerformClick(), f =>
+            {
+                foreach (string name in names)
+                {
+                    f.TypedName = name;
+                    Call(f, "AddNewBtn_Click", null, EventArgs.Empty);
+                }
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            ComboBox sessions = Field<ComboBox>(main, "SessionList");
+            sessions.SelectedIndex = sessions.FindStringExact(names[0]);
         }
 
         /// <summary>A file under tests/Veldatra.Tests/Data.</summary>

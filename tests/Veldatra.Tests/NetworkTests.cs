@@ -209,7 +209,8 @@ namespace Veldatra.Tests
             string[] parts = details.Split(';');
             Assert.Equal(new[] { "161", "127.0.0.1", port.ToString() }, parts.Take(3));
             Assert.Equal("stage1", FrmMulticastQRCode.PinCipher("4321", Convert.FromBase64String(parts[3])).DecryptStringFromString(parts[4]));
-            Assert.Equal("", FrmMulticastQRCode.PinCipher("1111", Convert.FromBase64String(parts[3])).DecryptStringFromString(parts[4]));
+            // a wrong PIN never gives the password back (mostly "", as its padding fails to check)
+            Assert.NotEqual("stage1", FrmMulticastQRCode.PinCipher("1111", Convert.FromBase64String(parts[3])).DecryptStringFromString(parts[4]));
         }
 
         /// <summary>

@@ -158,6 +158,42 @@ namespace Veldatra.Tests
             Assert.Contains("Week " + (CommonValues.publishPostsPurgeLimit + 1), titles);
         }
 
+        [Fact]
+        public void CheckForUpdatesShowsANewerVersionAndNothingWhenCurrent()
+        {
+            MainWindow.With(main =>
+            {
+                CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonMethods.UpdatesBaseUrlSetting, server.BaseUrl);
+                // as a release build, where only the label tells of an update
+                CommonValues.Veldatra_BetaRCVersion = 0;
+                int major = CommonValues.Veldatra_MajorVersion, minor = CommonValues.Veldatra_MinorVersion, reports = server.ReportCount;
+                ToolStripItem label = Field<ToolStripItem>(main, "Main_LatestSoftwareVersion");
+                ToolStripItem check = Field<ToolStripItem>(main, "Menu_SoftwareUpdatesCheckForUpdatesNow");
+
+                server.SetVersions(major, minor + 1, 0, 0, "Autumn", server.BaseUrl + "/download/");
+                using (var boxes = new MessageBoxes(false))
+                {
+                    check.PerformClick();
+                    Assert.True(WaitFor(() => boxes.Seen.Count > 0, 15000));
+                }
+                Assert.EndsWith("v" + major + "." + (minor + 1) + " Autumn", label.Text);
+                Assert.Contains(server.BaseUrl + "/download/", label.Tag.ToString());
+                Assert.True(label.Available);
+                Assert.True(server.ReportCount > reports);
+
+                server.SetVersions(major, minor, CommonValues.Veldatra_BuildVersion, 0, "", "");
+                using (var boxes = new MessageBoxes())
+                {
+                    check.PerformClick();
+                    Assert.True(WaitFor(() => boxes.Seen.Count > 0, 15000));
+                    Assert.Contains(CommonMethods.GetuiUserDefault(ControlId.Main_SoftwareVersionUpToDate), boxes.Seen[0]);
+                }
+                Assert.Equal("", label.Text);
+                Assert.False(label.Available);
+            });
+            CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonMethods.UpdatesBaseUrlSetting, "");
+        }
+
         // ---- helpers -------------------------------------------------------------------------
 
         static void InPublishWindow(Action<FrmPublishSchedule> steps)

@@ -198,6 +198,62 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void SchedulePackageIsExportedAndImportedOnAFreshDataFolder()
+        {
+            string exportDir = TempDir(), package = "";
+            var click = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            MainWindow.With(main =>
+            {
+                using (new MessageBoxes())
+                {
+                    // the song into a new schedule, then File > Export Schedule to the folder chosen
+                    MainWindow.NewSchedules(main, "Packed");
+                    ComboBox databases = Field<ComboBox>(main, "ItemsDatabaseList");
+                    databases.SelectedIndex = databases.FindStringExact(songDatabase);
+                    Field<ListView>(main, "ItemsList").Items[0].Selected = true;
+                    Call(main, "WL_Btn_MouseUp", Field<ToolStripItem>(main, "WL_Add"), click);
+                    InDialog<FrmExportSchedule>(() => Field<ToolStripItem>(main, "Menu_ExportSchedule").PerformClick(), f =>
+                    {
+                        Field<TextBox>(f, "textBoxExportFolder").Text = exportDir;
+                        Call(f, "BtnOK_Click", null, EventArgs.Empty);
+                    });
+                }
+                package = Path.Combine(exportDir, "Packed", "Packed.zip");
+                Assert.True(File.Exists(package));
+            });
+
+            // another computer: a data folder of its own, without the song database
+            string keepFolder = CommonValues.MySettings.dataLocationPath;
+            CommonValues.MySettings.dataLocationPath = TempDir();
+            try
+            {
+                Assert.True(CommonMethods.InitVeldaTraDir() && CommonMethods.InitialiseApplicationData());
+                MainWindow.With(main =>
+                {
+                    bool imported = false;
+                    InDialog<FrmImportSchedule>(() => imported = main.StartImportScheduleProcess(package), f =>
+                    {
+                        Field<CheckBox>(f, "checkBoxShowImportedItemsFolder").Checked = false;
+                        Call(f, "BtnOK_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(imported);
+                    Assert.Equal("Packed", CommonValues.CurSchedule);
+                    ListViewItem row = Field<ListView>(main, "WorshipListItems").Items.Cast<ListViewItem>().Single();
+                    // the song came as an InfoScreen holding its lyrics, in the imported schedules folder
+                    string info = row.SubItems[1].Text.Substring(1);
+                    Assert.StartsWith("I" + CommonValues.FullPathImportedSchedulesDir, row.SubItems[1].Text);
+                    Assert.Contains("Amazing grace how sweet the sound", File.ReadAllText(info));
+                    Assert.True(File.Exists(Path.Combine(CommonValues.FullPathSchedulesDir, "Packed" + CommonValues.ESW_Ext)));
+                });
+            }
+            finally
+            {
+                CommonValues.MySettings.dataLocationPath = keepFolder;
+                Assert.True(CommonMethods.InitVeldaTraDir() && CommonMethods.InitialiseApplicationData());
+            }
+        }
+
+        [Fact]
         public void RtfDocumentHoldsTheLyricsInTheChosenLayout()
         {
             OneDocumentItem();
