@@ -18,7 +18,14 @@ namespace Veldatra
         /// layout (the PB* values) that FrmGenerateDoc edits for a booklet, as
         /// CurrentScheduleSettings holds them for the schedule.
         /// </summary>
-        internal static ItemFormat CurrentBookletSettings = new ItemFormat();
+        internal static ItemFormat CurrentBookletSettings
+        {
+            // Made on first use, like CurrentScheduleSettings: a field initialiser would run
+            // inside CommonValues' own static set-up, before the colours an ItemFormat copies.
+            get { return currentBookletSettings ?? (currentBookletSettings = new ItemFormat()); }
+            set { currentBookletSettings = value; }
+        }
+        private static ItemFormat currentBookletSettings;
 
         /// <summary>
         /// Records in the usage log the database songs ("D" rows, column 1 the item ID) of a

@@ -4448,6 +4448,7 @@ namespace Veldatra
             this.toolStripButtonPreviewItemUp.Image = global::Veldatra.Properties.Resources.blueup;
             this.toolStripButtonPreviewItemUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonPreviewItemUp.Name = "toolStripButtonPreviewItemUp";
+            this.toolStripButtonPreviewItemUp.AutoSize = false;
             this.toolStripButtonPreviewItemUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewItemUp.Text = "toolStripButtonPreviewItemUp";
             this.toolStripButtonPreviewItemUp.ToolTipText = "Previous Item";
@@ -4459,6 +4460,7 @@ namespace Veldatra
             this.toolStripButtonPreviewItemDown.Image = global::Veldatra.Properties.Resources.bluedown;
             this.toolStripButtonPreviewItemDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonPreviewItemDown.Name = "toolStripButtonPreviewItemDown";
+            this.toolStripButtonPreviewItemDown.AutoSize = false;
             this.toolStripButtonPreviewItemDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewItemDown.Text = "toolStripButtonPreviewItemDown";
             this.toolStripButtonPreviewItemDown.ToolTipText = "Next Item";
@@ -4470,6 +4472,7 @@ namespace Veldatra
             this.toolStripButtonPreviewSlideUp.Image = global::Veldatra.Properties.Resources.greenup;
             this.toolStripButtonPreviewSlideUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonPreviewSlideUp.Name = "toolStripButtonPreviewSlideUp";
+            this.toolStripButtonPreviewSlideUp.AutoSize = false;
             this.toolStripButtonPreviewSlideUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewSlideUp.Text = "toolStripButtonPreviewSlideUp";
             this.toolStripButtonPreviewSlideUp.ToolTipText = "Previous Slide";
@@ -4481,6 +4484,7 @@ namespace Veldatra
             this.toolStripButtonPreviewSlideDown.Image = global::Veldatra.Properties.Resources.greendown;
             this.toolStripButtonPreviewSlideDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonPreviewSlideDown.Name = "toolStripButtonPreviewSlideDown";
+            this.toolStripButtonPreviewSlideDown.AutoSize = false;
             this.toolStripButtonPreviewSlideDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonPreviewSlideDown.Text = "toolStripButtonPreviewSlideDown";
             this.toolStripButtonPreviewSlideDown.ToolTipText = "Next Slide";
@@ -7209,6 +7213,7 @@ namespace Veldatra
             this.toolStripButtonOutputItemUp.Image = global::Veldatra.Properties.Resources.blueup;
             this.toolStripButtonOutputItemUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonOutputItemUp.Name = "toolStripButtonOutputItemUp";
+            this.toolStripButtonOutputItemUp.AutoSize = false;
             this.toolStripButtonOutputItemUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputItemUp.Text = "toolStripButtonOutputItemUp";
             this.toolStripButtonOutputItemUp.ToolTipText = "Previous Item";
@@ -7220,6 +7225,7 @@ namespace Veldatra
             this.toolStripButtonOutputItemDown.Image = global::Veldatra.Properties.Resources.bluedown;
             this.toolStripButtonOutputItemDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonOutputItemDown.Name = "toolStripButtonOutputItemDown";
+            this.toolStripButtonOutputItemDown.AutoSize = false;
             this.toolStripButtonOutputItemDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputItemDown.Text = "toolStripButtonOutputItemDown";
             this.toolStripButtonOutputItemDown.ToolTipText = "Next Item";
@@ -7231,6 +7237,7 @@ namespace Veldatra
             this.toolStripButtonOutputSlideUp.Image = global::Veldatra.Properties.Resources.greenup;
             this.toolStripButtonOutputSlideUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonOutputSlideUp.Name = "toolStripButtonOutputSlideUp";
+            this.toolStripButtonOutputSlideUp.AutoSize = false;
             this.toolStripButtonOutputSlideUp.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputSlideUp.Text = "toolStripButtonOutputSlideUp";
             this.toolStripButtonOutputSlideUp.ToolTipText = "Previous Slide";
@@ -7242,6 +7249,7 @@ namespace Veldatra
             this.toolStripButtonOutputSlideDown.Image = global::Veldatra.Properties.Resources.greendown;
             this.toolStripButtonOutputSlideDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonOutputSlideDown.Name = "toolStripButtonOutputSlideDown";
+            this.toolStripButtonOutputSlideDown.AutoSize = false;
             this.toolStripButtonOutputSlideDown.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonOutputSlideDown.Text = "toolStripButtonOutputSlideDown";
             this.toolStripButtonOutputSlideDown.ToolTipText = "Next Slide";

@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static Veldatra.Tests.TestHelpers;
+
+namespace Veldatra.Tests
+{
+    /// <summary>
+    /// The main window as Program.Main makes it, driven through its own controls: a song made in
+    /// the editor goes into the songs list, the schedule and the live window.
+    /// </summary>
+    [Collection("App")]
+    public class MainWindowTests
+    {
+        public MainWindowTests(AppFixture app)
+        {
+        }
+
+        static void Click(Form f, string button) { Field<ToolStripItem>(f, button).PerformClick(); }
+
+        [Fact]
+        public void SongFromTheEditorIsScheduledAndStepsThroughTheLiveWindow()
+        {
+            string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Main Window Songs");
+            MainWindow.With(main =>
+            {
+                FrmLiveShow live = Field<FrmLiveShow>(main, "LiveShow");
+                ListView schedule = Field<ListView>(main, "WorshipListItems");
+                try
+                {
+                    ComboBox databases = Field<ComboBox>(main, "ItemsDatabaseList");
+                    databases.SelectedIndex = databases.FindStringExact(database);
+                    ListView songs = Field<ListView>(main, "ItemsList");
+                    Assert.Empty(songs.Items.Cast<ListViewItem>());
+
+                    // New: the editor opens for the database picked; Save and Exit hands the song back
+                    Click(main, "Main_New");
+                    FrmEditItem editor = Application.OpenForms.OfType<FrmEditItem>().Single();
+                    Field<TextBox>(editor, "tbTitle").Text = "Amazing Grace";
+                    Field<ItemLyricsEditor>(editor, "lyricsEditor").Region1Text = "[1]\r\nAmazing grace\r\n[chorus]\r\nMy chains are gone\r\n[2]\r\nTwas grace";
+                    Call(editor, "Menu_SaveExit_Click", null, EventArgs.Empty);
+                    Assert.True(WaitFor(() => songs.Items.Count == 1, 5000));
+                    Assert.Equal("Amazing Grace", songs.Items[0].Text);
+                    Assert.Equal("Amazing Grace", CommonValues.PreviewItem.Title);
+
+                    // double-click: into the schedule, selected and previewed from there
+                    Call(main, "ItemsList_DoubleClick", songs, EventArgs.Empty);
+                    Assert.Equal("Amazing Grace", schedule.SelectedItems.Cast<ListViewItem>().Single().Text);
+                    Assert.Equal(CommonEnums.ItemSource.Schedule, CommonValues.PreviewItem.Source);
+
+                    // LIVE: the live window shows the first slide; the output's next-slide button steps
+                    Click(main, "toolStripButtonPreviewToLive");
+                    Assert.True(live.Visible && CommonValues.LiveScreenRunning);
+                    Assert.Equal(schedule.SelectedIndices[0] + 1, CommonValues.OutputItem.CurItemNo);
+                    Assert.Equal("Amazing grace", live.Screen.SlideTexts.First(t => t.Role == "Region1").Text);
+                    Click(main, "toolStripButtonOutputSlideDown");
+                    Assert.Equal(2, CommonValues.OutputItem.CurSlide);
+                    ScreenText shown = live.Screen.SlideTexts.First(t => t.Role == "Region1");
+                    Assert.Equal("My chains are gone", shown.Text);
+                    // in the schedule's default colours (white on blue), not empty ones
+                    Assert.Equal(CommonValues.DefaultForeColour.ToArgb(), shown.Colour.ToArgb());
+                    Assert.Equal(CommonValues.DefaultBackColour1.ToArgb(), live.Screen.BackgroundColour1.ToArgb());
+
+                    Click(main, "toolStripButtonOutputScreenBlack");
+                    Assert.True(live.Screen.BlackShown);
+                    Click(main, "toolStripButtonOutputScreenBlack");
+                    Click(main, "toolStripButtonOutputScreenClear");
+                    Assert.True(live.Screen.ClearShown && !live.Screen.BlackShown);
+                }
+                finally
+                {
+                    // the shared schedule is left as it was
+                    foreach (ListViewItem row in schedule.Items.Cast<ListViewItem>().Where(r => r.SubItems[1].Text.EndsWith("|Amazing Grace|")).ToList()) { row.Remove(); }
+                    Call(main, "SaveSchedule");
+                    live.Hide();
+                    live.Dispose();
+                    CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+                }
+            });
+        }
+    }
+}
