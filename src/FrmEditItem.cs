@@ -384,16 +384,7 @@ namespace Veldatra
 
         private void Menu_Import_Click(object sender, EventArgs e)
         {
-            if (openFileDialog1.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
-            string file = openFileDialog1.FileName;
-            string text = Path.GetExtension(file).ToLowerInvariant() == ".txt" ? CommonMethods.LoadFileContents(file, 0) : CommonMethods.ExtractDocTextContents(file);
-            if (text != "")
-            {
-                lyricsEditor.InsertRegion1Text(text);
-            }
+            lyricsEditor.ImportFile(openFileDialog1);
         }
 
         private void Menu_WordWrap_Click(object sender, EventArgs e)
@@ -415,33 +406,13 @@ namespace Veldatra
 
         private void Transpose(int InStep)
         {
-            lyricsEditor.Transpose(InStep);
-            if (comboKey.Text.Trim() != "")
-            {
-                comboKey.Text = ItemLyricsEditor.TransposeChords(comboKey.Text.Trim(), InStep);
-            }
+            lyricsEditor.Transpose(InStep, comboKey);
         }
 
         /// <summary>The songs of the main window's edit history, to open again.</summary>
         private void Menu_1_EditHistoryList_DropDownOpening(object sender, EventArgs e)
         {
-            Menu_1_EditHistoryList.DropDownItems.Clear();
-            for (int i = 1; i <= CommonValues.TotalMainEditHistory && i <= CommonValues.MaxUserEditHistory; i++)
-            {
-                string id = CommonValues.MainEditHistoryList[i, 0] ?? "";
-                if (CommonMethods.Left(id, 1) != CommonMethods.DbItemIdTypeLetter)
-                {
-                    continue;
-                }
-                ToolStripMenuItem entry = new ToolStripMenuItem(CommonValues.MainEditHistoryList[i, 1] ?? id);
-                entry.Tag = CommonMethods.Mid(id, 1);
-                entry.Click += EditHistoryEntry_Click;
-                Menu_1_EditHistoryList.DropDownItems.Add(entry);
-            }
-            if (Menu_1_EditHistoryList.DropDownItems.Count == 0)
-            {
-                Menu_1_EditHistoryList.DropDownItems.Add(new ToolStripMenuItem("-") { Enabled = false });
-            }
+            ItemLyricsEditor.FillEditHistoryMenu(Menu_1_EditHistoryList, CommonMethods.DbItemIdTypeLetter, EditHistoryEntry_Click);
         }
 
         private void EditHistoryEntry_Click(object sender, EventArgs e)

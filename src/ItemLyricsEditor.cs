@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -251,6 +252,24 @@ namespace Veldatra
         }
 
         /// <summary>
+        /// The editors' Import: the text of a chosen text or document file goes in at the cursor
+        /// of Region 1.
+        /// </summary>
+        internal void ImportFile(OpenFileDialog InDialog)
+        {
+            if (InDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            string file = InDialog.FileName;
+            string text = Path.GetExtension(file).ToLowerInvariant() == ".txt" ? CommonMethods.LoadFileContents(file, 0) : CommonMethods.ExtractDocTextContents(file);
+            if (text != "")
+            {
+                InsertRegion1Text(text);
+            }
+        }
+
+        /// <summary>
         /// Moves every chord of the notation lines (lines ending in "»") of both boxes up or down
         /// by InStep semitones.
         /// </summary>
@@ -258,6 +277,42 @@ namespace Veldatra
         {
             tbLyrics1.Text = TransposeNotationLines(tbLyrics1.Text, InStep);
             tbLyrics2.Text = TransposeNotationLines(tbLyrics2.Text, InStep);
+        }
+
+        /// <summary>Transposes the lyrics and the item's key box together.</summary>
+        internal void Transpose(int InStep, ComboBox InKey)
+        {
+            Transpose(InStep);
+            if (InKey.Text.Trim() != "")
+            {
+                InKey.Text = TransposeChords(InKey.Text.Trim(), InStep);
+            }
+        }
+
+        /// <summary>
+        /// Fills an editor's Recent Edits menu with the entries of the main window's edit history
+        /// whose id starts with InTypeLetter (songs or InfoScreens); each entry's Tag is the id
+        /// without that letter.
+        /// </summary>
+        internal static void FillEditHistoryMenu(ToolStripMenuItem InMenu, string InTypeLetter, EventHandler InClick)
+        {
+            InMenu.DropDownItems.Clear();
+            for (int i = 1; i <= CommonValues.TotalMainEditHistory && i <= CommonValues.MaxUserEditHistory; i++)
+            {
+                string id = CommonValues.MainEditHistoryList[i, 0] ?? "";
+                if (CommonMethods.Left(id, 1) != InTypeLetter)
+                {
+                    continue;
+                }
+                ToolStripMenuItem entry = new ToolStripMenuItem(CommonValues.MainEditHistoryList[i, 1] ?? id);
+                entry.Tag = CommonMethods.Mid(id, 1);
+                entry.Click += InClick;
+                InMenu.DropDownItems.Add(entry);
+            }
+            if (InMenu.DropDownItems.Count == 0)
+            {
+                InMenu.DropDownItems.Add(new ToolStripMenuItem("-") { Enabled = false });
+            }
         }
 
         private static string TransposeNotationLines(string InText, int InStep)
