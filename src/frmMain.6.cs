@@ -724,7 +724,8 @@ namespace Veldatra
         private bool DShowPlayerPresent()
         {
             // DirectShow playback is judged present by the existence of this system DLL.
-            return File.Exists(Path.Combine(System.Environment.SystemDirectory, "dpnhpast.dll"));
+            // Where there is no Windows system folder (Mono), the stand-in player (stubs/) plays.
+            return System.Environment.SystemDirectory == "" || File.Exists(Path.Combine(System.Environment.SystemDirectory, "dpnhpast.dll"));
         }
         private void ApplyPreviewArea_Setup(int InMode)
         {
