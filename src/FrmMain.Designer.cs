@@ -1621,18 +1621,21 @@ namespace Veldatra
             this.Menu_Recover.Name = "Menu_Recover";
             this.Menu_Recover.Size = new System.Drawing.Size(220, 22);
             this.Menu_Recover.Text = "Recover &Deleted Items";
+            this.Menu_Recover.Click += new System.EventHandler(this.Menu_Recover_Click);
             // 
             // Menu_Empty
             // 
             this.Menu_Empty.Name = "Menu_Empty";
             this.Menu_Empty.Size = new System.Drawing.Size(220, 22);
             this.Menu_Empty.Text = "&Empty Deleted Folder...";
+            this.Menu_Empty.Click += new System.EventHandler(this.Menu_Empty_Click);
             // 
             // Menu_ClearAllFormatting
             // 
             this.Menu_ClearAllFormatting.Name = "Menu_ClearAllFormatting";
             this.Menu_ClearAllFormatting.Size = new System.Drawing.Size(220, 22);
             this.Menu_ClearAllFormatting.Text = "Clear All &Formatting in Database...";
+            this.Menu_ClearAllFormatting.Click += new System.EventHandler(this.Menu_ClearAllFormatting_Click);
             // 
             // toolStripSeparator34
             // 
@@ -1644,6 +1647,7 @@ namespace Veldatra
             this.Menu_SmartMerge.Name = "Menu_SmartMerge";
             this.Menu_SmartMerge.Size = new System.Drawing.Size(220, 22);
             this.Menu_SmartMerge.Text = "&Smart Merge";
+            this.Menu_SmartMerge.Click += new System.EventHandler(this.Menu_SmartMerge_Click);
             // 
             // Menu_InstallInfoscreenExamples
             // 

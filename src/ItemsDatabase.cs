@@ -474,6 +474,81 @@ namespace Veldatra
             return false;
         }
 
+        /// <summary>
+        /// Removes songs from the bin for good: every song there (InItemsList null) or the ones
+        /// with the title1 and author of the given items, in one transaction. Active songs are
+        /// never touched. A missing file has nothing in its bin. False only on a database error,
+        /// when nothing is removed.
+        /// </summary>
+        internal bool DeleteBinnedItems(List<OneItemsItemStructure> InItemsList = null)
+        {
+            if (!DatabaseAvailable)
+            {
+                return true;
+            }
+            try
+            {
+                using (SQLiteConnection myDeleteSQLiteConnection = new SQLiteConnection(dbConnection))
+                {
+                    myDeleteSQLiteConnection.Open();
+                    using (SQLiteTransaction tr = myDeleteSQLiteConnection.BeginTransaction())
+                    {
+                        if (InItemsList == null)
+                        {
+                            using (SQLiteCommand cmd = new SQLiteCommand(myDeleteSQLiteConnection))
+                            {
+                                cmd.CommandText = "DELETE FROM " + ItemsTableName + " WHERE folderno = @binfolder";
+                                cmd.Parameters.AddWithValue("@binfolder", CommonValues.DB_DELFOLDER);
+                                cmd.ExecuteNonQuery();
+                            }
+                        }
+                        else
+                        {
+                            foreach (OneItemsItemStructure item in InItemsList)
+                            {
+                                List<long> activeRows = new List<long>();
+                                List<long> binnedRows = new List<long>();
+                                FindRows(myDeleteSQLiteConnection, item.title1, item.author, activeRows, binnedRows);
+                                DeleteRows(myDeleteSQLiteConnection, binnedRows);
+                            }
+                        }
+                        tr.Commit();
+                    }
+                }
+                return true;
+            }
+            catch (Exception) { }
+            return false;
+        }
+
+        /// <summary>
+        /// Clears the individual format (formatdata) of every song, so that all of them show in
+        /// the database's own format. False on a database error.
+        /// </summary>
+        internal bool ClearAllFormats()
+        {
+            if (!DatabaseAvailable)
+            {
+                return false;
+            }
+            try
+            {
+                using (SQLiteConnection myUpdateSQLiteConnection = new SQLiteConnection(dbConnection))
+                {
+                    myUpdateSQLiteConnection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(myUpdateSQLiteConnection))
+                    {
+                        cmd.CommandText = "UPDATE " + ItemsTableName + " SET formatdata = @formatdata";
+                        cmd.Parameters.AddWithValue("@formatdata", "");
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                return true;
+            }
+            catch (Exception) { }
+            return false;
+        }
+
         // ---------------------------------------------------------------------------------------
 
         /// <summary>
