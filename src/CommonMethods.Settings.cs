@@ -69,8 +69,26 @@ namespace Veldatra
         }
 
         /// <summary>
-        /// The options kept as CommonValues fields whose names match their reg* key names, in the
-        /// Options section of the profile.
+        /// The reg* keys whose CommonValues fields are named otherwise (in case or prefix), with
+        /// those fields' names.
+        /// </summary>
+        private static readonly Dictionary<string, string> ConfigFieldNames = new Dictionary<string, string>
+        {
+            { nameof(CommonValues.regCheckForUpdates), nameof(CommonValues.EnableCheckForUpdates) }, { nameof(CommonValues.regCheckForUpdatesIncludeBeta), nameof(CommonValues.EnableCheckForUpdatesIncludeBeta) },
+            { nameof(CommonValues.regBiblesShowRegion2Dropdown), nameof(CommonValues.biblesShowRegion2Dropdown) }, { nameof(CommonValues.regBiblesRegion1SelectedBible), nameof(CommonValues.biblesRegion1SelectedBible) },
+            { nameof(CommonValues.regBiblesRegion2SelectedBible), nameof(CommonValues.biblesRegion2SelectedBible) }, { nameof(CommonValues.regAdhocBiblesShowRegion2Dropdown), nameof(CommonValues.adhocBiblesShowRegion2Dropdown) },
+            { nameof(CommonValues.regAdhocBiblesRegion1SelectedBible), nameof(CommonValues.adhocBiblesRegion1SelectedBible) }, { nameof(CommonValues.regAdhocBiblesRegion2SelectedBible), nameof(CommonValues.adhocBiblesRegion2SelectedBible) },
+            { nameof(CommonValues.regClockShowOnLiveScreens), nameof(CommonValues.clockShowOnLiveScreens) }, { nameof(CommonValues.regClockShowOnSubtitleScreens), nameof(CommonValues.clockShowOnSubtitleScreens) },
+            { nameof(CommonValues.regClockShowOnGridScreens), nameof(CommonValues.clockShowOnGridScreens) }, { nameof(CommonValues.regTimeStyle), nameof(CommonValues.ClockSelectedStyle) },
+            { nameof(CommonValues.regTimeCountdownType), nameof(CommonValues.ClockCountdownType) }, { nameof(CommonValues.regTimeCountdown1Value), nameof(CommonValues.ClockCountdown1Value) },
+            { nameof(CommonValues.regTimeCountdown2Value), nameof(CommonValues.ClockCountdown2Value) }, { nameof(CommonValues.regTimeCountdown3Value), nameof(CommonValues.ClockCountdown3Value) },
+            { nameof(CommonValues.regAutoStartPresetTimeValue), nameof(CommonValues.AutoStartPresetTime) }, { nameof(CommonValues.regSelectSlideShowDir), nameof(CommonValues.selectSlideShowDir) },
+            { nameof(CommonValues.regDisableDataPanelWithPrefixString), nameof(CommonValues.disableDataPanelWithPrefixString) }, { nameof(CommonValues.regDisableDataPanelWithPrefixStatus), nameof(CommonValues.disableDataPanelWithPrefixStatus) }
+        };
+
+        /// <summary>
+        /// The options kept as CommonValues fields whose names match their reg* key names (or
+        /// that ConfigFieldNames pairs with their keys), in the Options section of the profile.
         /// </summary>
         private static IEnumerable<KeyValuePair<string, FieldInfo>> ConfigFields()
         {
@@ -78,10 +96,11 @@ namespace Veldatra
             foreach (FieldInfo key in typeof(CommonValues).GetFields(flags))
             {
                 if (!key.IsLiteral || key.FieldType != typeof(string) || !key.Name.StartsWith("reg")) { continue; }
-                FieldInfo field = typeof(CommonValues).GetField(key.Name.Substring(3), flags);
+                string name;
+                FieldInfo field = typeof(CommonValues).GetField(ConfigFieldNames.TryGetValue(key.Name, out name) ? name : key.Name.Substring(3), flags);
                 if (field == null || field.IsLiteral || field.IsInitOnly) { continue; }
                 Type t = field.FieldType;
-                if (t == typeof(string) || t == typeof(int) || t == typeof(bool) || t == typeof(float) || t == typeof(double) || t == typeof(Color))
+                if (t == typeof(string) || t == typeof(int) || t == typeof(bool) || t == typeof(float) || t == typeof(double) || t == typeof(Color) || t == typeof(DateTime))
                 {
                     yield return new KeyValuePair<string, FieldInfo>((string)key.GetValue(null), field);
                 }
@@ -104,6 +123,7 @@ namespace Veldatra
                 else if (t == typeof(float)) { pair.Value.SetValue(null, (float)StringToDouble(text)); }
                 else if (t == typeof(double)) { pair.Value.SetValue(null, StringToDouble(text)); }
                 else if (t == typeof(Color)) { pair.Value.SetValue(null, Color.FromArgb(StringToInt(text))); }
+                else if (t == typeof(DateTime)) { pair.Value.SetValue(null, ObjToDateTime(text)); }
             }
         }
 
@@ -120,6 +140,7 @@ namespace Veldatra
                 else if (value is Color) { text = ((Color)value).ToArgb().ToString(); }
                 else if (value is float) { text = ((float)value).ToString(System.Globalization.CultureInfo.InvariantCulture); }
                 else if (value is double) { text = ((double)value).ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                else if (value is DateTime) { text = ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture); }
                 else { text = ObjToString(value); }
                 SaveUserSettings(CommonValues.regOptions, pair.Key, text);
             }
@@ -309,6 +330,7 @@ namespace Veldatra
                 LoadOptionsData();
                 LoadMonitorsData();
                 LoadMulticastSettings();
+                CommonValues.publishEnvironment = GetInitConfigOneData(CommonValues.regPublishEnvironment);
                 CommonValues.MediaDir = GetUserSettings(CommonValues.regOptions, CommonValues.regMediaDir, CommonValues.FullPathMediaDir);
                 CommonValues.ImportFromDir = GetUserSettings(CommonValues.regOptions, CommonValues.regImportFromDir, CommonValues.AssignedVeldaTraDir);
                 CommonValues.ExportToDir = GetUserSettings(CommonValues.regOptions, CommonValues.regExportToDir, CommonValues.FullPathOutputsDir);

@@ -139,6 +139,8 @@ namespace Veldatra
             {
                 ApplySplitterValues();
             }
+            CommonValues.mainShowPanelHeadings = CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regMainShowPanelHeadings, 1) > 0;
+            CommonValues.mainShowStatusBar = CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regMainShowStatusBar, 1) > 0;
             this.setMainPanelHeadings(CommonValues.mainShowPanelHeadings);
             this.setMainStatusBar(CommonValues.mainShowStatusBar);
             PreviewScreen.Parent = this.panelPreviewHolder;
@@ -172,6 +174,7 @@ namespace Veldatra
                 PreviewScreen.BuildTransitionsList(ref Ind_TransSlides);
             }
             ResetAutoStartVariables();
+            CommonValues.showScheduleNumbering = CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regMainShowScheduleNumbering, 1) > 0;
             ApplyShowScheduleNumbering(CommonValues.showScheduleNumbering);
             ApplyUseSongNumbers(CommonValues.UseSongNumbers);
             BuildLyricsDatabaseList("");

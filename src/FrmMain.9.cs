@@ -496,6 +496,12 @@ namespace Veldatra
 			frm.ShowDialog();
 		}
 
+		private void Menu_ExportLanguageFile_Click(object sender, EventArgs e)
+		{
+			FrmExportLanguageFile frm = new FrmExportLanguageFile();
+			frm.ShowDialog();
+		}
+
 		private void Menu_SoftwareUpdates_EnableAutoCheck_Click(object sender, EventArgs e)
 		{
 			// A beta or RC build forces automatic checking on, so the tick cannot be cleared while

@@ -1680,6 +1680,7 @@ namespace Veldatra
             this.Menu_ExportLanguageFile.Name = "Menu_ExportLanguageFile";
             this.Menu_ExportLanguageFile.Size = new System.Drawing.Size(220, 22);
             this.Menu_ExportLanguageFile.Text = "Export Language File";
+            this.Menu_ExportLanguageFile.Click += new System.EventHandler(this.Menu_ExportLanguageFile_Click);
             // 
             // Menu_HelpWeb
             // 
