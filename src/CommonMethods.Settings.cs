@@ -69,8 +69,8 @@ namespace Veldatra
         }
 
         /// <summary>
-        /// The reg* keys whose CommonValues fields are named otherwise (in case or prefix), with
-        /// those fields' names.
+        /// The reg* keys whose CommonValues fields are named otherwise (in case, prefix or ending),
+        /// with those fields' names.
         /// </summary>
         private static readonly Dictionary<string, string> ConfigFieldNames = new Dictionary<string, string>
         {
