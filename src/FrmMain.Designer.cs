@@ -6616,6 +6616,7 @@ namespace Veldatra
             this.btnMulticastReceiveStageDisplayStart.TabIndex = 0;
             this.btnMulticastReceiveStageDisplayStart.Text = "Start";
             this.btnMulticastReceiveStageDisplayStart.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveStageDisplayStart.Click += new System.EventHandler(this.btnMulticastReceiveStageDisplayStart_Click);
             // 
             // btnMulticastReceiveStageDisplayStop
             // 
@@ -6625,6 +6626,7 @@ namespace Veldatra
             this.btnMulticastReceiveStageDisplayStop.TabIndex = 1;
             this.btnMulticastReceiveStageDisplayStop.Text = "Stop";
             this.btnMulticastReceiveStageDisplayStop.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveStageDisplayStop.Click += new System.EventHandler(this.btnMulticastReceiveStageDisplayStop_Click);
             // 
             // buttonMulticastReceiveStageDisplay
             // 
@@ -6634,6 +6636,7 @@ namespace Veldatra
             this.buttonMulticastReceiveStageDisplay.TabIndex = 2;
             this.buttonMulticastReceiveStageDisplay.Text = "Settings";
             this.buttonMulticastReceiveStageDisplay.UseVisualStyleBackColor = true;
+            this.buttonMulticastReceiveStageDisplay.Click += new System.EventHandler(this.buttonMulticastReceiveStageDisplay_Click);
             // 
             // richTextBoxMulticastReceiveStageDisplayInfo
             // 
@@ -6678,6 +6681,7 @@ namespace Veldatra
             this.btnMulticastReceiveLiveShowStart.TabIndex = 0;
             this.btnMulticastReceiveLiveShowStart.Text = "Start";
             this.btnMulticastReceiveLiveShowStart.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveLiveShowStart.Click += new System.EventHandler(this.btnMulticastReceiveLiveShowStart_Click);
             // 
             // btnMulticastReceiveLiveShowStop
             // 
@@ -6687,6 +6691,7 @@ namespace Veldatra
             this.btnMulticastReceiveLiveShowStop.TabIndex = 1;
             this.btnMulticastReceiveLiveShowStop.Text = "Stop";
             this.btnMulticastReceiveLiveShowStop.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveLiveShowStop.Click += new System.EventHandler(this.btnMulticastReceiveLiveShowStop_Click);
             // 
             // buttonMulticastReceiveLiveShow
             // 
@@ -6696,6 +6701,7 @@ namespace Veldatra
             this.buttonMulticastReceiveLiveShow.TabIndex = 2;
             this.buttonMulticastReceiveLiveShow.Text = "Settings";
             this.buttonMulticastReceiveLiveShow.UseVisualStyleBackColor = true;
+            this.buttonMulticastReceiveLiveShow.Click += new System.EventHandler(this.buttonMulticastReceiveLiveShow_Click);
             // 
             // richTextBoxMulticastReceiveLiveShowInfo
             // 
@@ -6829,6 +6835,7 @@ namespace Veldatra
             this.toolStripButtonStageDisplayMessagingSend.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonStageDisplayMessagingSend.Text = "toolStripButtonStageDisplayMessagingSend";
             this.toolStripButtonStageDisplayMessagingSend.ToolTipText = "Send Message";
+            this.toolStripButtonStageDisplayMessagingSend.Click += new System.EventHandler(this.toolStripButtonStageDisplayMessagingSend_Click);
             // 
             // toolStripButtonStageDisplayMessagingClear
             // 
@@ -6839,6 +6846,7 @@ namespace Veldatra
             this.toolStripButtonStageDisplayMessagingClear.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonStageDisplayMessagingClear.Text = "toolStripButtonStageDisplayMessagingClear";
             this.toolStripButtonStageDisplayMessagingClear.ToolTipText = "Clear Message History";
+            this.toolStripButtonStageDisplayMessagingClear.Click += new System.EventHandler(this.toolStripButtonStageDisplayMessagingClear_Click);
             // 
             // labelStageDisplayMessaging
             // 
