@@ -157,9 +157,9 @@ namespace Veldatra.Tests
                 Field<Button>(main, "btnMulticastReceiveLiveShowStart").PerformClick();
                 FrmReceiveLiveScreen screen = Field<FrmReceiveLiveScreen>(main, "RemoteLiveShow");
                 Assert.True(screen.Visible);
-                // F1 (connect) with no address: the reason on the screen, no message box
+                // F1 (connect) with no address: the reason on the screen
                 Call(screen, "ItemKeyPressed", Keys.F1);
-                Assert.True(Field<ImageTransitionControl>(screen, "liveScreen").SlideTexts.Any(t => t.Text.StartsWith(CommonMethods.GetuiUserDefault(ControlId.RemoteLiveShow_SpecifyIP))));
+                Assert.Contains(Field<ImageTransitionControl>(screen, "liveScreen").SlideTexts, t => t.Text.StartsWith(CommonMethods.GetuiUserDefault(ControlId.RemoteLiveShow_SpecifyIP)));
                 Field<Button>(main, "btnMulticastReceiveLiveShowStop").PerformClick();
                 Assert.True(screen.IsDisposed);
             });
