@@ -6621,6 +6621,7 @@ namespace Veldatra
             this.btnMulticastReceiveStageDisplayStart.TabIndex = 0;
             this.btnMulticastReceiveStageDisplayStart.Text = "Start";
             this.btnMulticastReceiveStageDisplayStart.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveStageDisplayStart.Click += new System.EventHandler(this.btnMulticastReceiveStageDisplayStart_Click);
             // 
             // btnMulticastReceiveStageDisplayStop
             // 
@@ -6630,6 +6631,7 @@ namespace Veldatra
             this.btnMulticastReceiveStageDisplayStop.TabIndex = 1;
             this.btnMulticastReceiveStageDisplayStop.Text = "Stop";
             this.btnMulticastReceiveStageDisplayStop.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveStageDisplayStop.Click += new System.EventHandler(this.btnMulticastReceiveStageDisplayStop_Click);
             // 
             // buttonMulticastReceiveStageDisplay
             // 
@@ -6639,6 +6641,7 @@ namespace Veldatra
             this.buttonMulticastReceiveStageDisplay.TabIndex = 2;
             this.buttonMulticastReceiveStageDisplay.Text = "Settings";
             this.buttonMulticastReceiveStageDisplay.UseVisualStyleBackColor = true;
+            this.buttonMulticastReceiveStageDisplay.Click += new System.EventHandler(this.buttonMulticastReceiveStageDisplay_Click);
             // 
             // richTextBoxMulticastReceiveStageDisplayInfo
             // 
@@ -6683,6 +6686,7 @@ namespace Veldatra
             this.btnMulticastReceiveLiveShowStart.TabIndex = 0;
             this.btnMulticastReceiveLiveShowStart.Text = "Start";
             this.btnMulticastReceiveLiveShowStart.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveLiveShowStart.Click += new System.EventHandler(this.btnMulticastReceiveLiveShowStart_Click);
             // 
             // btnMulticastReceiveLiveShowStop
             // 
@@ -6692,6 +6696,7 @@ namespace Veldatra
             this.btnMulticastReceiveLiveShowStop.TabIndex = 1;
             this.btnMulticastReceiveLiveShowStop.Text = "Stop";
             this.btnMulticastReceiveLiveShowStop.UseVisualStyleBackColor = true;
+            this.btnMulticastReceiveLiveShowStop.Click += new System.EventHandler(this.btnMulticastReceiveLiveShowStop_Click);
             // 
             // buttonMulticastReceiveLiveShow
             // 
@@ -6701,6 +6706,7 @@ namespace Veldatra
             this.buttonMulticastReceiveLiveShow.TabIndex = 2;
             this.buttonMulticastReceiveLiveShow.Text = "Settings";
             this.buttonMulticastReceiveLiveShow.UseVisualStyleBackColor = true;
+            this.buttonMulticastReceiveLiveShow.Click += new System.EventHandler(this.buttonMulticastReceiveLiveShow_Click);
             // 
             // richTextBoxMulticastReceiveLiveShowInfo
             // 
@@ -6834,6 +6840,7 @@ namespace Veldatra
             this.toolStripButtonStageDisplayMessagingSend.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonStageDisplayMessagingSend.Text = "toolStripButtonStageDisplayMessagingSend";
             this.toolStripButtonStageDisplayMessagingSend.ToolTipText = "Send Message";
+            this.toolStripButtonStageDisplayMessagingSend.Click += new System.EventHandler(this.toolStripButtonStageDisplayMessagingSend_Click);
             // 
             // toolStripButtonStageDisplayMessagingClear
             // 
@@ -6844,6 +6851,7 @@ namespace Veldatra
             this.toolStripButtonStageDisplayMessagingClear.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonStageDisplayMessagingClear.Text = "toolStripButtonStageDisplayMessagingClear";
             this.toolStripButtonStageDisplayMessagingClear.ToolTipText = "Clear Message History";
+            this.toolStripButtonStageDisplayMessagingClear.Click += new System.EventHandler(this.toolStripButtonStageDisplayMessagingClear_Click);
             // 
             // labelStageDisplayMessaging
             // 
