@@ -1094,6 +1094,7 @@ namespace Veldatra
             {
                 InItem.RotateStyle = 1;
             }
+            SetItemRotation(ref InItem);
             InItem.CurSlide = InSlide < 1 ? 1 : InSlide;
             InTitle = InItem.Title;
         }
@@ -1197,6 +1198,32 @@ namespace Veldatra
             if (parts.Length > 2 && parts[2].Trim() != "") { OutTransition = StringToInt(parts[2]); }
             if (parts.Length > 3 && parts[3].Trim() != "") { OutRotateGap = StringToInt(parts[3]); }
             if (parts.Length > 4 && parts[4].Trim() != "") { OutMaxImages = StringToInt(parts[4]); }
+        }
+
+        /// <summary>
+        /// The rotation of an item from its rotate pattern (see ValidateRotatePattern): a gap alone
+        /// (every slide shown that many seconds) gives RotateGap; the timed sections give their
+        /// codes in RotateSequence and their start times in RotateTimings, in order, ";" between.
+        /// </summary>
+        private static void SetItemRotation(ref ItemSettings InItem)
+        {
+            List<string> codes = new List<string>();
+            List<string> timings = new List<string>();
+            foreach (string entry in (InItem.RotatePattern ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int comma = entry.IndexOf(',');
+                if (comma < 0)
+                {
+                    InItem.RotateGap = StringToInt(entry.Trim());
+                }
+                else
+                {
+                    codes.Add(entry.Substring(0, comma).Trim());
+                    timings.Add(entry.Substring(comma + 1).Trim());
+                }
+            }
+            InItem.RotateSequence = string.Join(";", codes);
+            InItem.RotateTimings = string.Join(";", timings);
         }
 
         /// <summary>The slide show ID of a folder with its display order, transition, rotate gap and maximum images.</summary>

@@ -107,6 +107,9 @@ namespace Veldatra
                         case CommonEnums.OutputShowAction.ReferenceAlertShow:
                             LiveShow.Remote_ReferenceAlertRequested(true);
                             break;
+                        case CommonEnums.OutputShowAction.ReferenceAlertHide:
+                            LiveShow.Remote_ReferenceAlertRequested(false);
+                            break;
                         case CommonEnums.OutputShowAction.TimeChanged:
                             LiveShow.Remote_ClockChanged();
                             break;

@@ -261,6 +261,8 @@ namespace Veldatra
             this.labelHideText = new System.Windows.Forms.Label();
             this.labelBlackScreen = new System.Windows.Forms.Label();
             this.Menu_RefreshOutput = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_AlertWindow = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_StopAlert = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_LiveCam = new System.Windows.Forms.ToolStripMenuItem();
             this.Def_PanelLabelHeight = new System.Windows.Forms.Label();
             this.panelPreviewRichTextBox = new System.Windows.Forms.Panel();
@@ -1198,6 +1200,8 @@ namespace Veldatra
             this.Menu_ClearScreen,
             this.Menu_LiveCam,
             this.Menu_RestartCurrentItem,
+            this.Menu_AlertWindow,
+            this.Menu_StopAlert,
             this.toolStripSeparatorChinese2,
             this.Menu_SwitchChinese});
             this.Menu_MainOutput.Name = "Menu_MainOutput";
@@ -1498,6 +1502,7 @@ namespace Veldatra
             this.Menu_GoLiveWithPreview.Name = "Menu_GoLiveWithPreview";
             this.Menu_GoLiveWithPreview.Size = new System.Drawing.Size(220, 22);
             this.Menu_GoLiveWithPreview.Text = "Preview: Go Live, Move Next";
+            this.Menu_GoLiveWithPreview.Click += new System.EventHandler(this.toolStripButtonPreviewToOutputMoveNext_Click);
             // 
             // toolStripSeparator28
             // 
@@ -1509,6 +1514,21 @@ namespace Veldatra
             this.Menu_RefreshOutput.Name = "Menu_RefreshOutput";
             this.Menu_RefreshOutput.Size = new System.Drawing.Size(220, 22);
             this.Menu_RefreshOutput.Text = "&Refresh Output";
+            this.Menu_RefreshOutput.Click += new System.EventHandler(this.Menu_RefreshOutput_Click);
+            // 
+            // Menu_AlertWindow
+            // 
+            this.Menu_AlertWindow.Name = "Menu_AlertWindow";
+            this.Menu_AlertWindow.Size = new System.Drawing.Size(220, 22);
+            this.Menu_AlertWindow.Text = "Message Pad";
+            this.Menu_AlertWindow.Click += new System.EventHandler(this.Menu_AlertWindow_Click);
+            // 
+            // Menu_StopAlert
+            // 
+            this.Menu_StopAlert.Name = "Menu_StopAlert";
+            this.Menu_StopAlert.Size = new System.Drawing.Size(220, 22);
+            this.Menu_StopAlert.Text = "Stop Alert";
+            this.Menu_StopAlert.Click += new System.EventHandler(this.Menu_StopAlert_Click);
             // 
             // Menu_BlackScreen
             // 
@@ -5136,6 +5156,7 @@ namespace Veldatra
             this.Ind_Layout.Size = new System.Drawing.Size(29, 22);
             this.Ind_Layout.Tag = "0";
             this.Ind_Layout.Text = "Layout";
+            this.Ind_Layout.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.Ind_Layout_DropDownItemClicked);
             // 
             // Ind_LayoutTopBottom
             // 
@@ -5467,6 +5488,7 @@ namespace Veldatra
             this.Ind_ImageMode.Size = new System.Drawing.Size(29, 22);
             this.Ind_ImageMode.Tag = "2";
             this.Ind_ImageMode.Text = "ImageMode";
+            this.Ind_ImageMode.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.Ind_ImageMode_DropDownItemClicked);
             // 
             // Ind_ImageTile
             // 
@@ -5641,6 +5663,7 @@ namespace Veldatra
             this.Ind_TransItem.Name = "Ind_TransItem";
             this.Ind_TransItem.Size = new System.Drawing.Size(130, 25);
             this.Ind_TransItem.ToolTipText = "Item Transition";
+            this.Ind_TransItem.SelectedIndexChanged += new System.EventHandler(this.Ind_TransItem_SelectedIndexChanged);
             // 
             // toolStripSeparator27
             // 
@@ -5655,6 +5678,7 @@ namespace Veldatra
             this.Ind_TransSlides.Name = "Ind_TransSlides";
             this.Ind_TransSlides.Size = new System.Drawing.Size(130, 25);
             this.Ind_TransSlides.ToolTipText = "Slide Transition";
+            this.Ind_TransSlides.SelectedIndexChanged += new System.EventHandler(this.Ind_TransSlides_SelectedIndexChanged);
             // 
             // IndgroupBox3
             // 
@@ -5701,6 +5725,7 @@ namespace Veldatra
             this.Ind_Reg1FontsList.MaxDropDownItems = 20;
             this.Ind_Reg1FontsList.Name = "Ind_Reg1FontsList";
             this.Ind_Reg1FontsList.Size = new System.Drawing.Size(130, 25);
+            this.Ind_Reg1FontsList.SelectedIndexChanged += new System.EventHandler(this.Ind_Reg1FontsList_SelectedIndexChanged);
             // 
             // Ind_R1Bold
             // 
@@ -5776,6 +5801,7 @@ namespace Veldatra
             this.Ind_R1Align.Size = new System.Drawing.Size(29, 22);
             this.Ind_R1Align.Tag = "2";
             this.Ind_R1Align.Text = "R1Align";
+            this.Ind_R1Align.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.Ind_R1Align_DropDownItemClicked);
             // 
             // Ind_R1AlignLeft
             // 
@@ -5941,6 +5967,7 @@ namespace Veldatra
             this.Ind_Reg2FontsList.MaxDropDownItems = 20;
             this.Ind_Reg2FontsList.Name = "Ind_Reg2FontsList";
             this.Ind_Reg2FontsList.Size = new System.Drawing.Size(130, 25);
+            this.Ind_Reg2FontsList.SelectedIndexChanged += new System.EventHandler(this.Ind_Reg2FontsList_SelectedIndexChanged);
             // 
             // Ind_R2Bold
             // 
@@ -6016,6 +6043,7 @@ namespace Veldatra
             this.Ind_R2Align.Size = new System.Drawing.Size(29, 22);
             this.Ind_R2Align.Tag = "2";
             this.Ind_R2Align.Text = "R2Align";
+            this.Ind_R2Align.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.Ind_R2Align_DropDownItemClicked);
             // 
             // Ind_R2AlignLeft
             // 
@@ -7789,6 +7817,7 @@ namespace Veldatra
             this.checkBoxClockShowOnLiveScreens.Size = new System.Drawing.Size(150, 17);
             this.checkBoxClockShowOnLiveScreens.TabIndex = 0;
             this.checkBoxClockShowOnLiveScreens.Text = "Live";
+            this.checkBoxClockShowOnLiveScreens.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.checkBoxClockShowOnLiveScreens.UseVisualStyleBackColor = true;
             // 
             // checkBoxClockShowOnSubtitleScreens
@@ -7799,6 +7828,7 @@ namespace Veldatra
             this.checkBoxClockShowOnSubtitleScreens.Size = new System.Drawing.Size(150, 17);
             this.checkBoxClockShowOnSubtitleScreens.TabIndex = 1;
             this.checkBoxClockShowOnSubtitleScreens.Text = "Subtitle";
+            this.checkBoxClockShowOnSubtitleScreens.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.checkBoxClockShowOnSubtitleScreens.UseVisualStyleBackColor = true;
             // 
             // checkBoxClockShowOnGridScreens
@@ -7809,6 +7839,7 @@ namespace Veldatra
             this.checkBoxClockShowOnGridScreens.Size = new System.Drawing.Size(150, 17);
             this.checkBoxClockShowOnGridScreens.TabIndex = 2;
             this.checkBoxClockShowOnGridScreens.Text = "Grid";
+            this.checkBoxClockShowOnGridScreens.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.checkBoxClockShowOnGridScreens.UseVisualStyleBackColor = true;
             // 
             // groupBoxClockStyle
@@ -7833,6 +7864,7 @@ namespace Veldatra
             this.rbTime0.TabIndex = 0;
             this.rbTime0.Tag = "0";
             this.rbTime0.Text = "No Clock";
+            this.rbTime0.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbTime0.UseVisualStyleBackColor = true;
             // 
             // rbTime1
@@ -7844,6 +7876,7 @@ namespace Veldatra
             this.rbTime1.TabIndex = 1;
             this.rbTime1.Tag = "1";
             this.rbTime1.Text = "Clock 1";
+            this.rbTime1.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbTime1.UseVisualStyleBackColor = true;
             // 
             // rbTime2
@@ -7855,6 +7888,7 @@ namespace Veldatra
             this.rbTime2.TabIndex = 2;
             this.rbTime2.Tag = "2";
             this.rbTime2.Text = "Clock 2";
+            this.rbTime2.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbTime2.UseVisualStyleBackColor = true;
             // 
             // rbTime3
@@ -7866,6 +7900,7 @@ namespace Veldatra
             this.rbTime3.TabIndex = 3;
             this.rbTime3.Tag = "3";
             this.rbTime3.Text = "Clock 3";
+            this.rbTime3.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbTime3.UseVisualStyleBackColor = true;
             // 
             // groupBoxClockCountdown
@@ -7897,6 +7932,7 @@ namespace Veldatra
             this.rbClockCountdown0.TabIndex = 0;
             this.rbClockCountdown0.Tag = "0";
             this.rbClockCountdown0.Text = "No Countdown";
+            this.rbClockCountdown0.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbClockCountdown0.UseVisualStyleBackColor = true;
             // 
             // labelClockCountdownStartTime
@@ -7916,6 +7952,7 @@ namespace Veldatra
             this.rbClockCountdown1.TabIndex = 2;
             this.rbClockCountdown1.Tag = "1";
             this.rbClockCountdown1.Text = "1";
+            this.rbClockCountdown1.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbClockCountdown1.UseVisualStyleBackColor = true;
             // 
             // dateTimeCountdown1
@@ -7937,6 +7974,7 @@ namespace Veldatra
             this.rbClockCountdown2.TabIndex = 4;
             this.rbClockCountdown2.Tag = "2";
             this.rbClockCountdown2.Text = "2";
+            this.rbClockCountdown2.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbClockCountdown2.UseVisualStyleBackColor = true;
             // 
             // dateTimeCountdown2
@@ -7958,6 +7996,7 @@ namespace Veldatra
             this.rbClockCountdown3.TabIndex = 6;
             this.rbClockCountdown3.Tag = "3";
             this.rbClockCountdown3.Text = "3";
+            this.rbClockCountdown3.CheckedChanged += new System.EventHandler(this.ClockOption_CheckedChanged);
             this.rbClockCountdown3.UseVisualStyleBackColor = true;
             // 
             // dateTimeCountdown3
@@ -8042,6 +8081,8 @@ namespace Veldatra
             this.buttonClockSettings.Size = new System.Drawing.Size(80, 24);
             this.buttonClockSettings.TabIndex = 1;
             this.buttonClockSettings.Text = "Settings";
+            this.buttonClockSettings.Tag = "6";
+            this.buttonClockSettings.Click += new System.EventHandler(this.buttonOutputPanelSettings_Click);
             this.buttonClockSettings.UseVisualStyleBackColor = true;
             // 
             // tabOutputFrontpage
@@ -8452,6 +8493,7 @@ namespace Veldatra
             this.Reference_Scroll.Size = new System.Drawing.Size(23, 22);
             this.Reference_Scroll.Text = "Scroll";
             this.Reference_Scroll.ToolTipText = "Scroll";
+            this.Reference_Scroll.Click += new System.EventHandler(this.ScrollFlashOption_Click);
             // 
             // Reference_Flash
             // 
@@ -8463,6 +8505,7 @@ namespace Veldatra
             this.Reference_Flash.Size = new System.Drawing.Size(23, 22);
             this.Reference_Flash.Text = "Flash";
             this.Reference_Flash.ToolTipText = "Flash";
+            this.Reference_Flash.Click += new System.EventHandler(this.ScrollFlashOption_Click);
             // 
             // Reference_Transparent
             // 
@@ -8474,6 +8517,7 @@ namespace Veldatra
             this.Reference_Transparent.Size = new System.Drawing.Size(23, 22);
             this.Reference_Transparent.Text = "Transparent";
             this.Reference_Transparent.ToolTipText = "Transparent";
+            this.Reference_Transparent.Click += new System.EventHandler(this.ScrollFlashOption_Click);
             // 
             // panel50
             // 
@@ -8523,6 +8567,7 @@ namespace Veldatra
             this.toolStripBtnRefAlertStartStop.Size = new System.Drawing.Size(23, 22);
             this.toolStripBtnRefAlertStartStop.Text = "toolStripBtnRefAlertStartStop";
             this.toolStripBtnRefAlertStartStop.ToolTipText = "Show/Stop Reference Alert";
+            this.toolStripBtnRefAlertStartStop.Click += new System.EventHandler(this.toolStripBtnRefAlertStartStop_Click);
             // 
             // buttonReferenceSettings
             // 
@@ -8531,6 +8576,8 @@ namespace Veldatra
             this.buttonReferenceSettings.Size = new System.Drawing.Size(80, 24);
             this.buttonReferenceSettings.TabIndex = 2;
             this.buttonReferenceSettings.Text = "Settings";
+            this.buttonReferenceSettings.Tag = "5";
+            this.buttonReferenceSettings.Click += new System.EventHandler(this.buttonOutputPanelSettings_Click);
             this.buttonReferenceSettings.UseVisualStyleBackColor = true;
             // 
             // imageListSys

@@ -924,8 +924,8 @@ namespace Veldatra
 			ResizeChatBox();
 
 			// sort out clock/timer
-			SetTimeButtons();
 			TimeChanged(0, -2);
+			SetTimeButtons();
 
 			// popup alert
 			PopulateReferenceAlert();

@@ -345,6 +345,8 @@ namespace Veldatra
             Menu_ClearScreen.Text = CommonMethods.GetuiUserDefault(ui.Main_Menu_4_ClearScreen);
             Menu_LiveCam.Text = CommonMethods.GetuiUserDefault(ui.Main_Menu_4_LiveCam);
             Menu_RestartCurrentItem.Text = CommonMethods.GetuiUserDefault(ui.Main_Menu_4_RestartCurrentItem);
+            Menu_AlertWindow.Text = CommonMethods.GetuiUserDefault(ui.OutputPanel_AlertsFormTitleText);
+            Menu_StopAlert.Text = CommonMethods.GetuiUserDefault(ui.OutputPanel_AlertsBtnStop1);
             Menu_SwitchChinese.Text = CommonMethods.GetuiUserDefault(ui.Main_Menu_4_SwitchChinese);
             #endregion Main Menu Output
 

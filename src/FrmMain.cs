@@ -406,6 +406,8 @@ namespace Veldatra
         private Label labelHideText;
         private Label labelBlackScreen;
         private ToolStripMenuItem Menu_RefreshOutput;
+        private ToolStripMenuItem Menu_AlertWindow;
+        private ToolStripMenuItem Menu_StopAlert;
         private ToolStripMenuItem Menu_LiveCam;
         private Label Def_PanelLabelHeight;
         private Panel panelPreviewRichTextBox;

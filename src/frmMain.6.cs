@@ -758,6 +758,7 @@ namespace Veldatra
                     {
                         Lyrics_PreviewRichTextBoxes[i].Font = new Font(panelPreviewRichTextBox.Font.Name, CommonValues.mainWindowPreviewAreaFontSize, panelPreviewRichTextBox.Font.Style);
                         Lyrics_PreviewRichTextBoxes[i].BorderStyle = CommonValues.PreviewArea_LineBetweenScreens ? BorderStyle.FixedSingle : BorderStyle.None;
+                        Lyrics_PreviewRichTextBoxes[i].Text = SlideBoxText(CommonValues.PreviewItem, i);
                     }
                 }
             }
@@ -773,6 +774,7 @@ namespace Veldatra
                     {
                         Lyrics_OutputRichTextBoxes[i].Font = new Font(panelOutputRichTextBox.Font.Name, CommonValues.mainWindowPreviewAreaFontSize, panelOutputRichTextBox.Font.Style);
                         Lyrics_OutputRichTextBoxes[i].BorderStyle = CommonValues.PreviewArea_LineBetweenScreens ? BorderStyle.FixedSingle : BorderStyle.None;
+                        Lyrics_OutputRichTextBoxes[i].Text = SlideBoxText(CommonValues.OutputItem, i);
                     }
                 }
                 FormatLyricsContainers(CommonValues.OutputItem);
