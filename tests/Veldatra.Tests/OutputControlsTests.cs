@@ -187,8 +187,7 @@ namespace Veldatra.Tests
 
         static void Choose(FrmMain main, string dropDown, string item)
         {
-            ToolStripDropDownButton button = Field<ToolStripDropDownButton>(main, dropDown);
-            Call(main, dropDown + "_DropDownItemClicked", button, new ToolStripItemClickedEventArgs(button.DropDownItems[item]));
+            Field<ToolStripDropDownButton>(main, dropDown).DropDownItems[item].PerformClick();
         }
 
         [Fact]
