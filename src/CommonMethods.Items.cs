@@ -1203,11 +1203,10 @@ namespace Veldatra
         /// <summary>
         /// The rotation of an item from its rotate pattern (see ValidateRotatePattern): a gap alone
         /// (every slide shown that many seconds) gives RotateGap; the timed sections give their
-        /// codes in RotateSequence and their start times in RotateTimings, in order, ";" between.
+        /// start times in RotateTimings, in order, ";" between.
         /// </summary>
         private static void SetItemRotation(ref ItemSettings InItem)
         {
-            List<string> codes = new List<string>();
             List<string> timings = new List<string>();
             foreach (string entry in (InItem.RotatePattern ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
@@ -1218,11 +1217,9 @@ namespace Veldatra
                 }
                 else
                 {
-                    codes.Add(entry.Substring(0, comma).Trim());
                     timings.Add(entry.Substring(comma + 1).Trim());
                 }
             }
-            InItem.RotateSequence = string.Join(";", codes);
             InItem.RotateTimings = string.Join(";", timings);
         }
 
