@@ -87,6 +87,15 @@ namespace Veldatra
         }
 
         /// <summary>
+        /// The open dialogs' filter for media files: the audio and video extensions, then all files.
+        /// </summary>
+        internal static string MediaFilesFilter()
+        {
+            string filter = "*" + CommonValues.audioExtensionsList.Replace(";", ";*") + ";*" + CommonValues.vidioExtensionsList.Replace(";", ";*");
+            return GetuiUserDefault(ui.MediaPlayerControl_label10) + "|" + filter + "|*.*|*.*";
+        }
+
+        /// <summary>
         /// Kind of the media folder file named after the titles (None when there is none).
         /// </summary>
         internal static CommonEnums.MediaBackgroundStyle GetMediaFileType(string InTitle1, string InTitle2)

@@ -2950,6 +2950,7 @@ namespace Veldatra
             this.InfoScreen_Import.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_Import.Text = "Import";
             this.InfoScreen_Import.ToolTipText = "Import an InfoScreen Into Folder";
+            this.InfoScreen_Import.Click += new System.EventHandler(this.InfoScreen_Import_Click);
             // 
             // InfoScreen_OpenFolder
             // 
@@ -2960,6 +2961,7 @@ namespace Veldatra
             this.InfoScreen_OpenFolder.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_OpenFolder.Text = "OpenFolder";
             this.InfoScreen_OpenFolder.ToolTipText = "Open Folder";
+            this.InfoScreen_OpenFolder.Click += new System.EventHandler(this.InfoScreen_OpenFolder_Click);
             // 
             // toolStripSeparator50
             // 
@@ -2975,6 +2977,7 @@ namespace Veldatra
             this.InfoScreen_Refresh.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_Refresh.Text = "Refresh";
             this.InfoScreen_Refresh.ToolTipText = "Refresh";
+            this.InfoScreen_Refresh.Click += new System.EventHandler(this.InfoScreen_Refresh_Click);
             // 
             // CMenuFiles
             // 
@@ -3076,6 +3079,8 @@ namespace Veldatra
             this.DocumentsList.View = System.Windows.Forms.View.Details;
             this.DocumentsList.DragDrop += new System.Windows.Forms.DragEventHandler(this.DocumentsList_DragDrop);
             this.DocumentsList.DragEnter += new System.Windows.Forms.DragEventHandler(this.DocumentsList_DragEnter);
+            this.DocumentsList.SelectedIndexChanged += new System.EventHandler(this.DocumentsList_SelectedIndexChanged);
+            this.DocumentsList.DoubleClick += new System.EventHandler(this.DocumentsList_DoubleClick);
             // 
             // columnHeader44
             // 
@@ -3151,6 +3156,7 @@ namespace Veldatra
             this.Documents_Import.Size = new System.Drawing.Size(23, 22);
             this.Documents_Import.Text = "Import";
             this.Documents_Import.ToolTipText = "Import A Document into Folder";
+            this.Documents_Import.Click += new System.EventHandler(this.Documents_Import_Click);
             // 
             // Documents_OpenFolder
             // 
@@ -3161,6 +3167,7 @@ namespace Veldatra
             this.Documents_OpenFolder.Size = new System.Drawing.Size(23, 22);
             this.Documents_OpenFolder.Text = "OpenFolder";
             this.Documents_OpenFolder.ToolTipText = "Open Folder";
+            this.Documents_OpenFolder.Click += new System.EventHandler(this.Documents_OpenFolder_Click);
             // 
             // toolStripSeparator51
             // 
@@ -3176,6 +3183,7 @@ namespace Veldatra
             this.Documents_Refresh.Size = new System.Drawing.Size(23, 22);
             this.Documents_Refresh.Text = "Refresh";
             this.Documents_Refresh.ToolTipText = "Refresh";
+            this.Documents_Refresh.Click += new System.EventHandler(this.Documents_Refresh_Click);
             // 
             // tabSourceMedia
             // 
@@ -3208,6 +3216,7 @@ namespace Veldatra
             this.MediaList.View = System.Windows.Forms.View.Details;
             this.MediaList.DragDrop += new System.Windows.Forms.DragEventHandler(this.MediaList_DragDrop);
             this.MediaList.DragEnter += new System.Windows.Forms.DragEventHandler(this.MediaList_DragEnter);
+            this.MediaList.SelectedIndexChanged += new System.EventHandler(this.MediaList_SelectedIndexChanged);
             // 
             // columnHeader37
             // 
@@ -3274,6 +3283,7 @@ namespace Veldatra
             this.Media_Import.Size = new System.Drawing.Size(23, 22);
             this.Media_Import.Text = "Import";
             this.Media_Import.ToolTipText = "Import A Media File into Folder";
+            this.Media_Import.Click += new System.EventHandler(this.Media_Import_Click);
             // 
             // Media_OpenFolder
             // 
@@ -3284,6 +3294,7 @@ namespace Veldatra
             this.Media_OpenFolder.Size = new System.Drawing.Size(23, 22);
             this.Media_OpenFolder.Text = "OpenFolder";
             this.Media_OpenFolder.ToolTipText = "Open Folder";
+            this.Media_OpenFolder.Click += new System.EventHandler(this.Media_OpenFolder_Click);
             // 
             // toolStripSeparator52
             // 
@@ -3299,6 +3310,7 @@ namespace Veldatra
             this.Media_Refresh.Size = new System.Drawing.Size(23, 22);
             this.Media_Refresh.Text = "Refresh";
             this.Media_Refresh.ToolTipText = "Refresh";
+            this.Media_Refresh.Click += new System.EventHandler(this.Media_Refresh_Click);
             // 
             // tabPage1
             // 
@@ -4705,6 +4717,7 @@ namespace Veldatra
             this.ImagesFolder.Name = "ImagesFolder";
             this.ImagesFolder.Size = new System.Drawing.Size(240, 21);
             this.ImagesFolder.TabIndex = 1;
+            this.ImagesFolder.SelectedIndexChanged += new System.EventHandler(this.ImagesFolder_SelectedIndexChanged);
             // 
             // panelImage1
             // 
@@ -4739,6 +4752,7 @@ namespace Veldatra
             this.Image_Import.Name = "Image_Import";
             this.Image_Import.Size = new System.Drawing.Size(23, 22);
             this.Image_Import.Text = "Import An Image";
+            this.Image_Import.Click += new System.EventHandler(this.Image_Import_Click);
             // 
             // Image_OpenFolder
             // 
@@ -4749,6 +4763,7 @@ namespace Veldatra
             this.Image_OpenFolder.Size = new System.Drawing.Size(23, 22);
             this.Image_OpenFolder.Text = "OpenFolder";
             this.Image_OpenFolder.ToolTipText = "Open Folder";
+            this.Image_OpenFolder.Click += new System.EventHandler(this.Image_OpenFolder_Click);
             // 
             // Image_Refresh
             // 
@@ -4759,6 +4774,7 @@ namespace Veldatra
             this.Image_Refresh.Size = new System.Drawing.Size(23, 22);
             this.Image_Refresh.Text = "Refresh";
             this.Image_Refresh.ToolTipText = "Refresh";
+            this.Image_Refresh.Click += new System.EventHandler(this.Image_Refresh_Click);
             // 
             // CMenuImages
             // 
@@ -4775,12 +4791,14 @@ namespace Veldatra
             this.CMenuImages_AddItem.Name = "CMenuImages_AddItem";
             this.CMenuImages_AddItem.Size = new System.Drawing.Size(220, 22);
             this.CMenuImages_AddItem.Text = "&Add to Item";
+            this.CMenuImages_AddItem.Click += new System.EventHandler(this.CMenuImages_AddItem_Click);
             // 
             // CMenuImages_AddScheduleDefault
             // 
             this.CMenuImages_AddScheduleDefault.Name = "CMenuImages_AddScheduleDefault";
             this.CMenuImages_AddScheduleDefault.Size = new System.Drawing.Size(220, 22);
             this.CMenuImages_AddScheduleDefault.Text = "&Add to Schedule Default";
+            this.CMenuImages_AddScheduleDefault.Click += new System.EventHandler(this.CMenuImages_AddScheduleDefault_Click);
             // 
             // toolStripSeparator35
             // 
@@ -4792,6 +4810,7 @@ namespace Veldatra
             this.CMenuImages_Refresh.Name = "CMenuImages_Refresh";
             this.CMenuImages_Refresh.Size = new System.Drawing.Size(220, 22);
             this.CMenuImages_Refresh.Text = "&Refresh Images Lists";
+            this.CMenuImages_Refresh.Click += new System.EventHandler(this.Image_Refresh_Click);
             // 
             // tabPreviewSettings
             // 
@@ -7617,6 +7636,7 @@ namespace Veldatra
             this.Player_Restart.Size = new System.Drawing.Size(36, 24);
             this.Player_Restart.TabIndex = 0;
             this.Player_Restart.UseVisualStyleBackColor = true;
+            this.Player_Restart.Click += new System.EventHandler(this.Player_Restart_Click);
             // 
             // Player_FastReverseBtn
             // 
@@ -7627,6 +7647,7 @@ namespace Veldatra
             this.Player_FastReverseBtn.Size = new System.Drawing.Size(36, 24);
             this.Player_FastReverseBtn.TabIndex = 1;
             this.Player_FastReverseBtn.UseVisualStyleBackColor = true;
+            this.Player_FastReverseBtn.Click += new System.EventHandler(this.Player_FastReverseBtn_Click);
             // 
             // Player_PlayPauseBtn
             // 
@@ -7637,6 +7658,7 @@ namespace Veldatra
             this.Player_PlayPauseBtn.Size = new System.Drawing.Size(36, 24);
             this.Player_PlayPauseBtn.TabIndex = 2;
             this.Player_PlayPauseBtn.UseVisualStyleBackColor = true;
+            this.Player_PlayPauseBtn.Click += new System.EventHandler(this.Player_PlayPauseBtn_Click);
             // 
             // Player_FastForwardBtn
             // 
@@ -7647,6 +7669,7 @@ namespace Veldatra
             this.Player_FastForwardBtn.Size = new System.Drawing.Size(36, 24);
             this.Player_FastForwardBtn.TabIndex = 3;
             this.Player_FastForwardBtn.UseVisualStyleBackColor = true;
+            this.Player_FastForwardBtn.Click += new System.EventHandler(this.Player_FastForwardBtn_Click);
             // 
             // Player_StopBtn
             // 
@@ -7657,6 +7680,7 @@ namespace Veldatra
             this.Player_StopBtn.Size = new System.Drawing.Size(36, 24);
             this.Player_StopBtn.TabIndex = 4;
             this.Player_StopBtn.UseVisualStyleBackColor = true;
+            this.Player_StopBtn.Click += new System.EventHandler(this.Player_StopBtn_Click);
             // 
             // Player_panelVolume
             // 
@@ -7679,6 +7703,7 @@ namespace Veldatra
             this.Player_btnMute.Size = new System.Drawing.Size(24, 24);
             this.Player_btnMute.TabIndex = 0;
             this.Player_btnMute.UseVisualStyleBackColor = true;
+            this.Player_btnMute.Click += new System.EventHandler(this.Player_btnMute_Click);
             // 
             // Player_btnGradualMute
             // 
@@ -7689,6 +7714,7 @@ namespace Veldatra
             this.Player_btnGradualMute.Size = new System.Drawing.Size(24, 24);
             this.Player_btnGradualMute.TabIndex = 1;
             this.Player_btnGradualMute.UseVisualStyleBackColor = true;
+            this.Player_btnGradualMute.Click += new System.EventHandler(this.Player_btnGradualMute_Click);
             // 
             // Player_btnGradualUnmute
             // 
@@ -7699,6 +7725,7 @@ namespace Veldatra
             this.Player_btnGradualUnmute.Size = new System.Drawing.Size(24, 24);
             this.Player_btnGradualUnmute.TabIndex = 2;
             this.Player_btnGradualUnmute.UseVisualStyleBackColor = true;
+            this.Player_btnGradualUnmute.Click += new System.EventHandler(this.Player_btnGradualUnmute_Click);
             // 
             // Player_TrackBarVolume
             // 

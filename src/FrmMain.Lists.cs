@@ -637,10 +637,14 @@ namespace Veldatra
         private void BackgroundThumb_MouseDown(object sender, MouseEventArgs e)
         {
             ImageCanvas canvas = sender as ImageCanvas;
-            if (canvas != null && e.Button == MouseButtons.Left)
+            if (canvas != null)
             {
-                thumbMouseDown = e.Location;
+                // A right click picks the picture for the images menu (CMenuImages).
                 ThumbImageClicked = canvas.Index;
+                if (e.Button == MouseButtons.Left)
+                {
+                    thumbMouseDown = e.Location;
+                }
             }
         }
 
@@ -685,15 +689,16 @@ namespace Veldatra
         /// <summary>
         /// Uses a picture as background: of the preview item when it has its own format, else as
         /// the schedule's default background (saved with the schedule and shown where used).
+        /// InTarget 1 always sets the item's own background, 2 always the schedule's default.
         /// </summary>
-        private void ApplyBackgroundPicture(string InFileName)
+        private void ApplyBackgroundPicture(string InFileName, int InTarget = 0)
         {
             ItemSettings item = CommonValues.PreviewItem;
             if (string.IsNullOrEmpty(InFileName) || item.Type == "" || item.Type == "F" || item.Type == "P")
             {
                 return;
             }
-            if (!item.UseDatabaseDefaultFormat)
+            if (InTarget == 1 || (InTarget == 0 && !item.UseDatabaseDefaultFormat))
             {
                 item.Format.BackgroundPicture = InFileName;
                 UpdateFormatData(true);

@@ -177,40 +177,7 @@ namespace Veldatra
         /// </summary>
         private void InfoScreensListIndexChanged(int InSlide, bool InReload)
         {
-            int index = CommonMethods.GetSelectedIndex(InfoScreensList);
-            if (index < 0 || index >= InfoScreensList.Items.Count)
-            {
-                return;
-            }
-            ListViewItem row = InfoScreensList.Items[index];
-            string idString = row.SubItems.Count > 1 ? row.SubItems[1].Text : "";
-            string type = CommonMethods.Left(idString, 1);
-            string key = CommonMethods.Mid(idString, 1);
-            // Folder rows ("\" + folder) are opened by their own handler, not previewed.
-            if (idString == "" || type == "\\" || Directory.Exists(key))
-            {
-                return;
-            }
-            if (!InReload && CommonValues.PreviewItem.Source == CommonEnums.ItemSource.InfoScreens && CommonValues.PreviewItem.IDString == idString)
-            {
-                return;
-            }
-            string title = row.Text;
-            CommonValues.PreviewItem.Source = CommonEnums.ItemSource.InfoScreens;
-            CommonValues.PreviewItem.CurItemNo = 0;
-            CommonValues.PreviewItem.TotalItems = InfoScreensList.Items.Count;
-            CommonValues.PreviewItem.InMainItemText = title;
-            CommonValues.PreviewItem.InSubItemItem1Text = idString;
-            CommonValues.PreviewItem.OutputStyleScreen = false;
-            Cursor = Cursors.WaitCursor;
-            try
-            {
-                LoadItem(ref CommonValues.PreviewItem, idString, "", InSlide < 1 ? 1 : InSlide, ref title, true);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+            FileListIndexChanged(InfoScreensList, CommonEnums.ItemSource.InfoScreens, InSlide, InReload);
         }
 
         /// <summary>

@@ -146,8 +146,7 @@ namespace Veldatra
 
         private void LocationBtn_Click(object sender, EventArgs e)
         {
-            string filter = "*" + CommonValues.audioExtensionsList.Replace(";", ";*") + ";*" + CommonValues.vidioExtensionsList.Replace(";", ";*");
-            openFileDialog1.Filter = CommonMethods.GetuiUserDefault(ui.MediaPlayerControl_label10) + "|" + filter + "|*.*|*.*";
+            openFileDialog1.Filter = CommonMethods.MediaFilesFilter();
             openFileDialog1.Title = CommonMethods.GetuiUserDefault(ui.MediaPlayerControl_LocationBtn_TTT);
             try
             {
