@@ -702,6 +702,7 @@ namespace Veldatra
             {
                 item.Format.BackgroundPicture = InFileName;
                 UpdateFormatData(true);
+                UpdateImagesHeading();
             }
             else
             {
