@@ -225,6 +225,7 @@ namespace Veldatra
             Menu_SoftwareUpdates_EnableAutoCheck.Checked = CommonValues.EnableCheckForUpdates;
             checkBoxEnableStageDisplayMessaging.Checked = CommonValues.EnableStageDisplayMessaging;
             checkBoxStageDisplayNewMessageFlash.Checked = CommonValues.MainWindowStageDisplayNewMessageFlash;
+            CommonValues.AdhocBiblesSwapRegions = CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regAdhocBiblesSwapRegions, 0) > 0;
             toolStripButtonAdhocBiblesSwapRegions.Checked = CommonValues.AdhocBiblesSwapRegions;
             GetCurrentVersionDetails(CommonValues.EnableCheckForUpdates, false);
             ShowPicturesFolderThumbs();

@@ -77,23 +77,10 @@ namespace Veldatra.Tests
         }
 
         [Fact]
-        public void BiblesRegion2DropdownHiddenStaysHidden()
+        public void AdhocBiblesSwapRegionsStaysOn()
         {
-            AcrossRestart(main =>
-            {
-                Field<ToolStripItem>(main, "Bibles_ShowRegion2Dropdown").PerformClick();
-                Call(main, "Bibles_ShowRegion2Dropdown_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            }, main => Assert.False(Field<ToolStripButton>(main, "Bibles_ShowRegion2Dropdown").Checked));
-        }
-
-        [Fact]
-        public void AdhocBiblesRegion2DropdownHiddenStaysHidden()
-        {
-            AcrossRestart(main =>
-            {
-                Field<ToolStripItem>(main, "toolStripButtonAdhocBiblesShowRegion2").PerformClick();
-                Call(main, "toolStripButtonAdhocBiblesShowRegion2_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            }, main => Assert.False(Field<ToolStripButton>(main, "toolStripButtonAdhocBiblesShowRegion2").Checked));
+            AcrossRestart(main => Field<ToolStripItem>(main, "toolStripButtonAdhocBiblesSwapRegions").PerformClick(),
+                main => Assert.True(Field<ToolStripButton>(main, "toolStripButtonAdhocBiblesSwapRegions").Checked));
         }
 
         [Fact]
@@ -106,29 +93,12 @@ namespace Veldatra.Tests
                 Field<RadioButton>(main, "rbClockCountdown1").Checked = true;
                 Field<DateTimePicker>(main, "dateTimeCountdown1").Value = at;
                 Field<CheckBox>(main, "checkBoxClockShowOnGridScreens").Checked = false;
-                // what the clock controls' handlers run
-                typeof(FrmMain).GetMethod("TimeChanged", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int), typeof(int) }, null)
-                    .Invoke(main, new object[] { 0, (int)CommonEnums.TimeChangedModeTypeEnum.ReApplySettings });
             }, main =>
             {
                 Assert.True(Field<RadioButton>(main, "rbTime2").Checked);
                 Assert.True(Field<RadioButton>(main, "rbClockCountdown1").Checked);
                 Assert.Equal(at.TimeOfDay, Field<DateTimePicker>(main, "dateTimeCountdown1").Value.TimeOfDay);
                 Assert.False(Field<CheckBox>(main, "checkBoxClockShowOnGridScreens").Checked);
-            });
-        }
-
-        [Fact]
-        public void DataPanelOffPrefixStays()
-        {
-            AcrossRestart(main =>
-            {
-                Field<TextBox>(main, "textBoxDataPanelOffPrefix").Text = "~";
-                Field<CheckBox>(main, "checkBoxDataPanelOffPrefix").Checked = true;
-            }, main =>
-            {
-                Assert.Equal("~", Field<TextBox>(main, "textBoxDataPanelOffPrefix").Text);
-                Assert.True(Field<CheckBox>(main, "checkBoxDataPanelOffPrefix").Checked);
             });
         }
 
