@@ -1650,6 +1650,7 @@ namespace Veldatra
             this.Menu_InstallInfoscreenExamples.Name = "Menu_InstallInfoscreenExamples";
             this.Menu_InstallInfoscreenExamples.Size = new System.Drawing.Size(220, 22);
             this.Menu_InstallInfoscreenExamples.Text = "Install Infoscreen Examples";
+            this.Menu_InstallInfoscreenExamples.Click += new System.EventHandler(this.Menu_InstallInfoscreenExamples_Click);
             // 
             // toolStripSeparator30
             // 
@@ -2720,6 +2721,8 @@ namespace Veldatra
             this.InfoScreensList.View = System.Windows.Forms.View.Details;
             this.InfoScreensList.DragDrop += new System.Windows.Forms.DragEventHandler(this.InfoScreensList_DragDrop);
             this.InfoScreensList.DragEnter += new System.Windows.Forms.DragEventHandler(this.InfoScreensList_DragEnter);
+            this.InfoScreensList.SelectedIndexChanged += new System.EventHandler(this.InfoScreensList_SelectedIndexChanged);
+            this.InfoScreensList.DoubleClick += new System.EventHandler(this.InfoScreensList_DoubleClick);
             // 
             // columnHeader23
             // 
@@ -2786,6 +2789,7 @@ namespace Veldatra
             this.InfoScreen_New.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_New.Text = "New";
             this.InfoScreen_New.ToolTipText = "New";
+            this.InfoScreen_New.Click += new System.EventHandler(this.InfoScreen_New_Click);
             // 
             // InfoScreen_Edit
             // 
@@ -2796,6 +2800,7 @@ namespace Veldatra
             this.InfoScreen_Edit.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_Edit.Text = "Edit";
             this.InfoScreen_Edit.ToolTipText = "Edit";
+            this.InfoScreen_Edit.Click += new System.EventHandler(this.InfoScreen_Edit_Click);
             // 
             // InfoScreen_Copy
             // 
@@ -2806,6 +2811,7 @@ namespace Veldatra
             this.InfoScreen_Copy.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_Copy.Text = "Copy";
             this.InfoScreen_Copy.ToolTipText = "Copy";
+            this.InfoScreen_Copy.Click += new System.EventHandler(this.InfoScreen_Copy_Click);
             // 
             // InfoScreen_Move
             // 
@@ -2816,6 +2822,7 @@ namespace Veldatra
             this.InfoScreen_Move.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_Move.Text = "Move";
             this.InfoScreen_Move.ToolTipText = "Move";
+            this.InfoScreen_Move.Click += new System.EventHandler(this.InfoScreen_Move_Click);
             // 
             // toolStripSeparator48
             // 
@@ -2831,6 +2838,7 @@ namespace Veldatra
             this.InfoScreen_Delete.Size = new System.Drawing.Size(23, 22);
             this.InfoScreen_Delete.Text = "Delete";
             this.InfoScreen_Delete.ToolTipText = "Delete";
+            this.InfoScreen_Delete.Click += new System.EventHandler(this.InfoScreen_Delete_Click);
             // 
             // panelInfoScreenBottom
             // 
@@ -2995,12 +3003,14 @@ namespace Veldatra
             this.CMenuFiles_SelectAll.Name = "CMenuFiles_SelectAll";
             this.CMenuFiles_SelectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuFiles_SelectAll.Text = "Select &All";
+            this.CMenuFiles_SelectAll.Click += new System.EventHandler(this.CMenuFiles_SelectAll_Click);
             // 
             // CMenuFiles_UnselectAll
             // 
             this.CMenuFiles_UnselectAll.Name = "CMenuFiles_UnselectAll";
             this.CMenuFiles_UnselectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuFiles_UnselectAll.Text = "&Unselect All";
+            this.CMenuFiles_UnselectAll.Click += new System.EventHandler(this.CMenuFiles_UnselectAll_Click);
             // 
             // toolStripSeparator25
             // 
@@ -3012,18 +3022,21 @@ namespace Veldatra
             this.CMenuFiles_AddShow.Name = "CMenuFiles_AddShow";
             this.CMenuFiles_AddShow.Size = new System.Drawing.Size(180, 22);
             this.CMenuFiles_AddShow.Text = "Add && &Show";
+            this.CMenuFiles_AddShow.Click += new System.EventHandler(this.CMenuFiles_AddShow_Click);
             // 
             // CMenuFiles_Edit
             // 
             this.CMenuFiles_Edit.Name = "CMenuFiles_Edit";
             this.CMenuFiles_Edit.Size = new System.Drawing.Size(180, 22);
             this.CMenuFiles_Edit.Text = "&Edit";
+            this.CMenuFiles_Edit.Click += new System.EventHandler(this.CMenuFiles_Edit_Click);
             // 
             // CMenuFiles_Copy
             // 
             this.CMenuFiles_Copy.Name = "CMenuFiles_Copy";
             this.CMenuFiles_Copy.Size = new System.Drawing.Size(180, 22);
             this.CMenuFiles_Copy.Text = "&Copy";
+            this.CMenuFiles_Copy.Click += new System.EventHandler(this.CMenuFiles_Copy_Click);
             // 
             // toolStripSeparator49
             // 
@@ -3035,6 +3048,7 @@ namespace Veldatra
             this.CMenuFiles_Refresh.Name = "CMenuFiles_Refresh";
             this.CMenuFiles_Refresh.Size = new System.Drawing.Size(180, 22);
             this.CMenuFiles_Refresh.Text = "&Refresh";
+            this.CMenuFiles_Refresh.Click += new System.EventHandler(this.CMenuFiles_Refresh_Click);
             // 
             // tabSourceDocuments
             // 
@@ -8146,6 +8160,7 @@ namespace Veldatra
             this.btnFrontpageInfoScreenGoLive.TabIndex = 2;
             this.btnFrontpageInfoScreenGoLive.Text = "LIVE";
             this.btnFrontpageInfoScreenGoLive.UseVisualStyleBackColor = true;
+            this.btnFrontpageInfoScreenGoLive.Click += new System.EventHandler(this.btnFrontpageInfoScreenGoLive_Click);
             // 
             // btnFrontpageInfoScreenStop
             // 
