@@ -1088,7 +1088,8 @@ namespace Veldatra
             }
             else if (type == "P")
             {
-                BuildPictureSlides(ref InItem, new List<string>());
+                // One blank placeholder slide per slide PowerPoint counts in the presentation.
+                BuildPictureSlides(ref InItem, new List<string>(System.Linq.Enumerable.Repeat("", CommonValues.ExternalPPT.SlideCount(InItem.Path))));
             }
             if (InItem.RotateStyle == 0 && Trim(InItem.RotatePattern) != "")
             {

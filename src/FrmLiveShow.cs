@@ -95,6 +95,7 @@ namespace Veldatra
             liveScreen.StopAlert();
             liveScreen.StopRef();
             liveScreen.HideClock();
+            CommonValues.LivePP.EndSlideShow();
             if (mediaSubscribed && CommonValues.MediaPlayerWindow != null)
             {
                 CommonValues.MediaPlayerWindow.OnMessage -= MediaPlayerWindow_OnMessage;
@@ -202,6 +203,15 @@ namespace Veldatra
         public void Remote_SongChanged(bool InShowStarting)
         {
             CopyOutputItemToLive();
+            // A live presentation runs as PowerPoint's slide show, which the main window follows and steps.
+            if (CommonValues.PowerpointEnabled && CommonValues.LiveItem.Type == "P")
+            {
+                CommonValues.LivePP.RunSlideShow(CommonValues.LiveItem.Path, CommonValues.LiveItem.CurSlide);
+            }
+            else
+            {
+                CommonValues.LivePP.EndSlideShow();
+            }
             ImageTransitionControl screen = liveScreen;
             CommonMethods.SetShowBackground(CommonValues.LiveItem, ref screen);
             ImageTransitionControl.TransitionAction action = InShowStarting ? ImageTransitionControl.TransitionAction.None : CommonValues.MainAction_SongChanged_Transaction;

@@ -180,6 +180,7 @@ namespace Veldatra
             toolStripOutputScreenButtons.ImageList = imageListSys;
 
             MainPPT.Init();
+            StartTimerPowerpoint();
 
             TimerToFront.Start();
 

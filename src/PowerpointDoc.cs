@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Office.Core;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 namespace Veldatra
@@ -137,6 +138,88 @@ namespace Veldatra
             }
 
             return 0;
+        }
+
+        /// <summary>
+        /// Number of slides of a presentation file, as PowerPoint counts them when it opens the file
+        /// (without a window); 0 when PowerPoint is not there or cannot open it.
+        /// </summary>
+        public int SlideCount(string InFileName)
+        {
+            if (pptApplication == null)
+            {
+                Init();
+            }
+            try
+            {
+                if (pptApplication != null)
+                {
+                    PowerPoint.Presentation presentation = pptApplication.Presentations.Open(InFileName, MsoTriState.msoTrue, MsoTriState.msoFalse, MsoTriState.msoFalse);
+                    int count = presentation.Slides.Count;
+                    presentation.Close();
+                    return count;
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            return 0;
+        }
+
+        private PowerPoint.Presentation showPresentation;
+
+        /// <summary>
+        /// Opens the presentation file in PowerPoint and runs its slide show from slide InSlide (the
+        /// show of the presentation run before is ended first). False when PowerPoint is not there or
+        /// cannot open it.
+        /// </summary>
+        public bool RunSlideShow(string InFileName, int InSlide)
+        {
+            EndSlideShow();
+            if (pptApplication == null)
+            {
+                Init();
+            }
+            try
+            {
+                if (pptApplication != null)
+                {
+                    showPresentation = pptApplication.Presentations.Open(InFileName, MsoTriState.msoTrue, MsoTriState.msoFalse, MsoTriState.msoFalse);
+                    PowerPoint.SlideShowWindow window = showPresentation.SlideShowSettings.Run();
+                    if (InSlide > 1)
+                    {
+                        window.View.GotoSlide(InSlide);
+                    }
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+                EndSlideShow();
+            }
+
+            return false;
+        }
+
+        /// <summary>Ends the slide show RunSlideShow started and closes its presentation.</summary>
+        public void EndSlideShow()
+        {
+            try
+            {
+                if (showPresentation != null)
+                {
+                    if (showPresentation.SlideShowWindow != null)
+                    {
+                        showPresentation.SlideShowWindow.View.Exit();
+                    }
+                    showPresentation.Close();
+                }
+            }
+            catch (Exception)
+            {
+            }
+            showPresentation = null;
         }
 
         private PowerPoint.SlideShowView RunningShowView()
