@@ -143,7 +143,6 @@ namespace Veldatra
                             }
                         }
                     }
-                    BuildInfoScreenFolderList(false);
                     HighlightCopyMoveExternalItems(ref InfoScreensList, toName, names, "I");
                 }
                 else
