@@ -3076,7 +3076,7 @@ namespace Veldatra
             this.CMenuFiles_Refresh.Name = "CMenuFiles_Refresh";
             this.CMenuFiles_Refresh.Size = new System.Drawing.Size(180, 22);
             this.CMenuFiles_Refresh.Text = "&Refresh";
-            this.CMenuFiles_Refresh.Click += new System.EventHandler(this.CMenuFiles_Refresh_Click);
+            this.CMenuFiles_Refresh.Click += new System.EventHandler(this.InfoScreen_Refresh_Click);
             // 
             // tabSourceDocuments
             // 

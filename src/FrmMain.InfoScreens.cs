@@ -226,11 +226,6 @@ namespace Veldatra
             }
         }
 
-        private void CMenuFiles_Refresh_Click(object sender, EventArgs e)
-        {
-            BuildInfoScreenFolderList(false);
-        }
-
         #endregion
 
         #region front page and examples
