@@ -1421,6 +1421,7 @@ namespace Veldatra
             this.Menu_ShowScheduleNumbering.Name = "Menu_ShowScheduleNumbering";
             this.Menu_ShowScheduleNumbering.Size = new System.Drawing.Size(220, 22);
             this.Menu_ShowScheduleNumbering.Text = "&Show Schedule Numbering";
+            this.Menu_ShowScheduleNumbering.Click += new System.EventHandler(this.Menu_ShowScheduleNumbering_Click);
             // 
             // Menu_VeldatraFolder
             // 
@@ -1859,6 +1860,7 @@ namespace Veldatra
             this.Main_PlayMedia.Size = new System.Drawing.Size(23, 22);
             this.Main_PlayMedia.Text = "PlayMedia";
             this.Main_PlayMedia.ToolTipText = "Play Media";
+            this.Main_PlayMedia.Click += new System.EventHandler(this.Main_PlayMedia_Click);
             // 
             // Main_Refresh
             // 
@@ -3677,6 +3679,7 @@ namespace Veldatra
             this.CMenuWorship_Play.Name = "CMenuWorship_Play";
             this.CMenuWorship_Play.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_Play.Text = "&Play Media";
+            this.CMenuWorship_Play.Click += new System.EventHandler(this.CMenuWorship_Play_Click);
             // 
             // CMenuWorship_AddUsages
             // 
@@ -3695,12 +3698,14 @@ namespace Veldatra
             this.CMenuWorship_SwapBibleRegions.Name = "CMenuWorship_SwapBibleRegions";
             this.CMenuWorship_SwapBibleRegions.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_SwapBibleRegions.Text = "Swap Bible Regions";
+            this.CMenuWorship_SwapBibleRegions.Click += new System.EventHandler(this.CMenuWorship_SwapBibleRegions_Click);
             // 
             // CMenuWorship_OpenLocation
             // 
             this.CMenuWorship_OpenLocation.Name = "CMenuWorship_OpenLocation";
             this.CMenuWorship_OpenLocation.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_OpenLocation.Text = "Open Location";
+            this.CMenuWorship_OpenLocation.Click += new System.EventHandler(this.CMenuWorship_OpenLocation_Click);
             // 
             // toolStripSeparator39
             // 
@@ -3712,6 +3717,7 @@ namespace Veldatra
             this.CMenuWorship_Clear.Name = "CMenuWorship_Clear";
             this.CMenuWorship_Clear.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_Clear.Text = "Clear &Schedule";
+            this.CMenuWorship_Clear.Click += new System.EventHandler(this.CMenuWorship_Clear_Click);
             // 
             // tabListsBooklets
             // 
@@ -3948,12 +3954,14 @@ namespace Veldatra
             this.CMenuPraiseB_SelectAll.Name = "CMenuPraiseB_SelectAll";
             this.CMenuPraiseB_SelectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_SelectAll.Text = "Select &All";
+            this.CMenuPraiseB_SelectAll.Click += new System.EventHandler(this.CMenuPraiseB_SelectAll_Click);
             // 
             // CMenuPraiseB_UnselectAll
             // 
             this.CMenuPraiseB_UnselectAll.Name = "CMenuPraiseB_UnselectAll";
             this.CMenuPraiseB_UnselectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_UnselectAll.Text = "&Unselect All";
+            this.CMenuPraiseB_UnselectAll.Click += new System.EventHandler(this.CMenuPraiseB_UnselectAll_Click);
             // 
             // toolStripSeparator36
             // 
@@ -3965,12 +3973,14 @@ namespace Veldatra
             this.CMenuPraiseB_Edit.Name = "CMenuPraiseB_Edit";
             this.CMenuPraiseB_Edit.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_Edit.Text = "&Edit item";
+            this.CMenuPraiseB_Edit.Click += new System.EventHandler(this.CMenuPraiseB_Edit_Click);
             // 
             // CMenuPraiseB_Clear
             // 
             this.CMenuPraiseB_Clear.Name = "CMenuPraiseB_Clear";
             this.CMenuPraiseB_Clear.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_Clear.Text = "Clear &Booklet List";
+            this.CMenuPraiseB_Clear.Click += new System.EventHandler(this.CMenuPraiseB_Clear_Click);
             // 
             // splitContainerMainPreview
             // 

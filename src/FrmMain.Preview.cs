@@ -741,7 +741,7 @@ namespace Veldatra
                 return false;
             }
             int selStart = MainBibleText.SelectionStart;
-            int selEnd = selStart + Math.Max(MainBibleText.SelectionLength, 1);
+            int selEnd = selStart + Math.Max(MainBibleText.SelectedText.Length, 1);
 
             List<int> picked = new List<int>();
             for (int r = 1; r <= rows; r++)

@@ -1296,6 +1296,7 @@ namespace Veldatra
             BibleAddedIdentifier = CommonMethods.BiblesAdminDatabase.AddNewBible(oneBible);
             // AddNewBible can return a different identifier when the one given clashes.
             oneBible.identifier = BibleAddedIdentifier;   // becomes system generated unique if original clashes
+            TempInstalledBibles.Add(oneBible);
 
             //Highlight new item:-
             BibleList.Items[GetIndexForBibleIdentifier(CurSelectedSettingsBibleIdentifier)].Selected = true;
