@@ -62,6 +62,9 @@ namespace Veldatra.Tests
         static ListView ScheduleOfPassages(FrmMain main, string name, params string[] references)
         {
             MainWindow.NewSchedules(main, name);
+            TabControl sources = Field<TabControl>(main, "tabControlSource");
+            sources.SelectedTab = Field<TabPage>(main, "tabSourceBibles");
+            Application.DoEvents();
             ListView schedule = Field<ListView>(main, "WorshipListItems");
             foreach (string reference in references)
             {
@@ -124,6 +127,23 @@ namespace Veldatra.Tests
                 Assert.Empty(SavedRows("Clear Me"));
                 Assert.Contains("(0 ", Field<ToolStripStatusLabel>(main, "StatusBarPanel1").Text);
                 DeleteSchedules("Clear Me");
+            });
+        }
+
+        [Fact]
+        public void PassageLookedUpOnTheBiblesTabEndsAtItsLastVerse()
+        {
+            MainWindow.With(main =>
+            {
+                List<string> bibles;
+                using (new MessageBoxes()) { bibles = InstallBibles(main, "Zefania.xml"); }
+                UseBible(main, bibles[0]);
+                ListView schedule = ScheduleOfPassages(main, "Verse Range", "John 3:16-17", "Gen 1");
+                Assert.StartsWith("John 3:16-17 (", schedule.Items[0].Text);
+                Assert.EndsWith(";43;3;16;3;17;", schedule.Items[0].SubItems[1].Text);
+                Assert.StartsWith("Genesis 1:1-3 (", schedule.Items[1].Text);
+                Assert.StartsWith("Genesis 1:1-3", CommonValues.PreviewItem.Title);
+                DeleteSchedules("Verse Range");
             });
         }
     }
