@@ -2553,7 +2553,7 @@ namespace Veldatra
             this.panelBible2.Controls.Add(this.toolStripBible2);
             this.panelBible2.Location = new System.Drawing.Point(171, 27);
             this.panelBible2.Name = "panelBible2";
-            this.panelBible2.Size = new System.Drawing.Size(50, 23);
+            this.panelBible2.Size = new System.Drawing.Size(64, 23);
             this.panelBible2.TabIndex = 5;
             // 
             // toolStripBible2
@@ -2569,7 +2569,7 @@ namespace Veldatra
             this.toolStripBible2.Location = new System.Drawing.Point(0, -1);
             this.toolStripBible2.Name = "toolStripBible2";
             this.toolStripBible2.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-            this.toolStripBible2.Size = new System.Drawing.Size(50, 25);
+            this.toolStripBible2.Size = new System.Drawing.Size(64, 25);
             this.toolStripBible2.TabIndex = 0;
             // 
             // Bibles_AddToWorshipList

@@ -58,17 +58,23 @@ namespace Veldatra.Tests
             throw new Exception(file + " is not in use");
         }
 
+        /// <summary>Types a reference in the Bibles tab's look-up box (the tab in view).</summary>
+        static void LookUp(FrmMain main, string reference)
+        {
+            TabControl sources = Field<TabControl>(main, "tabControlSource");
+            sources.SelectedTab = Field<TabPage>(main, "tabSourceBibles");
+            Application.DoEvents();
+            Field<TextBox>(main, "MainBibleUserLookup").Text = reference;
+        }
+
         /// <summary>A new schedule holding the passages typed, each added with the Bibles tab's Add button.</summary>
         static ListView ScheduleOfPassages(FrmMain main, string name, params string[] references)
         {
             MainWindow.NewSchedules(main, name);
-            TabControl sources = Field<TabControl>(main, "tabControlSource");
-            sources.SelectedTab = Field<TabPage>(main, "tabSourceBibles");
-            Application.DoEvents();
             ListView schedule = Field<ListView>(main, "WorshipListItems");
             foreach (string reference in references)
             {
-                Field<TextBox>(main, "MainBibleUserLookup").Text = reference;
+                LookUp(main, reference);
                 Call(main, "Bibles_AddToWorshipList_MouseUp", null, LeftUp);
             }
             Assert.Equal(references.Length, schedule.Items.Count);
@@ -144,6 +150,35 @@ namespace Veldatra.Tests
                 Assert.StartsWith("Genesis 1:1-3 (", schedule.Items[1].Text);
                 Assert.StartsWith("Genesis 1:1-3", CommonValues.PreviewItem.Title);
                 DeleteSchedules("Verse Range");
+            });
+        }
+
+        [Fact]
+        public void BiblesLiveButtonShowsAndSendsThePassageLive()
+        {
+            MainWindow.With(main =>
+            {
+                List<string> bibles;
+                using (new MessageBoxes()) { bibles = InstallBibles(main, "Zefania.xml"); }
+                UseBible(main, bibles[0]);
+                LookUp(main, "John 3:16-17");
+                ToolStripItem live = Field<ToolStripItem>(main, "Bibles_GoLive");
+                ToolStrip strip = Field<ToolStrip>(main, "toolStripBible2");
+                Assert.Equal(ToolStripItemPlacement.Main, live.Placement);
+                Assert.True(live.Visible && strip.DisplayRectangle.Contains(live.Bounds));
+
+                FrmLiveShow show = Field<FrmLiveShow>(main, "LiveShow");
+                try
+                {
+                    Call(main, "Bibles_GoLive_MouseUp", live, LeftUp);
+                    Assert.True(show.Visible && CommonValues.LiveScreenRunning);
+                    Assert.StartsWith("John 3:16-17", CommonValues.OutputItem.Title);
+                }
+                finally
+                {
+                    show.Hide();
+                    show.Dispose();
+                }
             });
         }
     }
