@@ -27,6 +27,12 @@ namespace Veldatra.Tests
         /// <summary>Installs copies of test Bibles through Manage Bibles; their file names (without folder).</summary>
         static List<string> InstallBibles(FrmMain main, params string[] dataFiles)
         {
+            return InstallBibles(main, null, dataFiles);
+        }
+
+        /// <summary>The same, with more steps in Manage Bibles before its OK.</summary>
+        static List<string> InstallBibles(FrmMain main, Action<FrmManageBibles> more, params string[] dataFiles)
+        {
             var names = new List<string>();
             InDialog<FrmManageBibles>(() => Click(main, "Bibles_Manage"), f =>
             {
@@ -38,6 +44,7 @@ namespace Veldatra.Tests
                     Call(f, "textBoxFileImport_Click", null, EventArgs.Empty);
                     names.Add(Path.GetFileName(Field<ListView>(f, "BibleList").SelectedItems[0].SubItems[3].Text));
                 }
+                more?.Invoke(f);
                 Call(f, "BtnOK_Click", null, EventArgs.Empty);
             });
             return names;
@@ -179,6 +186,30 @@ namespace Veldatra.Tests
                     show.Hide();
                     show.Dispose();
                 }
+            });
+        }
+
+        [Fact]
+        public void BibleInstalledInManageBiblesKeepsItsNewPlaceAndFormat()
+        {
+            MainWindow.With(main =>
+            {
+                List<string> bibles;
+                using (new MessageBoxes())
+                {
+                    // the second Bible installed (selected) gets a font size and goes up one place
+                    bibles = InstallBibles(main, f =>
+                    {
+                        Field<NumericUpDown>(f, "FontSizeUpDown0").Value = 41;
+                        Call(f, "Db_MouseUpDown", Field<ToolStripButton>(f, "Db_Up"), LeftUp);
+                    }, "Zefania.xml", "OpenSong.xml");
+                }
+                var saved = new List<OneBibleAdminItemStructure>();
+                CommonMethods.BiblesAdminDatabase.GenerateListofBibles(ref saved, false, "");
+                OneBibleAdminItemStructure first = saved.Single(b => Path.GetFileName(b.filename) == bibles[0]);
+                OneBibleAdminItemStructure second = saved.Single(b => Path.GetFileName(b.filename) == bibles[1]);
+                Assert.True(second.displayorder < first.displayorder);
+                Assert.Equal(41, second.defaultformat.size1);
             });
         }
     }
