@@ -103,6 +103,44 @@ namespace Veldatra.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Picks a songs database (made before the window) in the songs list and makes songs in
+        /// the editor (New, Save and Exit).
+        /// </summary>
+        static void SongsInDatabase(FrmMain main, string database, params string[] titles)
+        {
+            ComboBox databases = Field<ComboBox>(main, "ItemsDatabaseList");
+            databases.SelectedIndex = databases.FindStringExact(database);
+            ListView songs = Field<ListView>(main, "ItemsList");
+            foreach (string title in titles)
+            {
+                Click(main, "Main_New");
+                FrmEditItem editor = Application.OpenForms.OfType<FrmEditItem>().Single(f => f.Visible);
+                Field<TextBox>(editor, "tbTitle").Text = title;
+                Field<ItemLyricsEditor>(editor, "lyricsEditor").Region1Text = "[1]\r\n" + title;
+                Call(editor, "Menu_SaveExit_Click", null, EventArgs.Empty);
+                Assert.True(WaitFor(() => songs.Items.Cast<ListViewItem>().Any(r => r.Text == title), 5000));
+            }
+        }
+
+        /// <summary>A schedule row of a media file, made as the main window makes its rows.</summary>
+        static ListViewItem MediaRow(FrmMain main, string file)
+        {
+            return (ListViewItem)typeof(FrmMain).GetMethod("NewScheduleRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(main, new object[] { Path.GetFileNameWithoutExtension(file), "M" + file, "" });
+        }
+
+        static string NewMediaFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "SchedMedia-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "Anthem.wav");
+            File.WriteAllBytes(file, new byte[44]);
+            return file;
+        }
+
+        static string Text(MessageBoxes boxes) { return boxes.Seen.Single().Split(new[] { ": " }, 2, StringSplitOptions.None)[1]; }
+
         static void DeleteSchedules(params string[] names)
         {
             foreach (string name in names)
@@ -126,7 +164,7 @@ namespace Veldatra.Tests
                 using (var no = new MessageBoxes(false))
                 {
                     Click(main, "CMenuWorship_Clear");
-                    Assert.Equal(CommonMethods.GetuiUserDefault(ControlId.Main_CMenuWorship_ClearPrompt), no.Seen.Single().Split(new[] { ": " }, 2, StringSplitOptions.None)[1]);
+                    Assert.Equal(CommonMethods.GetuiUserDefault(ControlId.Main_CMenuWorship_ClearPrompt), Text(no));
                 }
                 Assert.Equal(2, schedule.Items.Count);
                 Assert.Equal(before, SavedRows("Clear Me"));
@@ -210,6 +248,211 @@ namespace Veldatra.Tests
                 OneBibleAdminItemStructure second = saved.Single(b => Path.GetFileName(b.filename) == bibles[1]);
                 Assert.True(second.displayorder < first.displayorder);
                 Assert.Equal(41, second.defaultformat.size1);
+            });
+        }
+
+        [Fact]
+        public void SwapBibleRegionsSwapsTheRowsTwoVersions()
+        {
+            MainWindow.With(main =>
+            {
+                List<string> bibles;
+                using (new MessageBoxes()) { bibles = InstallBibles(main, "Zefania.xml", "OpenSong.xml"); }
+                UseBible(main, bibles[0]);
+                ComboBox r2 = Field<ComboBox>(main, "BibleVersionsRegion2");
+                r2.SelectedIndex = 1 + Enumerable.Range(0, r2.Items.Count - 1).First(i => CommonMethods.BiblesAdminDatabase.GetInUseBibleDetails(i, InUseBibleDataType.filename) == bibles[1]);
+                ListView schedule = ScheduleOfPassages(main, "Swap Regions", "John 3:16", "Gen 1:1");
+                string id = schedule.Items[0].SubItems[1].Text;
+                string[] parts = id.Split(';');
+                Assert.Equal(new[] { bibles[0], bibles[1] }, new[] { parts[1], parts[2] });
+                string before = schedule.Items[0].Text;
+
+                Select(schedule, 0);
+                Click(main, "CMenuWorship_SwapBibleRegions");
+                string swapped = schedule.Items[0].SubItems[1].Text;
+                Assert.Equal(string.Join(";", new[] { parts[0], parts[2], parts[1] }.Concat(parts.Skip(3))), swapped);
+                string id1 = CommonMethods.BiblesAdminDatabase.GetIdentifierByBibleFileName(bibles[0], false);
+                string id2 = CommonMethods.BiblesAdminDatabase.GetIdentifierByBibleFileName(bibles[1], false);
+                Assert.Equal(before.Replace("(" + id1 + " / " + id2 + ")", "(" + id2 + " / " + id1 + ")"), schedule.Items[0].Text);
+                Assert.NotEqual(before, schedule.Items[0].Text);
+                Assert.Equal(swapped, SavedRows("Swap Regions")[0]);
+                Assert.Equal(swapped, CommonValues.PreviewItem.InSubItemItem1Text);
+                Assert.Equal(schedule.Items[0].Text, CommonValues.PreviewItem.Title);
+                DeleteSchedules("Swap Regions");
+            });
+        }
+
+        [Fact]
+        public void OpenLocationOpensTheFolderOfTheSelectedRowsFile()
+        {
+            string file = NewMediaFile();
+            string bin = Path.Combine(Path.GetTempPath(), "SchedOpener-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(bin);
+            string opened = Path.Combine(bin, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                MainWindow.With(main =>
+                {
+                    MainWindow.NewSchedules(main, "Open Location");
+                    ListView schedule = Field<ListView>(main, "WorshipListItems");
+                    schedule.Items.Add(MediaRow(main, file));
+                    Select(schedule, 0);
+                    Click(main, "CMenuWorship_OpenLocation");
+                    Assert.True(WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Trim() != "", 5000));
+                    Assert.Equal(Path.GetDirectoryName(file), File.ReadAllText(opened).Trim());
+                    DeleteSchedules("Open Location");
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
+        public void PlayMediaOpensTheMediaOfTheOneSelectedRow()
+        {
+            string file = NewMediaFile();
+            MainWindow.With(main =>
+            {
+                List<string> bibles;
+                using (new MessageBoxes()) { bibles = InstallBibles(main, "Zefania.xml"); }
+                UseBible(main, bibles[0]);
+                ListView schedule = ScheduleOfPassages(main, "Play Media", "John 3:16");
+                schedule.Items.Add(MediaRow(main, file));
+                Call(main, "SaveSchedule");
+
+                // none or two rows: the user is asked for one
+                foreach (int[] rows in new[] { new int[0], new[] { 0, 1 } })
+                {
+                    Select(schedule, rows);
+                    using (var boxes = new MessageBoxes())
+                    {
+                        Click(main, "CMenuWorship_Play");
+                        Assert.Equal(CommonMethods.GetuiUserDefault(ControlId.Main_SelOneWLPlay), Text(boxes));
+                    }
+                }
+
+                Select(schedule, 0);
+                Select(schedule, 1);
+                InDialog<FrmMediaPlayerControl>(() => Click(main, "CMenuWorship_Play"), f =>
+                {
+                    Assert.Equal("M" + file, CommonValues.PreviewItem.InSubItemItem1Text);
+                    Assert.Equal(CommonValues.PreviewItem.Title, CommonValues.Temp_MediaTitle1);
+                });
+                DeleteSchedules("Play Media");
+            });
+        }
+
+        [Fact]
+        public void PlayMediaButtonOpensTheMediaOfTheOneSelectedSong()
+        {
+            string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Play Media Songs");
+            MainWindow.With(main =>
+            {
+                try
+                {
+                    SongsInDatabase(main, database, "Amazing Grace", "Be Thou My Vision");
+                    ListView songs = Field<ListView>(main, "ItemsList");
+                    Select(songs);
+                    using (var boxes = new MessageBoxes())
+                    {
+                        Click(main, "Main_PlayMedia");
+                        Assert.Equal(CommonMethods.GetuiUserDefault(ControlId.Main_SelOnePlay), Text(boxes));
+                    }
+
+                    Select(songs, songs.Items.Cast<ListViewItem>().Single(r => r.Text == "Be Thou My Vision").Index);
+                    InDialog<FrmMediaPlayerControl>(() => Click(main, "Main_PlayMedia"), f =>
+                    {
+                        Assert.Equal(CommonEnums.ItemSource.ItemsList, CommonValues.PreviewItem.Source);
+                        Assert.Equal("Be Thou My Vision", CommonValues.Temp_MediaTitle1);
+                    });
+                }
+                finally
+                {
+                    CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+                }
+            });
+        }
+
+        [Fact]
+        public void ShowScheduleNumberingIsToggledAndKept()
+        {
+            MainWindow.With(main =>
+            {
+                ToolStripMenuItem item = Field<ToolStripMenuItem>(main, "Menu_ShowScheduleNumbering");
+                bool was = CommonValues.showScheduleNumbering;
+                Assert.Equal(was, item.Checked);
+                item.PerformClick();
+                Assert.Equal(!was, item.Checked);
+                Assert.Equal(!was, CommonValues.showScheduleNumbering);
+                Assert.Equal(was ? 0 : 1, CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regMainShowScheduleNumbering, -1));
+                item.PerformClick();
+                Assert.Equal(was, item.Checked);
+                Assert.Equal(was ? 1 : 0, CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regMainShowScheduleNumbering, -1));
+            });
+        }
+
+        [Fact]
+        public void BookletMenuSelectsEditsAndClearsTheBooklet()
+        {
+            string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Booklet Songs");
+            MainWindow.With(main =>
+            {
+                try
+                {
+                    SongsInDatabase(main, database, "Amazing Grace", "Be Thou My Vision");
+                    InDialog<FrmManageBooklets>(() => Click(main, "Menu_PraiseBooks"), f =>
+                    {
+                        f.TypedName = "Menu Book";
+                        Call(f, "AddBtn_Click", null, EventArgs.Empty);
+                        Call(f, "CloseBtn_Click", null, EventArgs.Empty);
+                    });
+                    Assert.Equal("Menu Book", CommonValues.CurPraiseBook);
+                    ListView songs = Field<ListView>(main, "ItemsList");
+                    Select(songs, 0, 1);
+                    Call(main, "PB_Btn_MouseUp", Field<ToolStripButton>(main, "PB_Add"), LeftUp);
+                    ListView booklet = Field<ListView>(main, "PraiseBookItems");
+                    Assert.Equal(2, booklet.Items.Count);
+                    Field<TabControl>(main, "tabControlLists").SelectedTab = Field<TabPage>(main, "tabListsBooklets");
+                    Application.DoEvents();
+
+                    Click(main, "CMenuPraiseB_SelectAll");
+                    Assert.Equal(2, booklet.SelectedItems.Count);
+                    Click(main, "CMenuPraiseB_UnselectAll");
+                    Assert.Empty(booklet.SelectedItems);
+
+                    Select(booklet, booklet.Items.Cast<ListViewItem>().Single(r => r.SubItems[2].Text == "Be Thou My Vision").Index);
+                    Click(main, "CMenuPraiseB_Edit");
+                    FrmEditItem editor = Application.OpenForms.OfType<FrmEditItem>().Single(e => e.Visible);
+                    Assert.Equal("Be Thou My Vision", Field<TextBox>(editor, "tbTitle").Text);
+                    editor.Close();
+
+                    using (var no = new MessageBoxes(false))
+                    {
+                        Click(main, "CMenuPraiseB_Clear");
+                        Assert.Equal(CommonMethods.GetuiUserDefault(ControlId.Main_CMenuPraiseB_ClearPrompt), Text(no));
+                    }
+                    Assert.Equal(2, booklet.Items.Count);
+                    using (new MessageBoxes())
+                    {
+                        Click(main, "CMenuPraiseB_Clear");
+                    }
+                    Assert.Empty(booklet.Items);
+                    var saved = new ListView();
+                    string notes = "";
+                    Assert.True(IndexFileList.Booklets().Read("Menu Book", saved, ref notes, new ItemFormat()));
+                    Assert.Empty(saved.Items);
+                }
+                finally
+                {
+                    File.Delete(Path.Combine(CommonValues.FullPathBookletsDir, "Menu Book" + CommonValues.ESP_Ext));
+                    CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+                }
             });
         }
     }
