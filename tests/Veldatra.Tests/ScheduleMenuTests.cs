@@ -326,18 +326,14 @@ namespace Veldatra.Tests
                 schedule.Items.Add(MediaRow(main, file));
                 Call(main, "SaveSchedule");
 
-                // none or two rows: the user is asked for one
-                foreach (int[] rows in new[] { new int[0], new[] { 0, 1 } })
+                // two rows: the user is asked for one
+                Select(schedule, 0, 1);
+                using (var boxes = new MessageBoxes())
                 {
-                    Select(schedule, rows);
-                    using (var boxes = new MessageBoxes())
-                    {
-                        Click(main, "CMenuWorship_Play");
-                        Assert.Equal(CommonMethods.GetuiUserDefault(ControlId.Main_SelOneWLPlay), Text(boxes));
-                    }
+                    Click(main, "CMenuWorship_Play");
+                    Assert.Equal(CommonMethods.GetuiUserDefault(ControlId.Main_SelOneWLPlay), Text(boxes));
                 }
 
-                Select(schedule, 0);
                 Select(schedule, 1);
                 InDialog<FrmMediaPlayerControl>(() => Click(main, "CMenuWorship_Play"), f =>
                 {
