@@ -1425,6 +1425,7 @@ namespace Veldatra
             this.Menu_ShowScheduleNumbering.Name = "Menu_ShowScheduleNumbering";
             this.Menu_ShowScheduleNumbering.Size = new System.Drawing.Size(220, 22);
             this.Menu_ShowScheduleNumbering.Text = "&Show Schedule Numbering";
+            this.Menu_ShowScheduleNumbering.Click += new System.EventHandler(this.Menu_ShowScheduleNumbering_Click);
             // 
             // Menu_VeldatraFolder
             // 
@@ -1885,6 +1886,7 @@ namespace Veldatra
             this.Main_PlayMedia.Size = new System.Drawing.Size(23, 22);
             this.Main_PlayMedia.Text = "PlayMedia";
             this.Main_PlayMedia.ToolTipText = "Play Media";
+            this.Main_PlayMedia.Click += new System.EventHandler(this.Main_PlayMedia_Click);
             // 
             // Main_Refresh
             // 
@@ -2577,7 +2579,7 @@ namespace Veldatra
             this.panelBible2.Controls.Add(this.toolStripBible2);
             this.panelBible2.Location = new System.Drawing.Point(171, 27);
             this.panelBible2.Name = "panelBible2";
-            this.panelBible2.Size = new System.Drawing.Size(50, 23);
+            this.panelBible2.Size = new System.Drawing.Size(64, 23);
             this.panelBible2.TabIndex = 5;
             // 
             // toolStripBible2
@@ -2593,7 +2595,7 @@ namespace Veldatra
             this.toolStripBible2.Location = new System.Drawing.Point(0, -1);
             this.toolStripBible2.Name = "toolStripBible2";
             this.toolStripBible2.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-            this.toolStripBible2.Size = new System.Drawing.Size(50, 25);
+            this.toolStripBible2.Size = new System.Drawing.Size(64, 25);
             this.toolStripBible2.TabIndex = 0;
             // 
             // Bibles_AddToWorshipList
@@ -3728,6 +3730,7 @@ namespace Veldatra
             this.CMenuWorship_Play.Name = "CMenuWorship_Play";
             this.CMenuWorship_Play.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_Play.Text = "&Play Media";
+            this.CMenuWorship_Play.Click += new System.EventHandler(this.CMenuWorship_Play_Click);
             // 
             // CMenuWorship_AddUsages
             // 
@@ -3746,12 +3749,14 @@ namespace Veldatra
             this.CMenuWorship_SwapBibleRegions.Name = "CMenuWorship_SwapBibleRegions";
             this.CMenuWorship_SwapBibleRegions.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_SwapBibleRegions.Text = "Swap Bible Regions";
+            this.CMenuWorship_SwapBibleRegions.Click += new System.EventHandler(this.CMenuWorship_SwapBibleRegions_Click);
             // 
             // CMenuWorship_OpenLocation
             // 
             this.CMenuWorship_OpenLocation.Name = "CMenuWorship_OpenLocation";
             this.CMenuWorship_OpenLocation.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_OpenLocation.Text = "Open Location";
+            this.CMenuWorship_OpenLocation.Click += new System.EventHandler(this.CMenuWorship_OpenLocation_Click);
             // 
             // toolStripSeparator39
             // 
@@ -3763,6 +3768,7 @@ namespace Veldatra
             this.CMenuWorship_Clear.Name = "CMenuWorship_Clear";
             this.CMenuWorship_Clear.Size = new System.Drawing.Size(200, 22);
             this.CMenuWorship_Clear.Text = "Clear &Schedule";
+            this.CMenuWorship_Clear.Click += new System.EventHandler(this.CMenuWorship_Clear_Click);
             // 
             // tabListsBooklets
             // 
@@ -3999,12 +4005,14 @@ namespace Veldatra
             this.CMenuPraiseB_SelectAll.Name = "CMenuPraiseB_SelectAll";
             this.CMenuPraiseB_SelectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_SelectAll.Text = "Select &All";
+            this.CMenuPraiseB_SelectAll.Click += new System.EventHandler(this.CMenuPraiseB_SelectAll_Click);
             // 
             // CMenuPraiseB_UnselectAll
             // 
             this.CMenuPraiseB_UnselectAll.Name = "CMenuPraiseB_UnselectAll";
             this.CMenuPraiseB_UnselectAll.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_UnselectAll.Text = "&Unselect All";
+            this.CMenuPraiseB_UnselectAll.Click += new System.EventHandler(this.CMenuPraiseB_UnselectAll_Click);
             // 
             // toolStripSeparator36
             // 
@@ -4016,12 +4024,14 @@ namespace Veldatra
             this.CMenuPraiseB_Edit.Name = "CMenuPraiseB_Edit";
             this.CMenuPraiseB_Edit.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_Edit.Text = "&Edit item";
+            this.CMenuPraiseB_Edit.Click += new System.EventHandler(this.CMenuPraiseB_Edit_Click);
             // 
             // CMenuPraiseB_Clear
             // 
             this.CMenuPraiseB_Clear.Name = "CMenuPraiseB_Clear";
             this.CMenuPraiseB_Clear.Size = new System.Drawing.Size(180, 22);
             this.CMenuPraiseB_Clear.Text = "Clear &Booklet List";
+            this.CMenuPraiseB_Clear.Click += new System.EventHandler(this.CMenuPraiseB_Clear_Click);
             // 
             // splitContainerMainPreview
             // 
