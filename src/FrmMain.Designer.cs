@@ -1373,12 +1373,14 @@ namespace Veldatra
             this.Menu_CopySong.Name = "Menu_CopySong";
             this.Menu_CopySong.Size = new System.Drawing.Size(220, 22);
             this.Menu_CopySong.Text = "&Copy";
+            this.Menu_CopySong.Click += new System.EventHandler(this.Menu_CopySong_Click);
             // 
             // Menu_MoveSong
             // 
             this.Menu_MoveSong.Name = "Menu_MoveSong";
             this.Menu_MoveSong.Size = new System.Drawing.Size(220, 22);
             this.Menu_MoveSong.Text = "&Move";
+            this.Menu_MoveSong.Click += new System.EventHandler(this.Menu_MoveSong_Click);
             // 
             // Menu_DeleteSong
             // 
@@ -1397,6 +1399,7 @@ namespace Veldatra
             this.Menu_SelectAll.Name = "Menu_SelectAll";
             this.Menu_SelectAll.Size = new System.Drawing.Size(220, 22);
             this.Menu_SelectAll.Text = "Select &All";
+            this.Menu_SelectAll.Click += new System.EventHandler(this.CMenuSongs_SelectAll_Click);
             // 
             // Menu_Find
             // 
@@ -1415,6 +1418,7 @@ namespace Veldatra
             this.Menu_UseSongNumbering.Name = "Menu_UseSongNumbering";
             this.Menu_UseSongNumbering.Size = new System.Drawing.Size(220, 22);
             this.Menu_UseSongNumbering.Text = "&Use Item Numbering";
+            this.Menu_UseSongNumbering.Click += new System.EventHandler(this.Menu_UseSongNumbering_Click);
             // 
             // Menu_ShowScheduleNumbering
             // 
@@ -1825,6 +1829,7 @@ namespace Veldatra
             this.Main_Copy.Name = "Main_Copy";
             this.Main_Copy.Text = "Copy";
             this.Main_Copy.ToolTipText = "Copy";
+            this.Main_Copy.Click += new System.EventHandler(this.Menu_CopySong_Click);
             // 
             // Main_Move
             // 
@@ -1834,6 +1839,7 @@ namespace Veldatra
             this.Main_Move.Name = "Main_Move";
             this.Main_Move.Text = "Move";
             this.Main_Move.ToolTipText = "Move";
+            this.Main_Move.Click += new System.EventHandler(this.Menu_MoveSong_Click);
             // 
             // Main_Delete
             // 
@@ -1869,6 +1875,7 @@ namespace Veldatra
             this.Main_Refresh.Size = new System.Drawing.Size(23, 22);
             this.Main_Refresh.Text = "Refresh";
             this.Main_Refresh.ToolTipText = "Refresh";
+            this.Main_Refresh.Click += new System.EventHandler(this.Menu_Refresh_Click);
             // 
             // toolStripSeparator2
             // 
@@ -1910,6 +1917,7 @@ namespace Veldatra
             this.Main_Chinese.Size = new System.Drawing.Size(23, 22);
             this.Main_Chinese.Text = "Chinese";
             this.Main_Chinese.ToolTipText = "Traditional/Simplified Chinese";
+            this.Main_Chinese.Click += new System.EventHandler(this.Menu_SwitchChinese_Click);
             // 
             // toolStripSeparator4
             // 
@@ -2424,6 +2432,7 @@ namespace Veldatra
             this.CMenuSongs_Copy.Name = "CMenuSongs_Copy";
             this.CMenuSongs_Copy.Size = new System.Drawing.Size(180, 22);
             this.CMenuSongs_Copy.Text = "&Copy item";
+            this.CMenuSongs_Copy.Click += new System.EventHandler(this.Menu_CopySong_Click);
             // 
             // toolStripSeparator12
             // 
