@@ -302,9 +302,10 @@ namespace Veldatra
             string oldID = isNew ? newID : CommonMethods.Mid(CommonMethods.GenerateDbItemId(originalFileName, originalTitle, originalAuthor), 1);
             CommonValues.EditorItemOriginalID = oldID;
             CommonValues.EditorItemNewID = newID;
-            // A new song is not in the main window's songs list yet: its database is listed again.
-            CommonValues.EditorItemDatabaseChanged = databaseChanged || isNew;
             CommonValues.EditorItemTitleAuthorChanged = !isNew && (item.title1 != originalTitle || item.author != originalAuthor);
+            // A new, moved or renamed song is not in the main window's songs list under its new ID
+            // yet: its database is listed again.
+            CommonValues.EditorItemDatabaseChanged = databaseChanged || isNew || CommonValues.EditorItemTitleAuthorChanged;
             CommonValues.EditorItemTitle1 = item.title1;
             CommonValues.EditorItemTitle2 = item.title2;
             CommonValues.EditorItemAuthor = item.author;

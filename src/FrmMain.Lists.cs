@@ -764,6 +764,7 @@ namespace Veldatra
             CommonValues.TotalMainEditHistory = count;
             CommonMethods.RemoveDuplicateEditorHistoryItems(ref CommonValues.MainEditHistoryList, ref CommonValues.TotalMainEditHistory, max, true);
             FillEditHistoryMenu();
+            EnableEditHistory();
         }
 
         /// <summary>One menu entry per item edited lately (title, with its id as tag); a click edits it again.</summary>
