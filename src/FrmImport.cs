@@ -430,12 +430,9 @@ namespace Veldatra
             {
                 if (VeldatraDatabaseType == CommonEnums.databaseType.ZippedVeldatraTextFile)
                 {
-                    BuildImportFolderList_AnyZip(importFileName);
+                    importFileName = CommonMethods.ExtractZipOneEntry(importFileName);
                 }
-                else
-                {
-                    BuildImportFolderList_ESTextFile(importFileName);
-                }
+                BuildImportFolderList_ESTextFile(importFileName);
             }
             else if (VeldatraDatabaseType == CommonEnums.databaseType.SongSelectTextFile | VeldatraDatabaseType == CommonEnums.databaseType.ZippedSongSelectTextFile)
             {
@@ -1986,7 +1983,7 @@ namespace Veldatra
         private void DownloadFile(string FilePath)
         {
             // The file name is taken from the last part of the URL.
-            downloadedFileName = Path.GetFileName(FilePath);
+            downloadedFileName = Uri.UnescapeDataString(Path.GetFileName(FilePath));
             // creating temp file for download
             CommonValues.importDownloadTempPath = Path.Combine(CommonValues.FullPathVeldaTraTempDir, CommonMethods.GetUniqueID(false));
             CommonMethods.MakeDir(CommonValues.importDownloadTempPath);

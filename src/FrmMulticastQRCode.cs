@@ -131,7 +131,11 @@ namespace Veldatra
                 Margin = 1,
                 CharacterSet = "UTF-8"
             };
-            return writer.Write(InText);
+            // a copy: Mono does not paint the barcode library's own bitmap in a picture box
+            using (Bitmap code = writer.Write(InText))
+            {
+                return new Bitmap(code);
+            }
         }
     }
 }
