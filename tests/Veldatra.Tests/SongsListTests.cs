@@ -15,7 +15,7 @@ namespace Veldatra.Tests
     /// The songs list's jobs in the main window: copy and move to another database, select all,
     /// item numbering, the Refresh and Chinese buttons, an edited title, Recent Edits; and the
     /// Import window opened from it for a zipped text export and a download whose address is
-    /// escaped; the multicast QR code drawn on screen.
+    /// escaped; the Export to Android QR code drawn on screen.
     /// </summary>
     [Collection("App")]
     public class SongsListTests
@@ -263,23 +263,27 @@ namespace Veldatra.Tests
         }
 
         [Fact]
-        public void TheMulticastQRCodeIsDrawn()
+        public void TheExportQRCodeIsDrawnOnScreen()
         {
             MainWindow.With(main =>
             {
-                using (new MessageBoxes(false))
+                CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Export" + Id());
+                CommonValues.MulticastRunning = true;
+                InDialog<FrmExportAndroid>(() => Click(main, "Menu_ExportToAndroid"), f =>
                 {
-                    InDialog<FrmMulticastQRCode>(() => Call(main, "buttonMulticastServerQRCode_Click", null, EventArgs.Empty), f =>
+                    Field<CheckedListBox>(f, "checkedListBoxDatabases").SetItemChecked(0, true);
+                    PictureBox code = Field<PictureBox>(f, "pictureBoxQRCode");
+                    WaitFor(() => false, 500);
+                    // what the screen shows across the middle of the code
+                    using (Bitmap screen = new Bitmap(code.Width, code.Height))
                     {
-                        Field<RadioButton>(f, "optionLiveShow").Checked = true;
-                        PictureBox code = Field<PictureBox>(f, "pictureBoxQRCode");
-                        using (Bitmap shown = new Bitmap(code.Width, code.Height))
+                        using (Graphics g = Graphics.FromImage(screen))
                         {
-                            code.DrawToBitmap(shown, new Rectangle(0, 0, code.Width, code.Height));
-                            Assert.Contains(Enumerable.Range(0, code.Width), x => shown.GetPixel(x, code.Height / 2).GetBrightness() < 0.2f);
+                            g.CopyFromScreen(code.PointToScreen(Point.Empty), Point.Empty, code.Size);
                         }
-                    });
-                }
+                        Assert.Contains(Enumerable.Range(0, code.Width), x => screen.GetPixel(x, code.Height / 2).GetBrightness() < 0.2f);
+                    }
+                });
             });
         }
 
