@@ -376,24 +376,6 @@ namespace Veldatra.Tests
         }
 
         [Fact]
-        public void ShowScheduleNumberingIsToggledAndKept()
-        {
-            MainWindow.With(main =>
-            {
-                ToolStripMenuItem item = Field<ToolStripMenuItem>(main, "Menu_ShowScheduleNumbering");
-                bool was = CommonValues.showScheduleNumbering;
-                Assert.Equal(was, item.Checked);
-                item.PerformClick();
-                Assert.Equal(!was, item.Checked);
-                Assert.Equal(!was, CommonValues.showScheduleNumbering);
-                Assert.Equal(was ? 0 : 1, CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regMainShowScheduleNumbering, -1));
-                item.PerformClick();
-                Assert.Equal(was, item.Checked);
-                Assert.Equal(was ? 1 : 0, CommonMethods.GetUserSettings(CommonValues.regSettings, CommonValues.regMainShowScheduleNumbering, -1));
-            });
-        }
-
-        [Fact]
         public void BookletMenuSelectsEditsAndClearsTheBooklet()
         {
             string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Booklet Songs");

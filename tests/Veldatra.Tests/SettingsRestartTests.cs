@@ -122,8 +122,11 @@ namespace Veldatra.Tests
         [Fact]
         public void ScheduleNumberingOffStaysOff()
         {
-            AcrossRestart(main => Call(main, "ApplyShowScheduleNumbering", false),
-                main => Assert.False(Field<ToolStripMenuItem>(main, "Menu_ShowScheduleNumbering").Checked));
+            AcrossRestart(main =>
+            {
+                Assert.True(Field<ToolStripMenuItem>(main, "Menu_ShowScheduleNumbering").Checked);
+                Field<ToolStripItem>(main, "Menu_ShowScheduleNumbering").PerformClick();
+            }, main => Assert.False(Field<ToolStripMenuItem>(main, "Menu_ShowScheduleNumbering").Checked));
         }
 
         [Fact]
