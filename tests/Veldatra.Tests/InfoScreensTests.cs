@@ -22,7 +22,6 @@ namespace Veldatra.Tests
         {
         }
 
-        static void Click(Form f, string name) { Field<ToolStripItem>(f, name).PerformClick(); }
 
         static ListView List(FrmMain main) { return Field<ListView>(main, "InfoScreensList"); }
 
@@ -297,21 +296,6 @@ namespace Veldatra.Tests
                     Assert.EndsWith("Error. Could not install the Infoscreen Examples", boxes.Seen.Single());
                 }
             });
-        }
-
-        // A silent 16-bit mono WAV file of the given length.
-        static string WriteSilentWav(string file, double seconds)
-        {
-            int rate = 8000;
-            int bytes = (int)(rate * seconds) * 2;
-            using (var w = new BinaryWriter(File.Create(file)))
-            {
-                w.Write("RIFF".ToCharArray()); w.Write(36 + bytes); w.Write("WAVE".ToCharArray());
-                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)1);
-                w.Write(rate); w.Write(rate * 2); w.Write((short)2); w.Write((short)16);
-                w.Write("data".ToCharArray()); w.Write(bytes); w.Write(new byte[bytes]);
-            }
-            return file;
         }
 
         [Fact]

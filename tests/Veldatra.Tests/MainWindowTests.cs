@@ -17,7 +17,6 @@ namespace Veldatra.Tests
         {
         }
 
-        static void Click(Form f, string button) { Field<ToolStripItem>(f, button).PerformClick(); }
 
         [Fact]
         public void SongFromTheEditorIsScheduledAndStepsThroughTheLiveWindow()

@@ -191,7 +191,6 @@ namespace Veldatra.Tests
 
         // ---- helpers --------------------------------------------------------------------------
 
-        static void Click(Form f, string item) { Field<ToolStripItem>(f, item).PerformClick(); }
 
         static void Pick(Form f, string list, string name)
         {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Veldatra.Tests.TestHelpers;
 
 namespace Veldatra.Tests
 {
@@ -14,26 +15,10 @@ namespace Veldatra.Tests
         {
         }
 
-        // A silent 16-bit mono WAV file of the given length.
-        static string WriteSilentWav(double seconds)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "veldatra-media-" + Guid.NewGuid().ToString("N") + ".wav");
-            int rate = 8000;
-            int bytes = (int)(rate * seconds) * 2;
-            using (var w = new BinaryWriter(File.Create(file)))
-            {
-                w.Write("RIFF".ToCharArray()); w.Write(36 + bytes); w.Write("WAVE".ToCharArray());
-                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)1);
-                w.Write(rate); w.Write(rate * 2); w.Write((short)2); w.Write((short)16);
-                w.Write("data".ToCharArray()); w.Write(bytes); w.Write(new byte[bytes]);
-            }
-            return file;
-        }
-
         [Fact]
         public void LiveMediaItemPlaysAndReportsItsEnd()
         {
-            string wav = WriteSilentWav(0.3);
+            string wav = WriteSilentWav(Path.Combine(Path.GetTempPath(), "veldatra-media-" + Guid.NewGuid().ToString("N") + ".wav"), 0.3);
             FrmLiveMediaPlayer player = CommonValues.MediaPlayerWindow;
             var codes = new List<int>();
             FrmLiveMediaPlayer.Message handler = (code, text) => codes.Add(code);

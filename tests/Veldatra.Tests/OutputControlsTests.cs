@@ -18,7 +18,6 @@ namespace Veldatra.Tests
         {
         }
 
-        static void Click(Form f, string item) { Field<ToolStripItem>(f, item).PerformClick(); }
 
         static string LiveText(FrmLiveShow live, string role = "Region1")
         {

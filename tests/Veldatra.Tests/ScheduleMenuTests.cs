@@ -20,7 +20,6 @@ namespace Veldatra.Tests
         {
         }
 
-        static void Click(Form f, string item) { Field<ToolStripItem>(f, item).PerformClick(); }
 
         static readonly MouseEventArgs LeftUp = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
 

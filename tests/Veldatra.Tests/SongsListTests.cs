@@ -34,7 +34,6 @@ namespace Veldatra.Tests
             CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonMethods.OnlineBaseUrlSetting, server.BaseUrl);
         }
 
-        static void Click(Form f, string item) { Field<ToolStripItem>(f, item).PerformClick(); }
 
         static ListView Songs(FrmMain main) { return Field<ListView>(main, "ItemsList"); }
 

@@ -22,7 +22,6 @@ namespace Veldatra.Tests
         {
         }
 
-        static void Click(Form f, string button) { Field<ToolStripItem>(f, button).PerformClick(); }
 
         static string NewFolder(string parent)
         {
@@ -38,20 +37,6 @@ namespace Veldatra.Tests
             {
                 using (var g = Graphics.FromImage(b)) { g.Clear(colour); }
                 b.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-            }
-            return file;
-        }
-
-        static string Wav(string dir, string name, double seconds)
-        {
-            string file = Path.Combine(dir, name);
-            int bytes = (int)(8000 * seconds) * 2;
-            using (var w = new BinaryWriter(File.Create(file)))
-            {
-                w.Write("RIFF".ToCharArray()); w.Write(36 + bytes); w.Write("WAVE".ToCharArray());
-                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)1);
-                w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-                w.Write("data".ToCharArray()); w.Write(bytes); w.Write(new byte[bytes]);
             }
             return file;
         }
@@ -210,7 +195,7 @@ namespace Veldatra.Tests
                         foreach (var tab in tabs)
                         {
                             string name = "Import-" + Guid.NewGuid().ToString("N").Substring(0, 6);
-                            string file = tab.Item4 == ".wav" ? Wav(source, name + ".wav", 1) : Path.Combine(source, name + tab.Item4);
+                            string file = tab.Item4 == ".wav" ? WriteSilentWav(Path.Combine(source, name + ".wav"), 1) : Path.Combine(source, name + tab.Item4);
                             if (tab.Item4 == ".esi") { Assert.True(CommonMethods.SaveXMLInfoScreen(new ItemSettings(), file, false, false, false)); }
                             if (tab.Item4 == ".txt") { File.WriteAllText(file, "Notices"); }
                             ImportThroughDialog(main, tab.Item1, file);
@@ -273,7 +258,7 @@ namespace Veldatra.Tests
             var files = new[]
             {
                 Path.Combine(CommonValues.FullPathInfoScreenDir, name + ".esi"),
-                Wav(CommonValues.MediaDir, name + ".wav", 1),
+                WriteSilentWav(Path.Combine(CommonValues.MediaDir, name + ".wav"), 1),
                 Path.Combine(CommonValues.FullPathDocumentsDir, name + ".txt"),
             };
             bool mediaTab = CommonValues.UseMediaTab;
@@ -310,7 +295,7 @@ namespace Veldatra.Tests
         public void MediaFileChosenIsPreviewedAndAddedToTheSchedule()
         {
             string name = "Hymn-" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string wav = Wav(CommonValues.MediaDir, name + ".wav", 2);
+            string wav = WriteSilentWav(Path.Combine(CommonValues.MediaDir, name + ".wav"), 2);
             bool mediaTab = CommonValues.UseMediaTab;
             CommonValues.UseMediaTab = true;
             try
@@ -378,7 +363,7 @@ namespace Veldatra.Tests
         public void PlayerButtonsDriveTheLiveMedia()
         {
             string name = "Anthem-" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string wav = Wav(CommonValues.MediaDir, name + ".wav", 60);
+            string wav = WriteSilentWav(Path.Combine(CommonValues.MediaDir, name + ".wav"), 60);
             bool mediaTab = CommonValues.UseMediaTab;
             CommonValues.UseMediaTab = true;
             FrmLiveMediaPlayer player = CommonValues.MediaPlayerWindow;

@@ -31,6 +31,23 @@ namespace Veldatra.Tests
             }
         }
 
+        public static void Click(Form f, string item) { Field<ToolStripItem>(f, item).PerformClick(); }
+
+        /// <summary>A silent 16-bit mono WAV file of the given length.</summary>
+        public static string WriteSilentWav(string file, double seconds)
+        {
+            int rate = 8000;
+            int bytes = (int)(rate * seconds) * 2;
+            using (var w = new System.IO.BinaryWriter(System.IO.File.Create(file)))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + bytes); w.Write("WAVE".ToCharArray());
+                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)1);
+                w.Write(rate); w.Write(rate * 2); w.Write((short)2); w.Write((short)16);
+                w.Write("data".ToCharArray()); w.Write(bytes); w.Write(new byte[bytes]);
+            }
+            return file;
+        }
+
         public static bool WaitFor(Func<bool> condition, int milliseconds)
         {
             DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
