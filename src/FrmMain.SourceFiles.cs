@@ -117,6 +117,7 @@ namespace Veldatra
             openFileDialog1.Filter = InFilter;
             openFileDialog1.Title = CommonMethods.GetuiUserDefault(InTitle, false);
             openFileDialog1.FileName = "";
+            openFileDialog1.InitialDirectory = CommonValues.ImportFromDir;
             if (openFileDialog1.ShowDialog() != DialogResult.OK)
             {
                 return false;
