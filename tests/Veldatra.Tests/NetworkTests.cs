@@ -23,17 +23,27 @@ namespace Veldatra.Tests
 
         public NetworkTests(AppFixture app)
         {
+            CommonValues.multicastStageDisplayControllerPassword = "boss1";
+            port = StartLocalServer(server);
+        }
+
+        /// <summary>
+        /// Starts the multicast server on 127.0.0.1 at a free port, with stage display password
+        /// "stage1" and live screen password "live1"; the port.
+        /// </summary>
+        internal static int StartLocalServer(SocketServer server)
+        {
             CommonValues.MySettings.SetValue(CommonValues.regMulticast, "ServerIP", "127.0.0.1");
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-
             CommonValues.multicastStageDisplayPassword = "stage1";
-            CommonValues.multicastStageDisplayControllerPassword = "boss1";
+            CommonValues.multicastLiveScreenPassword = "live1";
             CommonMethods.LoadMulticastServices();
             CommonValues.MulticastServer = server;
             Assert.True(server.StartServer(port, CommonValues.multicastService));
+            return port;
         }
 
         public void Dispose()

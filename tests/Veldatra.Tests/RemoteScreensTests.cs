@@ -21,16 +21,7 @@ namespace Veldatra.Tests
 
         public RemoteScreensTests(AppFixture app)
         {
-            CommonValues.MySettings.SetValue(CommonValues.regMulticast, "ServerIP", "127.0.0.1");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            CommonValues.multicastStageDisplayPassword = "stage1";
-            CommonValues.multicastLiveScreenPassword = "live1";
-            CommonMethods.LoadMulticastServices();
-            CommonValues.MulticastServer = server;
-            Assert.True(server.StartServer(port, CommonValues.multicastService));
+            port = NetworkTests.StartLocalServer(server);
 
             // a two-verse song live on its second slide
             CommonValues.OutputItem.Type = "S";
