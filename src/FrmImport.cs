@@ -906,6 +906,7 @@ namespace Veldatra
                                             currentItem.title1 = linkItem.Title;
                                             currentItem.title2 = linkItem.Title2;
                                             currentItem.foldername = linkItem.FolderName;
+                                            currentItem.songnumber = linkItem.ItemNumber;
                                             currentItem.bookreference = linkItem.Book_Reference;
                                             currentItem.userreference = linkItem.User_Reference;
                                             currentItem.cclisongnumber = linkItem.CcliSongNumber;

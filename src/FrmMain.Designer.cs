@@ -3894,16 +3894,16 @@ namespace Veldatra
             // 
             // columnHeader17
             // 
-            this.columnHeader17.Text = "Title";
-            this.columnHeader17.Width = 180;
+            this.columnHeader17.Width = 20;
             // 
             // columnHeader18
             // 
-            this.columnHeader18.Width = 0;
+            this.columnHeader18.Width = 30;
             // 
             // columnHeader19
             // 
-            this.columnHeader19.Width = 0;
+            this.columnHeader19.Text = "Title";
+            this.columnHeader19.Width = 130;
             // 
             // columnHeader20
             // 
@@ -6875,7 +6875,7 @@ namespace Veldatra
             this.textboxStageDisplayMessagingText.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textboxStageDisplayMessagingText.Location = new System.Drawing.Point(2, 0);
             this.textboxStageDisplayMessagingText.Name = "textboxStageDisplayMessagingText";
-            this.textboxStageDisplayMessagingText.Size = new System.Drawing.Size(151, 20);
+            this.textboxStageDisplayMessagingText.Size = new System.Drawing.Size(141, 20);
             this.textboxStageDisplayMessagingText.TabIndex = 0;
             // 
             // panelOutputLM2
@@ -6890,9 +6890,9 @@ namespace Veldatra
             // 
             this.panelConfidenceMonitorMessaging.Controls.Add(this.toolStripConfidenceMonitorMessaging);
             this.panelConfidenceMonitorMessaging.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panelConfidenceMonitorMessaging.Location = new System.Drawing.Point(153, 0);
+            this.panelConfidenceMonitorMessaging.Location = new System.Drawing.Point(143, 0);
             this.panelConfidenceMonitorMessaging.Name = "panelConfidenceMonitorMessaging";
-            this.panelConfidenceMonitorMessaging.Size = new System.Drawing.Size(50, 24);
+            this.panelConfidenceMonitorMessaging.Size = new System.Drawing.Size(60, 24);
             this.panelConfidenceMonitorMessaging.TabIndex = 2;
             // 
             // toolStripConfidenceMonitorMessaging
@@ -6908,7 +6908,7 @@ namespace Veldatra
             this.toolStripConfidenceMonitorMessaging.Location = new System.Drawing.Point(0, -1);
             this.toolStripConfidenceMonitorMessaging.Name = "toolStripConfidenceMonitorMessaging";
             this.toolStripConfidenceMonitorMessaging.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-            this.toolStripConfidenceMonitorMessaging.Size = new System.Drawing.Size(50, 25);
+            this.toolStripConfidenceMonitorMessaging.Size = new System.Drawing.Size(60, 25);
             this.toolStripConfidenceMonitorMessaging.TabIndex = 0;
             // 
             // toolStripButtonStageDisplayMessagingSend

@@ -235,16 +235,17 @@ namespace Veldatra
             }
         }
 
-        /// <summary>The title column of the schedule and booklet lists fills their width.</summary>
+        /// <summary>The title column of the schedule and booklet lists (the booklet's is column 2, after its icon and number) fills their width.</summary>
         private void SetWorshipPraiseListColWidth()
         {
             if (WorshipListItems.Columns.Count > 0)
             {
                 WorshipListItems.Columns[0].Width = (WorshipListItems.Width - 25 >= 0) ? (WorshipListItems.Width - 25) : 0;
             }
-            if (PraiseBookItems.Columns.Count > 0)
+            if (PraiseBookItems.Columns.Count > 2)
             {
-                PraiseBookItems.Columns[0].Width = (PraiseBookItems.Width - 25 >= 0) ? (PraiseBookItems.Width - 25) : 0;
+                int title = PraiseBookItems.Width - 25 - PraiseBookItems.Columns[0].Width - PraiseBookItems.Columns[1].Width;
+                PraiseBookItems.Columns[2].Width = title >= 0 ? title : 0;
             }
         }
 
@@ -671,7 +672,9 @@ namespace Veldatra
         private void BackgroundThumb_Click(object sender, EventArgs e)
         {
             ImageCanvas canvas = sender as ImageCanvas;
-            if (canvas == null)
+            MouseEventArgs mouse = e as MouseEventArgs;
+            // Click comes for right clicks too: those only open the images menu.
+            if (canvas == null || (mouse != null && mouse.Button != MouseButtons.Left))
             {
                 return;
             }

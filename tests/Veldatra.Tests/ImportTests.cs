@@ -73,6 +73,8 @@ namespace Veldatra.Tests
             var grace = Songs(Path.GetFileNameWithoutExtension(text) + "-1").Single(s => s.title1 == "Amazing Grace");
             Assert.Equal(new[] { "How Sweet", "G", "John Newton", "1c2" }, new[] { grace.title2, grace.songkey, grace.author, grace.sequence });
             Assert.Equal(2, grace.capo);
+            // the item numbers (>n) of the records
+            Assert.Equal(new[] { 12, 5 }, Songs(Path.GetFileNameWithoutExtension(text) + "-1").Where(s => s.title1 != "Jesus Loves Me").OrderBy(s => s.title1).Select(s => s.songnumber));
             Assert.StartsWith("[1]\nAmazing grace", grace.contents);
             // OpenLP: sections, verse order, author, chords split off into notations
             var reasons = Songs(Path.GetFileNameWithoutExtension(openLp) + "-1").Single();

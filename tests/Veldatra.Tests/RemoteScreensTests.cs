@@ -119,13 +119,16 @@ namespace Veldatra.Tests
                 RichTextBox history = Field<RichTextBox>(display, "StageDisplayMessages");
                 Assert.True(WaitFor(() => CommonValues.RM_Connected[1] && history.Text.Contains("Welcome"), 15000));
 
+                // the messaging panel is shown while messaging is on (Multicast tab)
+                Field<CheckBox>(main, "checkBoxEnableStageDisplayMessaging").Checked = true;
                 Field<TextBox>(main, "textboxStageDisplayMessagingText").Text = "Please repeat the chorus";
-                Field<ToolStripItem>(main, "toolStripButtonStageDisplayMessagingSend").PerformClick();
+                ClickAt(Field<ToolStripItem>(main, "toolStripButtonStageDisplayMessagingSend"));
                 Assert.True(WaitFor(() => history.Text.Contains(CommonValues.MulticastServerName + "> Please repeat the chorus"), 10000));
                 Assert.Equal("", Field<TextBox>(main, "textboxStageDisplayMessagingText").Text);
 
-                Field<ToolStripItem>(main, "toolStripButtonStageDisplayMessagingClear").PerformClick();
+                ClickAt(Field<ToolStripItem>(main, "toolStripButtonStageDisplayMessagingClear"));
                 Assert.True(WaitFor(() => history.Text == "", 10000));
+                Field<CheckBox>(main, "checkBoxEnableStageDisplayMessaging").Checked = false;
                 Field<Button>(main, "btnMulticastReceiveStageDisplayStop").PerformClick();
             });
         }

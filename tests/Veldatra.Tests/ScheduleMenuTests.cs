@@ -374,6 +374,55 @@ namespace Veldatra.Tests
             });
         }
 
+        /// <summary>The texts of a row in the list's columns that have a width (what is seen of it).</summary>
+        static string Shown(ListView list, ListViewItem row)
+        {
+            return string.Join(" ", list.Columns.Cast<ColumnHeader>().Where(c => c.Width > 0).Select(c => row.SubItems[c.Index].Text).Where(t => t != ""));
+        }
+
+        [Fact]
+        public void BookletRowsShowTheirNumbersAndTitles()
+        {
+            string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Numbered Songs");
+            bool songNumbers = CommonValues.UseSongNumbers;
+            MainWindow.With(main =>
+            {
+                try
+                {
+                    SongsInDatabase(main, database, "Amazing Grace", "Be Thou My Vision");
+                    ListView songs = Field<ListView>(main, "ItemsList");
+                    // item numbers 12 and 7, given in the editor
+                    foreach (var numbered in new[] { Tuple.Create("Amazing Grace", "12"), Tuple.Create("Be Thou My Vision", "7") })
+                    {
+                        Select(songs, songs.Items.Cast<ListViewItem>().Single(r => r.Text == numbered.Item1).Index);
+                        Click(main, "Main_Edit");
+                        FrmEditItem editor = Application.OpenForms.OfType<FrmEditItem>().Single(f => f.Visible);
+                        Field<TextBox>(editor, "tbItemNo").Text = numbered.Item2;
+                        Call(editor, "Menu_SaveExit_Click", null, EventArgs.Empty);
+                    }
+                    InDialog<FrmManageBooklets>(() => Click(main, "Menu_PraiseBooks"), f =>
+                    {
+                        f.TypedName = "Numbered Book";
+                        Call(f, "AddBtn_Click", null, EventArgs.Empty);
+                        Call(f, "CloseBtn_Click", null, EventArgs.Empty);
+                    });
+                    Select(songs, 0, 1);
+                    Call(main, "PB_Btn_MouseUp", Field<ToolStripButton>(main, "PB_Add"), LeftUp);
+                    ListView booklet = Field<ListView>(main, "PraiseBookItems");
+                    Assert.Equal(new[] { "1 Amazing Grace", "2 Be Thou My Vision" }, booklet.Items.Cast<ListViewItem>().Select(r => Shown(booklet, r)));
+                    Assert.True(booklet.Columns[2].Width > 60);
+                    if (!CommonValues.UseSongNumbers) { Click(main, "Menu_UseSongNumbering"); }
+                    Assert.Equal(new[] { "12 Amazing Grace", "7 Be Thou My Vision" }, booklet.Items.Cast<ListViewItem>().Select(r => Shown(booklet, r)));
+                }
+                finally
+                {
+                    if (CommonValues.UseSongNumbers != songNumbers) { Click(main, "Menu_UseSongNumbering"); }
+                    File.Delete(Path.Combine(CommonValues.FullPathBookletsDir, "Numbered Book" + CommonValues.ESP_Ext));
+                    CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+                }
+            });
+        }
+
         [Fact]
         public void BookletMenuSelectsEditsAndClearsTheBooklet()
         {

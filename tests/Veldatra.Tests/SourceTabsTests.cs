@@ -140,6 +140,12 @@ namespace Veldatra.Tests
                     ImageCanvas[] thumbs = Field<FlowLayoutPanel>(main, "flowLayoutImages").Controls.Cast<ImageCanvas>().ToArray();
                     try
                     {
+                        // a right click only opens the menu (closed here with nothing chosen); a left click applies the picture
+                        Call(thumbs[1], "OnClick", new MouseEventArgs(MouseButtons.Right, 1, 4, 4, 0));
+                        Assert.Equal(oldBackground, CommonMethods.CurrentScheduleSettings.BackgroundPicture);
+                        Call(thumbs[0], "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 4, 4, 0));
+                        Assert.Equal(green, CommonMethods.CurrentScheduleSettings.BackgroundPicture);
+
                         // a right click on Red picks it for the menu
                         Call(main, "BackgroundThumb_MouseDown", thumbs[1], new MouseEventArgs(MouseButtons.Right, 1, 4, 4, 0));
                         Field<ToolStripItem>(main, "CMenuImages_AddScheduleDefault").PerformClick();

@@ -33,6 +33,14 @@ namespace Veldatra.Tests
 
         public static void Click(Form f, string item) { Field<ToolStripItem>(f, item).PerformClick(); }
 
+        /// <summary>A left click of the mouse in the middle of the place where its tool strip draws the item.</summary>
+        public static void ClickAt(ToolStripItem item)
+        {
+            System.Drawing.Rectangle place = item.Bounds;
+            var mouse = new MouseEventArgs(MouseButtons.Left, 1, place.X + place.Width / 2, place.Y + place.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" }) { Call(item.Owner, step, mouse); }
+        }
+
         /// <summary>A silent 16-bit mono WAV file of the given length.</summary>
         public static string WriteSilentWav(string file, double seconds)
         {
