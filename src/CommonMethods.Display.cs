@@ -886,7 +886,8 @@ namespace Veldatra
                 }
                 if (!string.IsNullOrEmpty(reference))
                 {
-                    InScreen.StartRef(ReferenceText(InItem, reference, w, h), InItem.MessagesFormat.ReferenceAlertDuration > 0 ? InItem.MessagesFormat.ReferenceAlertDuration : CommonValues.ReferenceAlertDuration);
+                    InScreen.StartRef(ReferenceText(InItem, reference, w, h), InItem.MessagesFormat.ReferenceAlertDuration > 0 ? InItem.MessagesFormat.ReferenceAlertDuration : CommonValues.ReferenceAlertDuration,
+                        CommonValues.ReferenceAlertScroll, CommonValues.ReferenceAlertFlash);
                 }
             }
             return true;

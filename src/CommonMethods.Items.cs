@@ -1204,11 +1204,13 @@ namespace Veldatra
         /// <summary>
         /// The rotation of an item from its rotate pattern (see ValidateRotatePattern): a gap alone
         /// (every slide shown that many seconds) gives RotateGap; the timed sections give their
-        /// start times in RotateTimings, in order, ";" between.
+        /// start times in seconds in RotateTimings and their section codes in RotateSequence, in
+        /// order, ";" between.
         /// </summary>
         private static void SetItemRotation(ref ItemSettings InItem)
         {
             List<string> timings = new List<string>();
+            List<string> sections = new List<string>();
             foreach (string entry in (InItem.RotatePattern ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int comma = entry.IndexOf(',');
@@ -1218,10 +1220,17 @@ namespace Veldatra
                 }
                 else
                 {
-                    timings.Add(entry.Substring(comma + 1).Trim());
+                    int seconds = 0;
+                    foreach (string part in entry.Substring(comma + 1).Split(':'))
+                    {
+                        seconds = seconds * 60 + StringToInt(part.Trim());
+                    }
+                    timings.Add(seconds.ToString(CultureInfo.InvariantCulture));
+                    sections.Add(entry.Substring(0, comma).Trim());
                 }
             }
             InItem.RotateTimings = string.Join(";", timings);
+            InItem.RotateSequence = string.Join(";", sections);
         }
 
         /// <summary>The slide show ID of a folder with its display order, transition, rotate gap and maximum images.</summary>

@@ -21,6 +21,9 @@ namespace Veldatra
         private bool mediaSubscribed = false;
         private bool mediaIsVideo = false;
         private DateTime nextRotate = DateTime.MaxValue;
+        // An item rotating by its sections' start times: when it went live, and its next timing.
+        private DateTime itemLiveStart = DateTime.MinValue;
+        private int nextTiming = 0;
 
         public FrmLiveShow()
         {
@@ -185,9 +188,14 @@ namespace Veldatra
         private void SetRotateTimer()
         {
             ItemSettings item = CommonValues.LiveItem;
+            string[] timings = (item.RotateTimings ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             if (CommonValues.AutoRotateOn && item.RotateStyle > 0 && item.RotateGap > 0 && item.TotalSlides > 0)
             {
                 nextRotate = DateTime.Now.AddSeconds(item.RotateGap);
+            }
+            else if (CommonValues.AutoRotateOn && item.RotateStyle > 0 && item.RotateGap <= 0 && item.TotalSlides > 0 && nextTiming < timings.Length)
+            {
+                nextRotate = itemLiveStart.AddSeconds(CommonMethods.StringToInt(timings[nextTiming]));
             }
             else
             {
@@ -219,6 +227,8 @@ namespace Veldatra
             // The action set for one item change is used once; the next change goes back to the stored transition.
             CommonValues.MainAction_SongChanged_Transaction = ImageTransitionControl.TransitionAction.AsStored;
             LoadLiveMedia();
+            itemLiveStart = DateTime.Now;
+            nextTiming = 0;
             SetRotateTimer();
         }
 
@@ -605,6 +615,11 @@ namespace Veldatra
                 return;
             }
             ItemSettings item = CommonValues.LiveItem;
+            if (item.RotateGap <= 0)
+            {
+                ShowTimedSection(item);
+                return;
+            }
             if (item.CurSlide < item.TotalSlides)
             {
                 item.CurSlide++;
@@ -633,6 +648,36 @@ namespace Veldatra
                     nextRotate = DateTime.MaxValue;
                     break;
             }
+        }
+
+        /// <summary>
+        /// The start time of the next timed section (RotateSequence) is reached: its slide is shown,
+        /// the first one after the current slide where the section starts (a chorus comes again).
+        /// </summary>
+        private void ShowTimedSection(ItemSettings InItem)
+        {
+            string[] sections = (InItem.RotateSequence ?? "").Split(';');
+            int code = nextTiming < sections.Length ? CommonMethods.StringToInt(sections[nextTiming]) : 0;
+            nextTiming++;
+            int slide = -1;
+            for (int s = InItem.CurSlide + 1; s <= InItem.TotalSlides && s < 1001 && slide < 0; s++)
+            {
+                if (InItem.Slide[s, 0] == code)
+                {
+                    slide = s;
+                }
+            }
+            if (slide < 0)
+            {
+                slide = CommonMethods.JumpToVerse(InItem, code);
+            }
+            if (slide > 0 && slide != InItem.CurSlide)
+            {
+                InItem.CurSlide = slide;
+                ShowLiveSlide(ImageTransitionControl.TransitionAction.AsStored, false);
+                SendMessage(CommonEnums.OutputShowAction.SlideChanged);
+            }
+            SetRotateTimer();
         }
 
         private void FrmLiveShow_FormClosing(object sender, FormClosingEventArgs e)

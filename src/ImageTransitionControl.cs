@@ -98,6 +98,11 @@ namespace Veldatra
         // ---- reference line
         private ScreenText referenceText = null;
         private DateTime referenceEnd = DateTime.MinValue;
+        private bool referenceScroll, referenceFlash;
+        private float referenceScrollPos = 0;
+        private int referenceFlashCount = 0;
+        private bool referenceFlashOn = true;
+        private DateTime referenceLastFlash = DateTime.MinValue;
 
         // ---- alert
         private bool alertLive = false;
@@ -339,11 +344,20 @@ namespace Veldatra
             get { return showClear; }
         }
 
-        /// <summary>Shows a reference line for InSeconds seconds (0 = until StopRef).</summary>
-        internal void StartRef(ScreenText InReference, int InSeconds)
+        /// <summary>
+        /// Shows a reference line for InSeconds seconds (0 = until StopRef); InScroll moves it
+        /// across the screen and InFlash blinks it, as the alert band does.
+        /// </summary>
+        internal void StartRef(ScreenText InReference, int InSeconds, bool InScroll, bool InFlash)
         {
             referenceText = InReference;
             referenceEnd = InSeconds > 0 ? DateTime.Now.AddSeconds(InSeconds) : DateTime.MaxValue;
+            referenceScroll = InScroll;
+            referenceFlash = InFlash;
+            referenceScrollPos = Math.Max(Width, 1);
+            referenceFlashCount = 0;
+            referenceFlashOn = true;
+            referenceLastFlash = DateTime.Now;
             Rebuild();
             EnsureTimer();
         }
@@ -510,7 +524,8 @@ namespace Veldatra
                             DrawScreenText(g, t, r, scale);
                         }
                     }
-                    if (referenceText != null)
+                    // A scrolling or flashing reference line is drawn over the frame (DrawReference).
+                    if (referenceText != null && !referenceScroll && !referenceFlash)
                     {
                         DrawScreenText(g, referenceText, r, 1f);
                     }
@@ -751,6 +766,11 @@ namespace Veldatra
                 else
                 {
                     busy = true;
+                    StepScrollFlash(referenceScroll, referenceFlash, ref referenceScrollPos, ref referenceFlashCount, ref referenceFlashOn, ref referenceLastFlash);
+                    if (referenceScroll || referenceFlash)
+                    {
+                        Invalidate();
+                    }
                 }
             }
 
@@ -764,20 +784,7 @@ namespace Veldatra
                 else
                 {
                     busy = true;
-                    if (alertScroll)
-                    {
-                        alertScrollPos -= Math.Max(2f, Width / 150f);
-                    }
-                    if (alertFlash && alertFlashCount < 12 && (DateTime.Now - alertLastSecond).TotalMilliseconds >= 500)
-                    {
-                        alertFlashOn = !alertFlashOn;
-                        alertFlashCount++;
-                        alertLastSecond = DateTime.Now;
-                    }
-                    else if (!alertFlash || alertFlashCount >= 12)
-                    {
-                        alertFlashOn = true;
-                    }
+                    StepScrollFlash(alertScroll, alertFlash, ref alertScrollPos, ref alertFlashCount, ref alertFlashOn, ref alertLastSecond);
                     if (alertUpdatesTimeRemaining && alertEnd != DateTime.MaxValue)
                     {
                         CommonValues.AlertTimeRemaining = Math.Max(0, (int)Math.Ceiling((alertEnd - DateTime.Now).TotalSeconds));
@@ -800,6 +807,28 @@ namespace Veldatra
             if (!busy)
             {
                 tick.Stop();
+            }
+        }
+
+        /// <summary>
+        /// One timer step of a scrolling or flashing line (the alert band, the reference line):
+        /// it moves left, and blinks every half second, twelve times, then stays on.
+        /// </summary>
+        private void StepScrollFlash(bool InScroll, bool InFlash, ref float scrollPos, ref int flashCount, ref bool flashOn, ref DateTime lastFlash)
+        {
+            if (InScroll)
+            {
+                scrollPos -= Math.Max(2f, Width / 150f);
+            }
+            if (InFlash && flashCount < 12 && (DateTime.Now - lastFlash).TotalMilliseconds >= 500)
+            {
+                flashOn = !flashOn;
+                flashCount++;
+                lastFlash = DateTime.Now;
+            }
+            else if (!InFlash || flashCount >= 12)
+            {
+                flashOn = true;
             }
         }
 
@@ -845,9 +874,42 @@ namespace Veldatra
             }
             if (!showBlack)
             {
+                DrawReference(g, w, h);
                 DrawClock(g, w, h);
             }
             DrawAlert(g, w, h);
+        }
+
+        /// <summary>The reference line while it scrolls (from the right edge leftwards, again when gone) or flashes.</summary>
+        private void DrawReference(Graphics g, int w, int h)
+        {
+            if (referenceText == null || (!referenceScroll && !referenceFlash))
+            {
+                return;
+            }
+            Color back = referenceText.BackColour;
+            if (!back.IsEmpty)
+            {
+                using (SolidBrush bb = new SolidBrush(back))
+                {
+                    g.FillRectangle(bb, 0, referenceText.Area.Y * h, w, referenceText.Area.Height * h);
+                }
+            }
+            if (!referenceFlashOn)
+            {
+                return;
+            }
+            if (referenceScroll && referenceScrollPos < -w)
+            {
+                referenceScrollPos = w;
+            }
+            // While it scrolls the line starts at the scroll position, as the alert's does.
+            StringAlignment align = referenceText.Align;
+            referenceText.Align = referenceScroll ? StringAlignment.Near : align;
+            referenceText.BackColour = Color.Empty;
+            DrawScreenText(g, referenceText, new Rectangle(referenceScroll ? (int)referenceScrollPos : 0, 0, w, h), 1f);
+            referenceText.BackColour = back;
+            referenceText.Align = align;
         }
 
         private static void DrawTransition(Graphics g, Bitmap from, Bitmap to, float p, int type, int w, int h)

@@ -26,11 +26,12 @@ namespace Veldatra.Tests
         }
 
         /// <summary>
-        /// Two songs ("Amazing Grace" with a chord line and InRotateGap seconds per slide, then
-        /// "Be Thou My Vision") made with New in a new database, put in the schedule, the first
-        /// previewed, and the show started; the steps get the main and live windows.
+        /// Two songs ("Amazing Grace" with a chord line and InRotateGap seconds per slide, or its
+        /// three sections' start times InTimings, then "Be Thou My Vision") made with New in a new
+        /// database, put in the schedule, the first previewed, and the show started; the steps get
+        /// the main and live windows.
         /// </summary>
-        static void WithTwoScheduledSongs(Action<FrmMain, FrmLiveShow> steps, int InRotateGap = 0)
+        static void WithTwoScheduledSongs(Action<FrmMain, FrmLiveShow> steps, int InRotateGap = 0, string[] InTimings = null)
         {
             string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Output Songs");
             MainWindow.With(main =>
@@ -44,8 +45,8 @@ namespace Veldatra.Tests
                         ComboBox databases = Field<ComboBox>(main, "ItemsDatabaseList");
                         databases.SelectedIndex = databases.FindStringExact(database);
                         ListView songs = Field<ListView>(main, "ItemsList");
-                        NewSong(main, "Amazing Grace", "[1]\r\nG         D»\r\nAmazing grace\r\n[chorus]\r\nMy chains are gone\r\n[2]\r\nTwas grace", InRotateGap);
-                        NewSong(main, "Be Thou My Vision", "[1]\r\nBe thou my vision\r\n[2]\r\nRiches I heed not", 0);
+                        NewSong(main, "Amazing Grace", "[1]\r\nG         D»\r\nAmazing grace\r\n[chorus]\r\nMy chains are gone\r\n[2]\r\nTwas grace", InRotateGap, InTimings);
+                        NewSong(main, "Be Thou My Vision", "[1]\r\nBe thou my vision\r\n[2]\r\nRiches I heed not", 0, null);
                         Assert.True(WaitFor(() => songs.Items.Count == 2, 5000));
                         foreach (ListViewItem song in songs.Items.Cast<ListViewItem>().OrderBy(s => s.Text).ToList())
                         {
@@ -72,7 +73,7 @@ namespace Veldatra.Tests
             });
         }
 
-        static void NewSong(FrmMain main, string title, string text, int rotateGap)
+        static void NewSong(FrmMain main, string title, string text, int rotateGap, string[] timings)
         {
             Click(main, "Main_New");
             FrmEditItem editor = Application.OpenForms.OfType<FrmEditItem>().Single();
@@ -84,6 +85,13 @@ namespace Veldatra.Tests
                 // Rotate Style tab: every slide shown rotateGap seconds
                 Field<RadioButton>(lyrics, "Rotate_Equal").Checked = true;
                 Field<NumericUpDown>(lyrics, "Rotate_SlidesGapUpDown").Value = rotateGap;
+            }
+            if (timings != null)
+            {
+                // Rotate Style tab: the start time of each section
+                Field<RadioButton>(lyrics, "Rotate_Multiple").Checked = true;
+                DataGridView sections = Field<DataGridView>(lyrics, "RotateGrid");
+                for (int i = 0; i < timings.Length; i++) { sections.Rows[i].Cells[1].Value = timings[i]; }
             }
             Call(editor, "Menu_SaveExit_Click", null, EventArgs.Empty);
         }
@@ -164,6 +172,23 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void SongWithTimedSectionsShowsEachSectionAtItsStartTime()
+        {
+            WithTwoScheduledSongs((main, live) =>
+            {
+                Field<CheckBox>(main, "checkBoxRotateEnableAutoRotate").Checked = true;
+                Click(main, "toolStripButtonPreviewToOutput");
+                DateTime start = DateTime.Now;
+                Assert.Equal("Amazing grace", LiveText(live));
+                Assert.True(WaitFor(() => LiveText(live) == "My chains are gone", 4000));
+                Assert.InRange((DateTime.Now - start).TotalSeconds, 1.5, 3);
+                Assert.True(WaitFor(() => LiveText(live) == "Twas grace", 7000));
+                Assert.InRange((DateTime.Now - start).TotalSeconds, 6.5, 8);
+                Assert.Equal(3, CommonValues.OutputItem.CurSlide);
+            }, 0, new[] { "0:00", "0:02", "0:07" });
+        }
+
+        [Fact]
         public void ShowNotationsRedrawsThePreviewAtOnce()
         {
             WithTwoScheduledSongs((main, live) =>
@@ -240,6 +265,54 @@ namespace Veldatra.Tests
                 startStop.PerformClick();
                 Assert.False(live.Screen.RefStatus());
                 Assert.False(startStop.Checked);
+            });
+        }
+
+        /// <summary>The live screen as it is drawn now: every fourth pixel of every fourth row.</summary>
+        static string Drawn(ImageTransitionControl screen)
+        {
+            using (var frame = new System.Drawing.Bitmap(screen.Width, screen.Height))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(frame)) { Call(screen, "DrawAll", g); }
+                var pixels = new System.Text.StringBuilder();
+                for (int y = 0; y < frame.Height; y += 4) { for (int x = 0; x < frame.Width; x += 4) { pixels.Append(frame.GetPixel(x, y).ToArgb()); } }
+                return pixels.ToString();
+            }
+        }
+
+        static void SetButton(FrmMain main, string button, bool on)
+        {
+            if (Field<ToolStripButton>(main, button).Checked != on) { Click(main, button); }
+        }
+
+        [Fact]
+        public void ReferenceLineScrollsOrFlashesAsChosenAndElseStaysStill()
+        {
+            bool scroll = CommonValues.ReferenceAlertScroll, flash = CommonValues.ReferenceAlertFlash;
+            WithTwoScheduledSongs((main, live) =>
+            {
+                Click(main, "toolStripButtonPreviewToOutput");
+                WaitFor(() => false, 800);
+                ToolStripButton startStop = Field<ToolStripButton>(main, "toolStripBtnRefAlertStartStop");
+                try
+                {
+                    foreach (var style in new[] { Tuple.Create(true, false), Tuple.Create(false, true), Tuple.Create(false, false) })
+                    {
+                        SetButton(main, "Reference_Scroll", style.Item1);
+                        SetButton(main, "Reference_Flash", style.Item2);
+                        startStop.PerformClick();
+                        Assert.True(live.Screen.RefStatus());
+                        var frames = new HashSet<string>();
+                        for (int i = 0; i < 10; i++) { frames.Add(Drawn(live.Screen)); WaitFor(() => false, 200); }
+                        startStop.PerformClick();
+                        Assert.Equal(style.Item1 || style.Item2, frames.Count > 1);
+                    }
+                }
+                finally
+                {
+                    SetButton(main, "Reference_Scroll", scroll);
+                    SetButton(main, "Reference_Flash", flash);
+                }
             });
         }
 
