@@ -142,7 +142,7 @@ namespace Veldatra
                     {
                         // Only the last child's value is taken, so a node holding mixed text and
                         // elements keeps just its final text part.
-                        string textStuff = (xn.LastChild != null) ? xn.LastChild.Value.ToString() : "";
+                        string textStuff = (xn.LastChild != null && xn.LastChild.Value != null) ? xn.LastChild.Value.ToString() : "";
                         switch (xn.Name.ToLower())
                         {
                             case (OpenSongXMLNode_Title):
@@ -385,9 +385,9 @@ namespace Veldatra
 					{
 						startPos = counter;
 					}
-					// After [V] is seen, this keeps the index of the last bracket line (the [V]
-					// line itself included). It marks where the numbered block ends.
-					if (str.StartsWith("[") && startPos >= 0)
+					// After [V] is seen, this keeps the index of the first bracket line that
+					// follows it. It marks where the numbered block ends.
+					if (str.StartsWith("[") && startPos >= 0 && counter > startPos && startPosNotEmpty <= startPos)
 					{
 						startPosNotEmpty = counter;
 					}
@@ -557,7 +557,7 @@ namespace Veldatra
 			#region the rest of the format 2 OpenSong content or reformat the [VnColon to [Vn] tags
 			//the rest of the format 2 OpenSong content or reformat the [VnColon to [Vn] tags
 			// i.e deal with [VnColon only
-			for (int y = startPosNotEmpty; y < srcList.Count(); y++)
+			for (int y = format2 ? startPosNotEmpty : 0; y < srcList.Count(); y++)
 			{
 				string holdStrv = "";
 				holdStrv = srcList[y];
