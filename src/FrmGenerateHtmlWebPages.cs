@@ -352,6 +352,7 @@ namespace Veldatra
           }
           catch (Exception ex)
           {
+            CommonMethods.ShowMessage(DatabaseName + ": " + ex.Message, "", false);
           }
         }
 
@@ -395,7 +396,7 @@ namespace Veldatra
               "<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\"><html><head>" +
               "<title>" + CommonValues.HTMLPublisher + "</title>" +
               GetHtmlDescription() +
-              "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\">" +
+              "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=" + (CommonValues.HTMLDoubleByte ? "utf-8" : "iso-8859-1") + "\">" +
               popUpScript +
               "</head>" + "<body>" +
               (CommonValues.HTMLPublisher == "" ? "" : "<font size=\"4\"><b><a href=" + CommonValues.HTMLWeb + ">" + CommonValues.HTMLPublisher + "</a></b>" + NewLine + NewLine) +
@@ -443,7 +444,7 @@ namespace Veldatra
               "<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\"><html><head>" +
               "<title>" + CommonValues.HTMLPublisher + "</title>" +
               GetHtmlDescription() +
-              "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\">" +
+              "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=" + (CommonValues.HTMLDoubleByte ? "utf-8" : "iso-8859-1") + "\">" +
               "</head>" + "<body>" +
               (CommonValues.HTMLPublisher == "" ? "" : "<font size=\"4\"><b><a href=" + CommonValues.HTMLWeb + ">" + CommonValues.HTMLPublisher + "</a></b>" + NewLine + NewLine) +
               (CommonValues.HTMLInfo1 == "" ? "" : CommonValues.HTMLInfo1 + NewLine + NewLine) +
@@ -514,7 +515,7 @@ namespace Veldatra
         AssignedBookName = (InOneLyrics.title2 == "") ? InOneLyrics.title1 : InOneLyrics.title1 + " (" + InOneLyrics.title2 + ")";
         outputc.Append("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\"><html><head>" +
           "<title>" + WebUtility.HtmlEncode(AssignedBookName) + "</title>" +
-          "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\">" +
+          "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=" + (CommonValues.HTMLDoubleByte ? "utf-8" : "iso-8859-1") + "\">" +
           popupScript +
           "</head>" + "<font size=\"4\">");
 
