@@ -43,8 +43,11 @@ namespace Veldatra
                 timerThread.Start();
             }
 
-            Wmp1.windowlessVideo = true;
-            Wmp1.uiMode = "none";
+            if (CommonValues.WMP_Present)
+            {
+                Wmp1.windowlessVideo = true;
+                Wmp1.uiMode = "none";
+            }
 
             // The media window stays behind the other live windows. Activated does the same every
             // time it gains focus.
@@ -783,23 +786,7 @@ namespace Veldatra
 
                     System.Threading.Thread.Sleep(300);
 
-                    if (playRequested)
-                    {
-                        if (Wmp1.playState != WMPLib.WMPPlayState.wmppsPlaying)
-                        {
-                            try
-                            {
-                                Wmp1.Ctlcontrols.play();
-                            }
-                            catch (Exception)
-                            {
-                            }
-                        }
-                        else
-                        {
-                            playRequested = false;
-                        }
-                    }
+                    this.BeginInvoke((System.Windows.Forms.MethodInvoker)RetryPlay);
                 }
             }
             catch (System.Threading.ThreadInterruptedException)
@@ -807,6 +794,27 @@ namespace Veldatra
             }
             catch (Exception)
             {
+            }
+        }
+
+        private void RetryPlay()
+        {
+            if (playRequested)
+            {
+                if (Wmp1.playState != WMPLib.WMPPlayState.wmppsPlaying)
+                {
+                    try
+                    {
+                        Wmp1.Ctlcontrols.play();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                else
+                {
+                    playRequested = false;
+                }
             }
         }
 
@@ -1120,6 +1128,7 @@ namespace Veldatra
             if (gradualUnmuteCount < 100 && Wmp1.settings.volume < 100)
             {
                 gradualUnmuteCount++;
+                Wmp1.settings.mute = false;
                 if ((Wmp1.settings.volume + gradualMuteIncreaseDecreaseAmount) >= volumeBeforeMute)
                 {
                     Wmp1.settings.volume = volumeBeforeMute;
