@@ -547,7 +547,7 @@ namespace Veldatra
             131072});
             this.ShowLineSpacingMaxUpDown.Location = new System.Drawing.Point(191, 57);
             this.ShowLineSpacingMaxUpDown.Maximum = new decimal(new int[] {
-            2,
+            3,
             0,
             0,
             0});

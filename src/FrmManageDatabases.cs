@@ -443,7 +443,10 @@ namespace Veldatra
 			this.UpdateFontsFields();
 			this.UpdateFontDisplay();
 	
-			this.DatabasesList.Items[this.GetIndexForDbName(this.CurSelectedSettingsDbName)].ImageIndex = (this.CurSelectedDb.use > 0)?25:26;
+			if (this.DatabasesList.Items.Count > 0)
+			{
+				this.DatabasesList.Items[this.GetIndexForDbName(this.CurSelectedSettingsDbName)].ImageIndex = (this.CurSelectedDb.use > 0)?25:26;
+			}
 			// Stored spacing outside 0.5–3 is shown as 1.
 			this.ShowLineSpacingMaxUpDown.Value = (this.CurSelectedDb.defaultformat.linespacing1 >= 0.5 &&
 				this.CurSelectedDb.defaultformat.linespacing1 <= 3)?(decimal)this.CurSelectedDb.defaultformat.linespacing1:(decimal)(1);
@@ -2090,7 +2093,7 @@ namespace Veldatra
 			this.ShowLineSpacingMaxUpDown.DecimalPlaces = 2;
 			this.ShowLineSpacingMaxUpDown.Increment = new decimal(new int[] {5, 0, 0, 131072});
 			this.ShowLineSpacingMaxUpDown.Location = new Point(191, 57);
-			this.ShowLineSpacingMaxUpDown.Maximum = new decimal(new int[] {2, 0, 0, 0});
+			this.ShowLineSpacingMaxUpDown.Maximum = new decimal(new int[] {3, 0, 0, 0});
 			this.ShowLineSpacingMaxUpDown.Minimum = new decimal(new int[] {5, 0, 0, 65536});
 			this.ShowLineSpacingMaxUpDown.Name = "ShowLineSpacingMaxUpDown";
 			this.ShowLineSpacingMaxUpDown.Size = new Size(54, 20);
@@ -2244,7 +2247,7 @@ namespace Veldatra
 			this.ShowLineSpacing2MaxUpDown.DecimalPlaces = 2;
 			this.ShowLineSpacing2MaxUpDown.Increment = new decimal(new int[] {5, 0, 0, 131072});
 			this.ShowLineSpacing2MaxUpDown.Location = new Point(191, 57);
-			this.ShowLineSpacing2MaxUpDown.Maximum = new decimal(new int[] {2, 0, 0, 0});
+			this.ShowLineSpacing2MaxUpDown.Maximum = new decimal(new int[] {3, 0, 0, 0});
 			this.ShowLineSpacing2MaxUpDown.Minimum = new decimal(new int[] {5, 0, 0, 65536});
 			this.ShowLineSpacing2MaxUpDown.Name = "ShowLineSpacing2MaxUpDown";
 			this.ShowLineSpacing2MaxUpDown.Size = new Size(54, 20);
