@@ -827,7 +827,7 @@ namespace Veldatra
 
             // Each folder contributes two fonts, slot 0 from fontname1 and slot 1 from fontname2.
             // Folder N reads database N - 1.
-            for (; FolderNum < CommonValues.InstalledItemsDatabases.Count; FolderNum++)
+            for (; FolderNum <= CommonValues.InstalledItemsDatabases.Count; FolderNum++)
             {
                 for (FsInFolder = 0; FsInFolder <= 1; FsInFolder++)
                 {
