@@ -34,7 +34,7 @@ namespace Veldatra
         /// Fields of ItemSettings that belong to the receiving screen and are not taken from a
         /// received item.
         /// </summary>
-        private static readonly string[] itemLocalFields = { "remoteReceiveType", "monitorIndex", "stageDisplay", "AtLiveScreen", "powerPointTempFolder" };
+        private static readonly string[] itemLocalFields = { "remoteReceiveType", "monitorIndex", "stageDisplay", "AtLiveScreen", "powerPointTempFolder", "BackgroundAsLive" };
 
         #region Cache
         internal static string GetCachedXMLString(CommonEnums.CachedXMLString InType)

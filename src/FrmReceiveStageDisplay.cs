@@ -979,7 +979,7 @@ namespace Veldatra
                                                                   || CommonValues.RM_BackgroundAsLive[RMNumber]);
             if (original != newer)
             {
-                ReDisplayItem(false);
+                ReDisplayItem();
             }
             else
             {
