@@ -774,11 +774,10 @@ namespace Veldatra
             CommonValues.GeneralItem[LMNumber].BackgroundAsLive = (CommonValues.GeneralItem[LMNumber].Type == "F" || CommonValues.GeneralItem[LMNumber].Type == "P") ? true : CommonValues.LM_BackgroundAsLive[LMNumber];
 
             // When the resolved background setting differs from the item's previous value, the
-            // item is rebuilt and this call ends without drawing. ReDisplayItem(false) leaves
-            // SlideChanged false, so no redraw is queued.
+            // item is rebuilt and this call ends without drawing. ReDisplayItem() queues a redraw.
             if (BackAsLiveA != BackAsLiveB)
             {
-                ReDisplayItem(false);
+                ReDisplayItem();
                 return;
             }
 
