@@ -31,7 +31,7 @@ namespace Veldatra
         List<OneItemAdminItemStructure> AllItemsDatabases = new List<OneItemAdminItemStructure>();
         /// <summary>
         /// Holds only rows with use &gt; 0, ordered by displayorder and then name. The name lookups
-        /// and GetUniqueDatabaseName search this list by default.
+        /// search this list by default.
         /// </summary>
         List<OneItemAdminItemStructure> InUseOnlyItemsDatabases = new List<OneItemAdminItemStructure>();
         /// <summary>
@@ -157,8 +157,8 @@ namespace Veldatra
         public string CreateNewItemsDatabase(string InPreferredDatabasename, bool addToDatabaseAdmin = true)
         {
             // The preferred name is first passed through CorrectDirNameFormat and loses any
-            // extension. It is then made unique against the in-use names, so "Hymns" becomes a
-            // dash-numbered variant if "Hymns" is already in use.
+            // extension. It is then made unique against all registered names, so "Hymns" becomes a
+            // dash-numbered variant if "Hymns" is already registered.
             string Name = GetUniqueDatabaseName(Path.GetFileNameWithoutExtension(CommonMethods.CorrectDirNameFormat(InPreferredDatabasename)));
             // The file name is made unique on its own, separately from the display name. The two
             // can therefore end up different.
@@ -287,10 +287,9 @@ namespace Veldatra
                     {
                         ItemsDatabase newDuplicateDb = new ItemsDatabase(newDuplicateDatabasefullpath);
                         OneItemAdminItemStructure n = new OneItemAdminItemStructure();
-                        // The display name comes from the copy's unique file name. It is not
-                        // passed through GetUniqueDatabaseName, so it can equal an existing name,
-                        // and the primary key would then reject the insert.
-                        n.name = Path.GetFileNameWithoutExtension(newDuplicateDatabasefullpath);
+                        // The display name comes from the copy's unique file name, made unique
+                        // among the registered names, which the primary key requires.
+                        n.name = GetUniqueDatabaseName(Path.GetFileNameWithoutExtension(newDuplicateDatabasefullpath));
                         n.filename = Path.GetFileName(newDuplicateDatabasefullpath);
                         AddNewItemsDatabase(n);
                         return n.name;
@@ -300,8 +299,8 @@ namespace Veldatra
             return "";
         }
         /// <summary>
-        /// Appends or raises a trailing dash number until the name is not found among the in-use
-        /// names. Matching ignores case and surrounding spaces.
+        /// Appends or raises a trailing dash number until the name is not found among the
+        /// registered names. Matching ignores case and surrounding spaces.
         /// </summary>
         public string GetUniqueDatabaseName(string InDatabaseName)
         {
@@ -309,7 +308,7 @@ namespace Veldatra
             string name = InDatabaseName;
             // The loop stops after 1000 attempts, so a name that keeps matching cannot loop
             // forever.
-            while ((ItemsDatabaseExistByName(name)) && total < 1000)
+            while ((ItemsDatabaseExistByName(name, false)) && total < 1000)
             {
                 name = CommonMethods.IncrementEndNumericDash(name);
                 total++;
