@@ -437,42 +437,49 @@ namespace Veldatra
 
                         tcommand.CommandText = "INSERT INTO info ( name, value ) VALUES ( ?,? ) ";
                         tcommand.Prepare();
+                        tcommand.Parameters.Clear();
                         tcommand.Parameters.AddWithValue("@name", "language");
                         tcommand.Parameters.AddWithValue("@value", BBInfo.Language);
                         tcommand.ExecuteNonQuery();
 
                         tcommand.CommandText = "INSERT INTO info ( name, value ) VALUES ( ?,? ) ";
                         tcommand.Prepare();
+                        tcommand.Parameters.Clear();
                         tcommand.Parameters.AddWithValue("@name", "chapter_string");
                         tcommand.Parameters.AddWithValue("@value", "Chapter");
                         tcommand.ExecuteNonQuery();
 
                         tcommand.CommandText = "INSERT INTO info ( name, value ) VALUES ( ?,? ) ";
                         tcommand.Prepare();
+                        tcommand.Parameters.Clear();
                         tcommand.Parameters.AddWithValue("@name", "introduction_string");
                         tcommand.Parameters.AddWithValue("@value", "Introduction");
                         tcommand.ExecuteNonQuery();
 
                         tcommand.CommandText = "INSERT INTO info ( name, value ) VALUES ( ?,? ) ";
                         tcommand.Prepare();
+                        tcommand.Parameters.Clear();
                         tcommand.Parameters.AddWithValue("@name", "russian_numbering");
                         tcommand.Parameters.AddWithValue("@value", "false");
                         tcommand.ExecuteNonQuery();
 
                         tcommand.CommandText = "INSERT INTO info ( name, value ) VALUES ( ?,? ) ";
                         tcommand.Prepare();
+                        tcommand.Parameters.Clear();
                         tcommand.Parameters.AddWithValue("@name", "contains_accents");
                         tcommand.Parameters.AddWithValue("@value", "false");
                         tcommand.ExecuteNonQuery();
 
                         tcommand.CommandText = "INSERT INTO info ( name, value ) VALUES ( ?,? ) ";
                         tcommand.Prepare();
+                        tcommand.Parameters.Clear();
                         tcommand.Parameters.AddWithValue("@name", "detailed_info");
                         tcommand.Parameters.AddWithValue("@value", BBInfo.Rights);
                         tcommand.ExecuteNonQuery();
 
                         tcommand.CommandText = "INSERT INTO info ( name, value ) VALUES ( ?,? ) ";
                         tcommand.Prepare();
+                        tcommand.Parameters.Clear();
                         tcommand.Parameters.AddWithValue("@name", "chapter_string_ps");
                         tcommand.Parameters.AddWithValue("@value", "Psalm");
                         tcommand.ExecuteNonQuery();
@@ -496,6 +503,7 @@ namespace Veldatra
                                 {
                                     tcommand.CommandText = "INSERT INTO books ( book_number, book_color, long_name, short_name, sorting_order ) VALUES ( ?,?,?,?,? ) ";
                                     tcommand.Prepare();
+                                    tcommand.Parameters.Clear();
                                     tcommand.Parameters.AddWithValue("@book_number", mybblbooks.book_number);
                                     tcommand.Parameters.AddWithValue("@book_color", mybblbooks.book_color);
                                     tcommand.Parameters.AddWithValue("@long_name", BBBooksList[x, (int)BookIndexType.BookName].Trim());
@@ -545,6 +553,7 @@ namespace Veldatra
                                         {
                                             command.CommandText = "INSERT INTO verses ( book_number, chapter, verse, text ) VALUES ( ?,?,?,? ) ";
                                             command.Prepare();
+                                            command.Parameters.Clear();
                                             command.Parameters.AddWithValue("@book_number", mybblbooknumber);
                                             command.Parameters.AddWithValue("@chapter", mybblbbchapter);
                                             command.Parameters.AddWithValue("@verse", mybblbbverse);
@@ -1202,6 +1211,10 @@ namespace Veldatra
                             {
                                 // new Book or just started
                                 tempBookNumber++;
+                                if (tempBookNumber >= MaxBooksIndex)
+                                {
+                                    break;
+                                }
 
                                 this.BBBooksList[tempBookNumber, (int)BookIndexType.BookName] = tempBookLongName;
                                 this.BBBooksList[tempBookNumber, (int)BookIndexType.ShortName] = "";
@@ -2673,7 +2686,7 @@ namespace Veldatra
                     // found.
                     FoundItems = GetPassages(FoundItems, InBookNumber, startChapterIndex, startVerseIndex, endChapterIndex, endVerseIndex, InPhrase);
 
-                    if (FoundItems.Count > 0)
+                    if (FoundItems.Count > currentFoundItemIndex)
                     {
                         startChapterIndex = CommonMethods.StringToInt(FoundItems[currentFoundItemIndex].CHAPTER);
                         startVerseIndex = CommonMethods.StringToInt(FoundItems[currentFoundItemIndex].VERSE);
