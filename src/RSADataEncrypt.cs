@@ -28,7 +28,7 @@ namespace Veldatra
             cspParams.Flags = CspProviderFlags.UseMachineKeyStore;
             cspParams.ProviderName = "Microsoft Strong Cryptographic Provider";
             // A new provider generates a new key pair, so calling this discards the previous keys.
-            rsa = new RSACryptoServiceProvider();
+            rsa = new RSACryptoServiceProvider(2048);
 
             // Obtain the private/public key blobs and assign it to various variables
             // Do that by calling the ToXMLString() function and passing an enum
@@ -42,7 +42,7 @@ namespace Veldatra
         internal string Encrypt(string dataToEncrypt)
         {
             //munch the public key onto our RSA crypto object
-            using (rsa)
+            using (var rsa = new RSACryptoServiceProvider())
             {
 
                 try
@@ -51,8 +51,8 @@ namespace Veldatra
                     rsa.FromXmlString(publicOnlyKeyXML);
                     //Read the user text and encrypt
                     byte[] plainBytes = Encoding.UTF8.GetBytes(dataToEncrypt);
-                    // OAEP padding limits the input length. With a 1024-bit key, the UTF-8 bytes
-                    // can be at most 86.
+                    // OAEP padding limits the input length. With a 2048-bit key, the UTF-8 bytes
+                    // can be at most 214.
                     byte[] encryptedBytes = rsa.Encrypt(plainBytes, true);
                     return (Convert.ToBase64String(encryptedBytes)).ToString();
                 }
