@@ -100,9 +100,9 @@ namespace Veldatra
             userURI = inURI;
             userName = inUserName;
             userPassword = InUserPassword;
-            // Credentials are joined into JSON by hand with no escaping, so a quote or backslash
-            // in the name or password makes the JSON invalid and sign-in fails.
-            userloginInfo = "{\"username\": \"" + inUserName + "\", \"password\" : \"" + InUserPassword + "\"}";
+            // Credentials are escaped with JsonConvert.ToString before they are joined into the
+            // JSON by hand.
+            userloginInfo = "{\"username\": " + JsonConvert.ToString(inUserName) + ", \"password\" : " + JsonConvert.ToString(InUserPassword) + "}";
             userpostCategory = inPostCategory;
             // The limit is clamped to 1..100. The upper bound matches per_page=100 in ListPosts,
             // since posts past the first page are never fetched and so never purged.
@@ -197,16 +197,16 @@ namespace Veldatra
                             expandItemStyle,
                             itemColour);
 
-                        // The body is built by hand. The title, category and password are inserted
-                        // unescaped, while the content was escaped earlier by
+                        // The body is built by hand. The title, category and password are escaped
+                        // with JsonConvert.ToString, while the content was escaped earlier by
                         // FormatContentsForWebsite. The password field is added only when it is
                         // non-blank after trimming.
-                        string jsonData = "{\"title\": \"" + postTitle +
-                            "\", \"content\": \"" + postContents +
-                            "\", \"categories\": \"" + userpostCategory +
-                            "\", \"" + (
+                        string jsonData = "{\"title\": " + JsonConvert.ToString(postTitle) +
+                            ", \"content\": \"" + postContents +
+                            "\", \"categories\": " + JsonConvert.ToString(userpostCategory) +
+                            ", \"" + (
                                 newPostPassword.Trim() != "" ? 
-                                "password\": \"" + newPostPassword.Trim() + "\", \"" : ""
+                                "password\": " + JsonConvert.ToString(newPostPassword.Trim()) + ", \"" : ""
                                 ) +
                             "status\": \"publish\"}";
 
@@ -323,6 +323,7 @@ namespace Veldatra
                 sbContents.Append(formattedLine);
             }
 
+            postTitle = (postTitle ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"");
             string tempContents = "";
             string tempContentsEnd = "";
 
@@ -352,7 +353,7 @@ namespace Veldatra
 
         /// <summary>
         /// Converts one line of text into an HTML fragment. Marker lines become collapsible item
-        /// openers, info lines or closers, and return early without escaping.
+        /// openers, info lines or closers, and return early.
         /// </summary>
         internal string FormatForHtml(
             string line, 
@@ -386,6 +387,7 @@ namespace Veldatra
 
                 // A double space becomes space plus &nbsp; so the browser does not collapse the
                 // run of spaces.
+                text = text.Replace("\\", "\\\\").Replace("\"", "\\\"");
                 text = text.Replace("  ", " &nbsp;");
 
                 if (expandItemStyle ==  ExpandCollapseStyle.CollapseOMatic)
@@ -420,6 +422,7 @@ namespace Veldatra
                     text = "  ";
                 }
 
+                text = text.Replace("\\", "\\\\").Replace("\"", "\\\"");
                 text = text.Replace("  ", " &nbsp;");
 
                 line =
@@ -489,6 +492,7 @@ namespace Veldatra
             // Double quotes are escaped here because the result is spliced by hand into the JSON
             // body in CreatePost; markup added earlier in this method already carries its own
             // escaped quotes, so the order of these steps matters.
+            line = line.Replace("\\", "\\\\");
             line = line.Replace("\"", "\\\"");
             line = line.Replace("  ", " &nbsp;");
 
