@@ -22,6 +22,7 @@ namespace Veldatra
             // elapsed time.
             this.stopwatch.Reset();
             this.stopwatch.Start();
+            this.IsPaused = false;
         }
 
         // Pause or unpause the timer
@@ -58,9 +59,9 @@ namespace Veldatra
 
         public void Restart()
         {
-            // Restart zeroes the stopwatch and keeps it running, but leaves IsPaused untouched.
-            // After a restart during a pause, Pause(false) would not resume the stopwatch.
+            // Restart zeroes the stopwatch and keeps it running, so IsPaused is cleared.
             this.stopwatch.Restart();
+            this.IsPaused = false;
         }
 
         public void TotalStop()
