@@ -642,7 +642,8 @@ namespace Veldatra
 
             for (int count = 0; count < ItemsList.Items.Count; count++)
             {
-                if (CommonMethods.Mid(ItemsList.Items[count].SubItems[1].Text, 1) == CommonValues.EditorItemNewID)
+                if (CommonMethods.Mid(ItemsList.Items[count].SubItems[1].Text, 1) == CommonValues.EditorItemNewID
+                    || (CommonValues.EditorItemTitleAuthorChanged && CommonMethods.Mid(ItemsList.Items[count].SubItems[1].Text, 1) == CommonValues.EditorItemOriginalID))
                 {
                     if (CommonValues.EditorItemTitleAuthorChanged)
                     {
