@@ -84,10 +84,13 @@ namespace Veldatra.Tests
             }
         }
 
-        [Fact]
-        public void RemoteStageDisplayShowsItemAndScheduleAndItsChatReachesTheServer()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]  // the screen takes the live background: the slide is still shown
+        public void RemoteStageDisplayShowsItemAndScheduleAndItsChatReachesTheServer(bool backgroundAsLive)
         {
             SetLiveItem();
+            CommonValues.RM_BackgroundAsLive[1] = backgroundAsLive;
             CommonMethods.SetCachedXMLString(CommonEnums.CachedXMLString.Schedule, CommonMethods.WorshipList_ToCompleteXMLString(
                 new List<ItemsAndNotationsLine> { new ItemsAndNotationsLine { SubItems0 = "Psalm 23" }, new ItemsAndNotationsLine { SubItems0 = "Amazing Grace" } }));
             CommonMethods.SetCachedXMLString(CommonEnums.CachedXMLString.NextItem, "Amazing grace, how sweet the sound");
@@ -113,6 +116,7 @@ namespace Veldatra.Tests
                 var schedule = (ListView)display.Controls.Find("WorshipListItems", true)[0];
                 var next = (RichTextBox)display.Controls.Find("NextItemLyrics", true)[0];
                 Assert.True(WaitFor(() => CommonValues.RM_Connected[1] && lyrics.Text.Contains("He makes me lie down") && schedule.Items.Count == 2 && next.Text.StartsWith("Amazing grace")));
+                Assert.True(WaitFor(() => lyrics.SelectionStart == lyrics.Text.IndexOf("He makes me lie down")));
 
                 display.Controls.Find("textBoxMessage", true)[0].Text = "Louder please";
                 ((ToolStrip)display.Controls.Find("toolStripMessaging", true)[0]).Items[0].PerformClick();
@@ -121,12 +125,16 @@ namespace Veldatra.Tests
                 Assert.Equal("Bass Louder please", CommonValues.MessageArrayMessages[1, CommonValues.NewMessageIndex]);
                 display.Close();
             }
+            CommonValues.RM_BackgroundAsLive[1] = false;
         }
 
-        [Fact]
-        public void LocalStageDisplayShowsItemNextItemAndMessages()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]  // Use live screen background ticked for this stage display
+        public void LocalStageDisplayShowsItemNextItemAndMessages(bool backgroundAsLive)
         {
             SetLiveItem();
+            CommonValues.LM_BackgroundAsLive[1] = backgroundAsLive;
             CommonValues.LM_MonitorOption[1] = 0;
             using (var display = new FrmStageDisplay(1))
             {
@@ -142,6 +150,7 @@ namespace Veldatra.Tests
                 Assert.Equal(lyrics.Text.IndexOf("He makes me lie down"), lyrics.SelectionStart);
                 display.Close();
             }
+            CommonValues.LM_BackgroundAsLive[1] = false;
         }
 
         [Fact]
