@@ -48,6 +48,15 @@ namespace Veldatra.Tests
             copy.name = "Data Renamed";
             Assert.False(admin.UpdateItemsDatabaseSettings(copy));
 
+            // a name registered but not in use is not given out again
+            copy.name = second;
+            copy.use = 0;
+            Assert.True(admin.UpdateItemsDatabaseSettings(copy));
+            Assert.Equal("Data Test-2", admin.CreateNewItemsDatabase(second));
+            copy.use = 1;
+            Assert.True(admin.UpdateItemsDatabaseSettings(copy));
+            Assert.True(admin.DeleteOneItemsDatabase("Data Test-2", true));
+
             Assert.True(admin.DeleteOneItemsDatabase("Data Renamed", true));
             Assert.True(admin.DeleteOneItemsDatabase(second, true));
             Assert.False(File.Exists(Path.Combine(CommonValues.FullPathDatabasesDir, file)));
