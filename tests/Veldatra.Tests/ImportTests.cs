@@ -147,6 +147,7 @@ namespace Veldatra.Tests
             Assert.Equal(new[] { "Abide With Me", "Great Is Thy Faithfulness", "Notes", "Psalm 23", "Welcome" }, songs.Select(s => s.title1).OrderBy(t => t));
             Assert.Equal("The Lord is my shepherd\nI shall not want", songs.Single(s => s.title1 == "Psalm 23").contents);
             Assert.Equal("18723", songs.Single(s => s.title1 == "Great Is Thy Faithfulness").cclisongnumber);
+            Assert.Equal("[1]\nAbide With Me fast falls the eventide\n[chorus]\nChange and decay", songs.Single(s => s.title1 == "Abide With Me").contents);
         }
 
         [Fact]
@@ -431,7 +432,7 @@ namespace Veldatra.Tests
 
         static string OpenSong(string title)
         {
-            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<song>\n  <title>" + title + "</title>\n  <presentation>V1</presentation>\n  <lyrics>[V1]\n " + title + " fast falls the eventide</lyrics>\n</song>\n";
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<song>\n  <title>" + title + "</title>\n  <presentation>V1</presentation>\n  <lyrics>[V]\n " + title + " fast falls the eventide\n[C]\n Change and decay</lyrics>\n</song>\n";
         }
 
         /// <summary>
