@@ -125,6 +125,12 @@ namespace Veldatra.Tests
             Assert.Contains("Public domain", post.Content);
             Assert.DoesNotContain("Notices", post.Content);
             Assert.Contains(ListedTitles("cat", "pw"), t => t == "Sunday 9am");
+
+            // quotes and backslashes in the password and the title reach the site as written
+            server.AddUser("eve", "say \"hi\" \\o/");
+            CommonMethods.SaveUploadUserEncryptedDetails("eve", "say \"hi\" \\o/", Pin);
+            InPublishWindow(f => { using (new MessageBoxes()) { Publish(f, "Carols \"at 6\"", Pin); } });
+            Assert.Contains(server.Posts, p => p.Title == "Carols \"at 6\"");
         }
 
         [Fact]
