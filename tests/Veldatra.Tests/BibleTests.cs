@@ -224,6 +224,8 @@ namespace Veldatra.Tests
             Assert.Equal("62;4;8;4;8;", Query(bible, "1 John 4:8"));
             var two = CommonMethods.LoadBibleVerses(new BibleSearch { FileName = bible.BibleFullPath, FormattedPassageString = "43;3;16;3;16;45;8;28;8;28;" }, true);
             Assert.Equal("John 3:16; Romans 8:28", two[0].FormattedHeading);
+            // a later part that finds nothing leaves the verses of the others
+            Assert.Equal(new[] { 16 }, CommonMethods.LoadBibleVerses(new BibleSearch { FileName = bible.BibleFullPath, FormattedPassageString = "43;3;16;3;16;43;3;40;3;40;" }, true).Select(v => v.Verse));
             // a passage string with the version digit, as the ad hoc Bibles panel loads it
             CommonMethods.FormatBibleQuery(bible, new BibleSearch { Phrase = "Ps 23:1-2" });
             Assert.Equal(2, CommonMethods.LoadBibleVerses("1" + MainVerseSearch.LastSearch.FormattedPassageString).Count);
