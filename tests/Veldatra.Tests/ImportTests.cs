@@ -204,6 +204,10 @@ namespace Veldatra.Tests
             string first = NewDatabase("ManageA" + id, Song("Alpha", "a")), above = NewDatabase("ManageB" + id), second = NewDatabase("ManageC" + id, Song("Gamma", "c"));
             string outside = Path.Combine(TempDir(), "Linked" + id + ".db");
             SongDatabase(outside, Song("Delta", "d"));
+            var spaced = new OneItemAdminItemStructure();
+            CommonMethods.ItemsAdminDatabase.GetOneItemsDatabaseByName(ref spaced, above);
+            spaced.defaultformat.linespacing1 = 2.5;                    // stored spacing up to 3 is shown
+            CommonMethods.ItemsAdminDatabase.UpdateItemsDatabaseSettings(spaced);
             List<string> messages = null;
             InDialog<FrmManageDatabases>(() => { using (var f = new FrmManageDatabases()) { f.ShowDialog(); } }, f =>
             {
@@ -216,6 +220,8 @@ namespace Veldatra.Tests
                     Create(f, "Created" + id);
                     Create(f, "created" + id);                               // name already used
                     Assert.Equal(rows + 1, list.Items.Count);
+                    Select(f, above);
+                    Assert.Equal(2.5m, Field<NumericUpDown>(f, "ShowLineSpacingMaxUpDown").Value);
                     Select(f, first);
                     Call(f, "btnDatabaseCopy_Click", null, EventArgs.Empty);
                     Select(f, first);
