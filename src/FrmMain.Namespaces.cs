@@ -1,4 +1,4 @@
-// The namespaces FrmMain.5.cs imports (using Veldatra.DatabaseFiles; using Veldatra.MiscFiles;).
+// The namespaces FrmMain.Navigation.cs imports (using Veldatra.DatabaseFiles; using Veldatra.MiscFiles;).
 // The database and file helpers the main window uses live in namespace Veldatra (ItemsDatabase,
 // ItemsAdmin, CommonMethods), so these namespaces hold no type; they are declared so the imports
 // resolve.
