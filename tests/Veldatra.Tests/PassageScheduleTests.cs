@@ -16,9 +16,9 @@ namespace Veldatra.Tests
     /// loaded again through the schedules list.
     /// </summary>
     [Collection("App")]
-    public class MainWindowTests2
+    public class PassageScheduleTests
     {
-        public MainWindowTests2(AppFixture app)
+        public PassageScheduleTests(AppFixture app)
         {
         }
 
