@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
-using static adf;
+using static SQLiteSchema;
 
 namespace Veldatra
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing.Drawing2D;
 using System.IO;
-using static adf;
+using static SQLiteSchema;
 
 namespace Veldatra
 {

@@ -104,37 +104,37 @@ namespace Veldatra
                 Directory.CreateDirectory(folder);
             }
 
-            List<adf.ColumnDetails> columns = new List<adf.ColumnDetails>();
-            columns.Add(new adf.ColumnDetails { ColumnName = "title1", DataType = adf.FiledDataType.Text, NotNull = 1 });
-            columns.Add(new adf.ColumnDetails { ColumnName = "title2", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "author", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "copyright", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "contents", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "notations", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "sequence", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "category", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "timing", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "songkey", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "capo", DataType = adf.FiledDataType.Integer });
-            columns.Add(new adf.ColumnDetails { ColumnName = "songnumber", DataType = adf.FiledDataType.Integer });
-            columns.Add(new adf.ColumnDetails { ColumnName = "foldername", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "folderno", DataType = adf.FiledDataType.Integer });
-            columns.Add(new adf.ColumnDetails { ColumnName = "licenceadmin1", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "licenceadmin2", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "bookreference", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "userreference", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "cclisongnumber", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "rotatepattern", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "formatdata", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "itemid", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "lastmodified", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "titlesnormalized", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "authornormalized", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "contentsnormalized", DataType = adf.FiledDataType.Text });
-            columns.Add(new adf.ColumnDetails { ColumnName = "copyrightnormalized", DataType = adf.FiledDataType.Text });
+            List<SQLiteSchema.ColumnDetails> columns = new List<SQLiteSchema.ColumnDetails>();
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "title1", DataType = SQLiteSchema.FiledDataType.Text, NotNull = 1 });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "title2", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "author", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "copyright", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "contents", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "notations", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "sequence", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "category", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "timing", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "songkey", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "capo", DataType = SQLiteSchema.FiledDataType.Integer });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "songnumber", DataType = SQLiteSchema.FiledDataType.Integer });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "foldername", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "folderno", DataType = SQLiteSchema.FiledDataType.Integer });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "licenceadmin1", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "licenceadmin2", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "bookreference", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "userreference", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "cclisongnumber", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "rotatepattern", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "formatdata", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "itemid", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "lastmodified", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "titlesnormalized", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "authornormalized", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "contentsnormalized", DataType = SQLiteSchema.FiledDataType.Text });
+            columns.Add(new SQLiteSchema.ColumnDetails { ColumnName = "copyrightnormalized", DataType = SQLiteSchema.FiledDataType.Text });
 
             SQLiteConnection newConnection = new SQLiteConnection(dbConnection);
-            bool created = adf.CreateTableAndColumns(ref newConnection, ItemsTableName, columns);
+            bool created = SQLiteSchema.CreateTableAndColumns(ref newConnection, ItemsTableName, columns);
             newConnection.Dispose();
             if (!created)
             {

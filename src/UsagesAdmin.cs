@@ -45,20 +45,20 @@ namespace Veldatra
                 mySQLiteConnection = new SQLiteConnection(dbConnection);  // Create the connection object
 
                 //Create new table!
-                List<adf.ColumnDetails> columnsList = new List<adf.ColumnDetails>();
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "sysid", DataType = adf.FiledDataType.Integer, PrimaryKey = 1 });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "worshipdate", DataType = adf.FiledDataType.Text, NotNull = 1 });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "worshiplist", DataType = adf.FiledDataType.Text});
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "songtitle", DataType = adf.FiledDataType.Text, NotNull = 1 });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "songauthor", DataType = adf.FiledDataType.Text });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "songnumber", DataType = adf.FiledDataType.Integer });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "userreference", DataType = adf.FiledDataType.Text });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "cclisongnumber", DataType = adf.FiledDataType.Text});
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "databasename", DataType = adf.FiledDataType.Text });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "databasefilename", DataType = adf.FiledDataType.Text});
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "admin1", DataType = adf.FiledDataType.Text });
-                columnsList.Add(new adf.ColumnDetails { ColumnName = "admin2", DataType = adf.FiledDataType.Text });                                
-                adf.CreateTableAndColumns(ref mySQLiteConnection, UsagesTableName, columnsList);
+                List<SQLiteSchema.ColumnDetails> columnsList = new List<SQLiteSchema.ColumnDetails>();
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "sysid", DataType = SQLiteSchema.FiledDataType.Integer, PrimaryKey = 1 });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "worshipdate", DataType = SQLiteSchema.FiledDataType.Text, NotNull = 1 });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "worshiplist", DataType = SQLiteSchema.FiledDataType.Text});
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "songtitle", DataType = SQLiteSchema.FiledDataType.Text, NotNull = 1 });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "songauthor", DataType = SQLiteSchema.FiledDataType.Text });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "songnumber", DataType = SQLiteSchema.FiledDataType.Integer });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "userreference", DataType = SQLiteSchema.FiledDataType.Text });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "cclisongnumber", DataType = SQLiteSchema.FiledDataType.Text});
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "databasename", DataType = SQLiteSchema.FiledDataType.Text });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "databasefilename", DataType = SQLiteSchema.FiledDataType.Text});
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "admin1", DataType = SQLiteSchema.FiledDataType.Text });
+                columnsList.Add(new SQLiteSchema.ColumnDetails { ColumnName = "admin2", DataType = SQLiteSchema.FiledDataType.Text });                                
+                SQLiteSchema.CreateTableAndColumns(ref mySQLiteConnection, UsagesTableName, columnsList);
             }
             else
             {
@@ -66,8 +66,8 @@ namespace Veldatra
                 // Existing files may predate these two columns. CreateColumn is called on every
                 // open so older tables gain userreference and cclisongnumber before any insert
                 // names them.
-                adf.CreateColumn(ref mySQLiteConnection, UsagesTableName, "userreference", adf.FiledDataType.Text, false);
-                adf.CreateColumn(ref mySQLiteConnection, UsagesTableName, "cclisongnumber", adf.FiledDataType.Text, false);
+                SQLiteSchema.CreateColumn(ref mySQLiteConnection, UsagesTableName, "userreference", SQLiteSchema.FiledDataType.Text, false);
+                SQLiteSchema.CreateColumn(ref mySQLiteConnection, UsagesTableName, "cclisongnumber", SQLiteSchema.FiledDataType.Text, false);
             }
         }
 

@@ -6,10 +6,10 @@ using System.Text;
 /// <summary>
 /// Table helpers shared by the SQLite admin files (ItemsAdmin, UsagesAdmin, BiblesAdmin) and the
 /// song databases (ItemsDatabase). It sits in the global namespace because ItemsAdmin imports it
-/// with "using static adf;" and UsagesAdmin names the nested types as adf.ColumnDetails and
-/// adf.FiledDataType.
+/// with "using static SQLiteSchema;" and UsagesAdmin names the nested types as
+/// SQLiteSchema.ColumnDetails and SQLiteSchema.FiledDataType.
 /// </summary>
-public static class adf
+public static class SQLiteSchema
 {
     /// <summary>
     /// The SQLite storage classes a column can be declared with.
