@@ -8,7 +8,7 @@ using static SQLiteSchema;
 namespace Veldatra
 {
     /// <summary>
-    /// Keeps the list of installed Bibles in the SQLite table dbf.BibleAdminTableName, one row per
+    /// Keeps the list of installed Bibles in the SQLite table BibleTables.BibleAdminTableName, one row per
     /// Bible (the fields of OneBibleAdminItemStructure and of its default LayoutFormat). A Bible
     /// is known by its identifier; its file is stored as a bare name inside the Bibles folder.
     /// Like ItemsAdmin, two cached lists mirror the table (every row, and the rows in use in
@@ -18,7 +18,7 @@ namespace Veldatra
     {
         SQLiteConnection mySQLiteConnection;
         public string BiblesAdminFullPath = "";
-        string BiblesAdminTableName = dbf.BibleAdminTableName;
+        string BiblesAdminTableName = BibleTables.BibleAdminTableName;
         string dbConnection = "";
         List<OneBibleAdminItemStructure> AllBibles = new List<OneBibleAdminItemStructure>();
         List<OneBibleAdminItemStructure> InUseOnlyBibles = new List<OneBibleAdminItemStructure>();

@@ -29,7 +29,7 @@ namespace Veldatra
         }
     }
 
-    public class dbf
+    public class BibleTables
     {
         internal const string BibleAdminTableName = "bibles";
         internal const string MyBibleBooksTableName = "books";
