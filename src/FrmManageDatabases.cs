@@ -220,10 +220,12 @@ namespace Veldatra
 					// Only an entry for which IsInternalDatabase returns 1 has its file deleted. A
 					// linked entry (2) is only removed from the list of databases.
 					bool deleteFile = CommonMethods.IsInternalDatabase(TempInstalledLyricsDatabases[i].filename) == 1;
-					CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(TempInstalledLyricsDatabases[i].name, deleteFile);
+					// A database renamed in this visit is stored under its old name.
+					string storedName = TempInstalledLyricsDatabases[i].oldname != "" ? TempInstalledLyricsDatabases[i].oldname : TempInstalledLyricsDatabases[i].name;
+					CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(storedName, deleteFile);
 				
 					// The main selection is cleared when it points at a deleted database.
-					if(CommonValues.CurMainSelectedDatabaseName.ToLower() == TempInstalledLyricsDatabases[i].name.ToLower())
+					if(CommonValues.CurMainSelectedDatabaseName.ToLower() == storedName.ToLower())
 					{
 						CommonValues.CurMainSelectedDatabaseName = "";
 					}

@@ -262,6 +262,23 @@ namespace Veldatra.Tests
             Assert.Equal("Delta", Songs("Linked" + id).Single().title1);
         }
 
+        [Fact]
+        public void ADatabaseRenamedAndRemovedInOneVisitIsGone()
+        {
+            string id = Id(), db = NewDatabase("RR" + id), file = Path.Combine(CommonValues.FullPathDatabasesDir, CommonMethods.ItemsAdminDatabase.GetFileNameFromName(db));
+            InManage(f =>
+            {
+                Select(f, db);
+                Rename(f, "RRX" + id);
+                Call(f, "btnDatabaseRemove_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain(Field<ListView>(f, "DatabasesList").Items.Cast<ListViewItem>(), r => r.Text == "RRX" + id);
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal("", CommonValues.CurMainSelectedDatabaseName);       // it was the main window's database
+            }, db);
+            Assert.DoesNotContain(CommonMethods.ItemsAdminDatabase.ListDatabases(false), d => d.name == db || d.name == "RRX" + id);
+            Assert.False(File.Exists(file));
+        }
+
         // ---- an older install at start-up -----------------------------------------------------
 
         [Fact]
@@ -380,6 +397,31 @@ namespace Veldatra.Tests
         {
             Field<TextBox>(f, "tbNewLyricsFolder").Text = name;
             Call(f, "btnDatabaseCreate_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Opens Manage > Databases from the main window (showing the database shown first, if
+        /// given) and does the steps in it; gives back the texts of the message boxes answered Yes/OK.
+        /// </summary>
+        static List<string> InManage(Action<FrmManageDatabases> steps, string shown = null)
+        {
+            using (var boxes = new MessageBoxes())
+            {
+                MainWindow.With(main =>
+                {
+                    if (shown != null) { Field<ComboBox>(main, "ItemsDatabaseList").SelectedIndex = Field<ComboBox>(main, "ItemsDatabaseList").FindStringExact(shown); }
+                    InDialog(() => Click(main, "Menu_Databases"), steps);
+                });
+                return boxes.Seen.ToList();
+            }
+        }
+
+        static void Rename(FrmManageDatabases f, string name)
+        {
+            var list = Field<ListView>(f, "DatabasesList");
+            var edit = new LabelEditEventArgs(list.SelectedIndices[0], name);
+            Call(f, "SongFolder_AfterLabelEdit", list, edit);
+            list.Items[edit.Item].Text = edit.Label;
         }
 
         static void Select(FrmManageDatabases f, string name)
