@@ -266,7 +266,7 @@ namespace Veldatra
 					else
 					{
 						// New imported folder
-						CommonMethods.ItemsAdminDatabase.AddNewItemsDatabase(TempInstalledLyricsDatabases[i], true);
+						CommonMethods.ItemsAdminDatabase.AddNewItemsDatabase(TempInstalledLyricsDatabases[i], false);
 					}
 				}
 			}

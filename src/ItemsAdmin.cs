@@ -202,9 +202,8 @@ namespace Veldatra
                 NewDbItem.filename = Path.GetFileName(PreferredDbPath);
                 if (addToDatabaseAdmin)
                 {
-                    // The caller's format and heading values are stored as given. displayorder is
-                    // still forced to the end of the list by the default argument.
-                    AddNewItemsDatabase(NewDbItem);
+                    // The caller's format, heading values and displayorder are stored as given.
+                    AddNewItemsDatabase(NewDbItem, false);
                 }
                 return Name;
             }

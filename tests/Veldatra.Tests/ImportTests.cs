@@ -279,6 +279,23 @@ namespace Veldatra.Tests
             Assert.False(File.Exists(file));
         }
 
+        [Fact]
+        public void NewDatabasesMovedToTheTopStayFirst()
+        {
+            string id = Id(), outside = Path.Combine(TempDir(), "TopLinked" + id + ".db");
+            NewDatabase("TopOld" + id);
+            SongDatabase(outside, Song("Delta", "d"));
+            InManage(f =>
+            {
+                Call(f, "AddNewLinkDatabase", outside);
+                ToTop(f);
+                Create(f, "TopCreated" + id);
+                ToTop(f);
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            InManage(f => Assert.Equal(new[] { "TopCreated" + id, "TopLinked" + id }, Field<ListView>(f, "DatabasesList").Items.Cast<ListViewItem>().Take(2).Select(r => r.Text)));
+        }
+
         // ---- an older install at start-up -----------------------------------------------------
 
         [Fact]
@@ -422,6 +439,11 @@ namespace Veldatra.Tests
             var edit = new LabelEditEventArgs(list.SelectedIndices[0], name);
             Call(f, "SongFolder_AfterLabelEdit", list, edit);
             list.Items[edit.Item].Text = edit.Label;
+        }
+
+        static void ToTop(FrmManageDatabases f)
+        {
+            while (Field<ListView>(f, "DatabasesList").SelectedIndices[0] > 0) { Call(f, "Db_MouseUpDown", Field<ToolStripButton>(f, "Db_Up"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)); }
         }
 
         static void Select(FrmManageDatabases f, string name)
