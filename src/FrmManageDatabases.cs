@@ -1280,7 +1280,7 @@ namespace Veldatra
 
 					if (CommonMethods.ShowMessageYesNo(CommonMethods.GetuiUserDefault(ControlId.FolderSettings_btnDatabaseCopyDialog) + CurSelectedSettingsDbName + "?" , CommonMethods.GetuiUserDefault(ControlId.FolderSettings_btnDatabaseCopy)))
 					{			
-						newDbName = CommonMethods.ItemsAdminDatabase.DuplicateAnItemsDatabase(TempInstalledLyricsDatabases[SelCounter].name, "");
+						newDbName = CommonMethods.ItemsAdminDatabase.DuplicateAnItemsDatabase(TempInstalledLyricsDatabases[SelCounter].oldname, "");
 						if (newDbName != "")
 						{
 							OneItemAdminItemStructure newDefaultLyricsDb = new OneItemAdminItemStructure();

@@ -215,13 +215,13 @@ namespace Veldatra
 
         /// <summary>
         /// Copies the file behind a registered collection and registers the copy. The source is
-        /// looked up among in-use collections only. If no match is found, sourceDbItem stays a new
-        /// empty structure, and its filename is what reaches IsInternalDatabase.
+        /// looked up among all registered collections. If no match is found, sourceDbItem stays a
+        /// new empty structure, and its filename is what reaches IsInternalDatabase.
         /// </summary>
         public string DuplicateAnItemsDatabase(string sourceDatabaseName, string newDuplicateDatabaseName = "")
         {
             OneItemAdminItemStructure sourceDbItem = new OneItemAdminItemStructure();
-            GetOneItemsDatabaseByName(ref sourceDbItem, sourceDatabaseName);
+            GetOneItemsDatabaseByName(ref sourceDbItem, sourceDatabaseName, false);
             string sourceDatabaseFilename = sourceDbItem.filename;
             string sourceDatabasePath = "";
 

@@ -296,6 +296,29 @@ namespace Veldatra.Tests
             InManage(f => Assert.Equal(new[] { "TopCreated" + id, "TopLinked" + id }, Field<ListView>(f, "DatabasesList").Items.Cast<ListViewItem>().Take(2).Select(r => r.Text)));
         }
 
+        [Fact]
+        public void AnUnusedDatabaseAndARenamedOneAreCopied()
+        {
+            string id = Id(), unused = NewDatabase("Unused" + id, Song("Alpha", "a")), renamed = NewDatabase("Copied" + id, Song("Beta", "b"));
+            var item = new OneItemAdminItemStructure();
+            CommonMethods.ItemsAdminDatabase.GetOneItemsDatabaseByName(ref item, unused);
+            item.use = 0;
+            CommonMethods.ItemsAdminDatabase.UpdateItemsDatabaseSettings(item);
+            List<string> messages = InManage(f =>
+            {
+                Select(f, unused);
+                Call(f, "btnDatabaseCopy_Click", null, EventArgs.Empty);
+                Select(f, renamed);
+                Rename(f, "Renamed" + id);
+                Call(f, "btnDatabaseCopy_Click", null, EventArgs.Empty);
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            Assert.DoesNotContain(messages, m => m.Contains(CommonMethods.GetuiUserDefault(ControlId.FolderSettings_btnDatabaseCopyErrorEncountered)));
+            Assert.Equal("Alpha", Songs(unused + "-1").Single().title1);
+            Assert.Equal("Beta", Songs(renamed + "-1").Single().title1);
+            Assert.Equal("Beta", Songs("Renamed" + id).Single().title1);
+        }
+
         // ---- an older install at start-up -----------------------------------------------------
 
         [Fact]
