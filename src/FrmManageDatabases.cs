@@ -1141,13 +1141,14 @@ namespace Veldatra
 			}
 			
 			// Nothing is removed from the temp list. The entry is only flagged, and its row is
-			// removed, so the save pass deletes it and gives it no display order. Other
+			// removed, so the save pass deletes it and gives it no display order. A row created
+			// in this visit has no file yet and is asked about as an internal one; other
 			// IsInternalDatabase results leave the entry untouched.
 			if (SelCounter >= 0)
 			{
 				int internalLink = CommonMethods.IsInternalDatabase(TempInstalledLyricsDatabases[SelCounter].filename);
 			
-				if (internalLink == 1)
+				if (internalLink == 1 || TempInstalledLyricsDatabases[SelCounter].oldname == "")
 				{
 					if (CommonMethods.ShowMessageYesNo(CommonMethods.GetuiUserDefault(ControlId.FolderSettings_AskToConfirmDatabaseDeletion) + " " + CurSelectedSettingsDbName + "?" , CommonMethods.GetuiUserDefault(ControlId.FolderSettings_btnDatabaseDelete)))
 					{

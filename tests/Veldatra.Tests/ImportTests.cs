@@ -319,6 +319,22 @@ namespace Veldatra.Tests
             Assert.Equal("Beta", Songs("Renamed" + id).Single().title1);
         }
 
+        [Fact]
+        public void ADatabaseCreatedAndRemovedInOneVisitIsNeverCreated()
+        {
+            string id = Id();
+            List<string> messages = InManage(f =>
+            {
+                Create(f, "Tmp" + id);
+                Call(f, "btnDatabaseRemove_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain(Field<ListView>(f, "DatabasesList").Items.Cast<ListViewItem>(), r => r.Text == "Tmp" + id);
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            Assert.Contains(messages, m => m.Contains("Tmp" + id + "?"));
+            Assert.DoesNotContain(CommonMethods.ItemsAdminDatabase.ListDatabases(false), d => d.name == "Tmp" + id);
+            Assert.False(File.Exists(Path.Combine(CommonValues.FullPathDatabasesDir, "Tmp" + id + ".db")));
+        }
+
         // ---- an older install at start-up -----------------------------------------------------
 
         [Fact]
