@@ -941,6 +941,8 @@ namespace Veldatra
 						{
 							TempInstalledLyricsDatabases[i].name = tempEditText;
 							CurSelectedSettingsDbName = tempEditText;
+							// The row takes the new name first, so ApplySettings finds it.
+							DatabasesList.Items[SelectedItem].Text = tempEditText;
 							this.ApplySettings();
 							return;
 						}
@@ -1018,6 +1020,9 @@ namespace Veldatra
 				DatabasesList.Items[index].SubItems[lp].Text = DatabasesList.Items[index - 1].SubItems[lp].Text;
 				DatabasesList.Items[index - 1].SubItems[lp].Text = swap;
 			}
+			int swapImage = DatabasesList.Items[index].ImageIndex;
+			DatabasesList.Items[index].ImageIndex = DatabasesList.Items[index - 1].ImageIndex;
+			DatabasesList.Items[index - 1].ImageIndex = swapImage;
 			// visibilty
 			this.DatabasesList.Items[index].Selected = false;
 			// Selecting the moved row raises SongFolderIndexChanged, which saves the current edits
@@ -1043,6 +1048,9 @@ namespace Veldatra
 				DatabasesList.Items[index].SubItems[lp].Text = DatabasesList.Items[index + 1].SubItems[lp].Text;
 				DatabasesList.Items[index + 1].SubItems[lp].Text = swap;
 			}
+			int swapImage = DatabasesList.Items[index].ImageIndex;
+			DatabasesList.Items[index].ImageIndex = DatabasesList.Items[index + 1].ImageIndex;
+			DatabasesList.Items[index + 1].ImageIndex = swapImage;
 			// visibilty
 			this.DatabasesList.Items[index].Selected = false;
 			this.DatabasesList.Items[index + 1].Selected = true;

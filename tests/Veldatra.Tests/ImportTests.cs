@@ -335,6 +335,31 @@ namespace Veldatra.Tests
             Assert.False(File.Exists(Path.Combine(CommonValues.FullPathDatabasesDir, "Tmp" + id + ".db")));
         }
 
+        [Fact]
+        public void AfterUpAndARenameEachRowShowsItsOwnIcon()
+        {
+            string id = Id(), used = NewDatabase("IconA" + id), unused = NewDatabase("IconB" + id);
+            var item = new OneItemAdminItemStructure();
+            CommonMethods.ItemsAdminDatabase.GetOneItemsDatabaseByName(ref item, unused);
+            item.use = 0;
+            CommonMethods.ItemsAdminDatabase.UpdateItemsDatabaseSettings(item);
+            InManage(f =>
+            {
+                var rows = Field<ListView>(f, "DatabasesList").Items.Cast<ListViewItem>();
+                var icons = rows.ToDictionary(r => r.Text, r => r.ImageIndex);
+                Assert.Equal(new[] { 25, 26 }, new[] { icons[used], icons[unused] });
+                Select(f, unused);
+                Call(f, "Db_MouseUpDown", Field<ToolStripButton>(f, "Db_Up"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.All(rows, r => Assert.Equal(icons[r.Text], r.ImageIndex));
+                // renamed: a database whose icon differs from the first row's
+                string renamed = rows.First().ImageIndex == 25 ? unused : used;
+                Select(f, renamed);
+                Rename(f, "IconX" + id);
+                icons["IconX" + id] = icons[renamed];
+                Assert.All(rows, r => Assert.Equal(icons[r.Text], r.ImageIndex));
+            });
+        }
+
         // ---- an older install at start-up -----------------------------------------------------
 
         [Fact]
