@@ -682,28 +682,9 @@ namespace Veldatra
             {
                 string fmT = "";
 
-                // The original string is kept so that swapping regions only changes what goes
-                // live, not the stored query.
-                string orgPassage = adhocBiblesSearchString;
-                if (CommonValues.AdhocBiblesSwapRegions)
-                {
-                    string wkPassage = adhocBiblesSearchString;
-                    // The string is taken apart as Bible number, region 1 reference, second Bible
-                    // number and the remainder as region 2 reference.
-                    string biblenumber = CommonMethods.ExtractOneInfo(ref wkPassage, ';', true, true);
-                    string region1PassageReference = CommonMethods.ExtractOneInfo(ref wkPassage, ';', true, true);
-                    string biblenumber2 = CommonMethods.ExtractOneInfo(ref wkPassage, ';', true, true);
-                    string region2PassageReference = wkPassage;
-                    // Regions are swapped only when a second Bible is present; otherwise the
-                    // original string is sent.
-                    if (biblenumber2 != "")
-                    {
-                        adhocBiblesSearchString = biblenumber + ";" + biblenumber2 + ";" + region1PassageReference + ";" + region2PassageReference;
-                    }
-                }
-
+                // With Swap Regions on, CopyAdhocBiblesPassageForDisplay puts the two Bibles the
+                // other way round.
                 CopyAdhocBiblesPassageForDisplay(ref CommonValues.OutputItem, adhocBiblesSearchString, fmT);
-                adhocBiblesSearchString = orgPassage;
 
                 // The passage is placed in the output item first, and the live screen is started
                 // only if it is not already running.

@@ -870,7 +870,9 @@ namespace Veldatra
             }
             string stored;
             string heading = "", file1 = "", file2 = "", groups = "";
-            bool adhoc = !CommonMethods.SplitBibleString(passage, ref heading, ref file1, ref file2, ref groups);
+            // An ad hoc string splits into four fields too, but its second field is a chapter
+            // number where a stored string has a Bible file name.
+            bool adhoc = !CommonMethods.SplitBibleString(passage, ref heading, ref file1, ref file2, ref groups) || CommonMethods.StringToInt(file1, true) >= 0;
             if (!adhoc)
             {
                 stored = passage;

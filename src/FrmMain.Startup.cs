@@ -157,6 +157,8 @@ namespace Veldatra
         private void FrmMain_Load(object sender, EventArgs e)
         {
             LoadForm();
+            // Books picked from the ad hoc book list fill the passage box from now on.
+            StopAdhocBiblesBookLookupEvent = false;
         }
 
         // This is the main screen GUI load code
