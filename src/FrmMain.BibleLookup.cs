@@ -414,7 +414,7 @@ namespace Veldatra
                             StartPosition = loop;
                         }
                     }
-                    if (StartPosition >= 0)
+                    if (StartPosition > 0)
                     {
                         // find end position if end reference is not empty
                         for (int loop = CommonValues.HB_VersesLocation[0, 0]; loop >= StartPosition; loop -= 1)
