@@ -592,6 +592,8 @@ namespace Veldatra
                         {
                             TempInstalledBibles[i].identifier = newFolderName;
                             CurSelectedSettingsBibleIdentifier = newFolderName;
+                            // The row takes its new label first, so ApplySettings finds it.
+                            BibleList.Items[selectedItem].Text = newFolderName;
                             ApplySettings();
                             return;
                         }
@@ -696,14 +698,17 @@ namespace Veldatra
 
             //SWAP FOLDER ITEMS:-
             string Detail;
-            // Rows swap the text of all five sub-items rather than moving ListViewItem objects, so
-            // the hidden row index moves with its bible.
+            // Rows swap the text of all five sub-items and their icons rather than moving
+            // ListViewItem objects, so the hidden row index moves with its bible.
             for (int i = 0; i <= 4; i++)
             {
                 Detail = BibleList.Items[selectedItem].SubItems[i].Text;
                 BibleList.Items[selectedItem].SubItems[i].Text = BibleList.Items[selectedItem - 1].SubItems[i].Text;
                 BibleList.Items[selectedItem - 1].SubItems[i].Text = Detail;
             }
+            int image = BibleList.Items[selectedItem].ImageIndex;
+            BibleList.Items[selectedItem].ImageIndex = BibleList.Items[selectedItem - 1].ImageIndex;
+            BibleList.Items[selectedItem - 1].ImageIndex = image;
             BibleList.Items[selectedItem].Selected = false;
             // Changing the selection raises BibleList_SelectedIndexChanged, which reloads the
             // moved bible.
@@ -736,6 +741,9 @@ namespace Veldatra
                 BibleList.Items[selectedItem].SubItems[i].Text = BibleList.Items[selectedItem + 1].SubItems[i].Text;
                 BibleList.Items[selectedItem + 1].SubItems[i].Text = Detail;
             }
+            int image = BibleList.Items[selectedItem].ImageIndex;
+            BibleList.Items[selectedItem].ImageIndex = BibleList.Items[selectedItem + 1].ImageIndex;
+            BibleList.Items[selectedItem + 1].ImageIndex = image;
             BibleList.Items[selectedItem].Selected = false;
             BibleList.Items[selectedItem + 1].Selected = true;
             BibleList.EnsureVisible(selectedItem + 1);
@@ -779,7 +787,7 @@ namespace Veldatra
                 }
                 BibleList.Focus();
                 //Delete file from bibles directory
-                CommonMethods.DeleteFile(Path.Combine(CommonValues.FullPathBiblesDir, CommonMethods.BiblesAdminDatabase.GetBibleFileNameByIdentifier(bibleIdentifier, true)));
+                CommonMethods.DeleteFile(Path.Combine(CommonValues.FullPathBiblesDir, CommonMethods.BiblesAdminDatabase.GetBibleFileNameByIdentifier(bibleIdentifier, false)));
                 //Delete from database
                 CommonMethods.BiblesAdminDatabase.DeleteBible(bibleIdentifier);
             }
@@ -1296,6 +1304,7 @@ namespace Veldatra
             BibleAddedIdentifier = CommonMethods.BiblesAdminDatabase.AddNewBible(oneBible);
             // AddNewBible can return a different identifier when the one given clashes.
             oneBible.identifier = BibleAddedIdentifier;   // becomes system generated unique if original clashes
+            oneBible.oldidentifier = BibleAddedIdentifier;   // the saved row is found by it after a rename
             TempInstalledBibles.Add(oneBible);
 
             //Highlight new item:-
