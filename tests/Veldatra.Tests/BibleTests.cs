@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Veldatra.Stubs;
@@ -148,22 +149,71 @@ namespace Veldatra.Tests
         [Fact]
         public void BibleIsDeleted()
         {
-            InstallSamples("DeleteMe");
-            string file = Path.Combine(CommonValues.FullPathBiblesDir, Installed().First(b => b.identifier == "DELETEME").filename);
-            Assert.True(File.Exists(file));
+            string[] ids = { "DELETEME", "DELETEOFF" };
+            InstallSamples("DeleteMe", "DeleteOff");
+            string[] files = ids.Select(id => Path.Combine(CommonValues.FullPathBiblesDir, Installed().First(b => b.identifier == id).filename)).ToArray();
+            Assert.True(files.All(File.Exists));
             InManageBibles(f =>
             {
-                Select(f, "DELETEME");
-                using (var boxes = new MessageBoxes())
+                Select(f, "DELETEOFF");                                          // one Bible not in use
+                Field<CheckBox>(f, "cbBibleUse").Checked = false;
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            InManageBibles(f =>
+            {
+                foreach (string id in ids)
                 {
-                    Call(f, "bibleRemove_Click", null, EventArgs.Empty);
-                    Assert.Contains(boxes.Seen, m => m.Contains("DELETEME"));     // asked first
+                    Select(f, id);
+                    using (var boxes = new MessageBoxes())
+                    {
+                        Call(f, "bibleRemove_Click", null, EventArgs.Empty);
+                        Assert.Contains(boxes.Seen, m => m.Contains(id));         // asked first
+                    }
+                    Assert.Null(Row(f, id));
                 }
-                Assert.Null(Row(f, "DELETEME"));
                 Call(f, "BtnCancel_Click", null, EventArgs.Empty);              // deleting is not undone
             });
-            Assert.False(File.Exists(file));
-            Assert.DoesNotContain(Installed(), b => b.identifier == "DELETEME");
+            Assert.DoesNotContain(files, f => File.Exists(f));
+            Assert.DoesNotContain(Installed(), b => ids.Contains(b.identifier));
+        }
+
+        [Fact]
+        public void BibleImportedRenamedAndResizedInOneVisitIsSaved()
+        {
+            string copy = Path.Combine(TempDir(), "FreshOne.xml");
+            File.Copy(Path.Combine(DataDir, "Zefania.xml"), copy);
+            InManageBibles(f =>
+            {
+                Install(f, copy);
+                Select(f, "FRESHONE");
+                Assert.False(EditLabel(f, "FRESHNAME"));
+                Field<NumericUpDown>(f, "FontSizeUpDown0").Value = 33;
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(33, Installed().Single(b => b.identifier == "FRESHNAME").defaultformat.size1);
+            Assert.DoesNotContain(Installed(), b => b.identifier == "FRESHONE");
+        }
+
+        [Fact]
+        public void EachRowShowsItsOwnBiblesUseIconAfterUpAndRename()
+        {
+            InstallSamples("IconA", "IconB");
+            InManageBibles(f =>
+            {
+                var bibles = Field<List<OneBibleAdminItemStructure>>(f, "TempInstalledBibles");
+                Action icons = () => Assert.All(Field<ListView>(f, "BibleList").Items.Cast<ListViewItem>(),
+                    r => Assert.Equal(bibles.Single(b => b.identifier == r.Text).use > 0 ? 25 : 26, r.ImageIndex));
+                Select(f, "ICONB");                                              // not in use, goes above A
+                Field<CheckBox>(f, "cbBibleUse").Checked = false;
+                Call(f, "Db_MouseUpDown", Field<ToolStripButton>(f, "Db_Up"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                icons();
+                foreach (string id in new[] { "ICONB", "ICONA" })               // one of the two is unlike row 0
+                {
+                    Select(f, id);
+                    Assert.False(EditLabel(f, id + "2"));
+                    icons();
+                }
+            });
         }
 
         [Fact]
@@ -197,6 +247,75 @@ namespace Veldatra.Tests
                 Assert.Contains(messages, m => m.Contains(installed.identifier));
                 Assert.True(new OneBibleDef(Path.Combine(CommonValues.FullPathBiblesDir, installed.filename)).ValidBible);
             }
+        }
+
+        // ---- the main window's Bibles tab and the ad hoc Bibles tab --------------------------
+
+        [Fact]
+        public void AdhocPassageGoesLiveWithItsTextAndTitle()
+        {
+            MainWindow.With(main =>
+            {
+                string file = InstallFromMain(main, Path.Combine(DataDir, "Zefania.xml"))[0];
+                Pick(main, "comboBoxAdhocBiblesVersionRegion1", file);
+                Field<ComboBox>(main, "comboBoxAdhocBiblesVersionRegion2").SelectedIndex = 0;
+                ItemSettings live = AdhocGoLive(main, "John 3:16");
+                Assert.Equal("John 3:16 (" + CommonMethods.BiblesAdminDatabase.GetIdentifierByBibleFileName(file, false) + ")", live.Title);
+                Assert.Contains("16 For God so loved the world", live.CompleteContent);
+            });
+        }
+
+        [Fact]
+        public void AdhocPassageGoesLiveWithTheRegionsSwapped()
+        {
+            MainWindow.With(main =>
+            {
+                List<string> files = InstallFromMain(main, Path.Combine(DataDir, "Zefania.xml"), Path.Combine(DataDir, "OpenSong.xml"));
+                Pick(main, "comboBoxAdhocBiblesVersionRegion1", files[0]);
+                Pick(main, "comboBoxAdhocBiblesVersionRegion2", files[1], 1);
+                ToolStripButton swap = Field<ToolStripButton>(main, "toolStripButtonAdhocBiblesSwapRegions");
+                if (!swap.Checked) { swap.PerformClick(); }
+                try
+                {
+                    ItemSettings live = AdhocGoLive(main, "John 3:16");
+                    Assert.EndsWith(";" + files[1] + ";" + files[0] + ";43;3;16;3;16;", live.InSubItemItem1Text);
+                    Assert.Equal(files[1], live.FileName);
+                    string[] regions = live.CompleteContent.Split(new[] { "[region 2]" }, StringSplitOptions.None);
+                    Assert.Equal(2, regions.Length);
+                    Assert.All(regions, r => Assert.Contains("16 For God so loved the world", r));
+                }
+                finally
+                {
+                    swap.PerformClick();                                         // the setting is kept
+                }
+            });
+        }
+
+        [Fact]
+        public void BookPickedFromTheAdhocListRightAfterStartFillsThePassageBox()
+        {
+            MainWindow.With(main =>
+            {
+                Pick(main, "comboBoxAdhocBiblesVersionRegion1", InstallFromMain(main, Path.Combine(DataDir, "Zefania.xml"))[0]);
+                ComboBox books = Field<ComboBox>(main, "comboBoxAdhocBiblesBookLookup");
+                books.SelectedIndex = books.FindStringExact("John");
+                Assert.Equal("John ", Field<TextBox>(main, "textBoxAdhocBiblesUserLookup").Text);
+            });
+        }
+
+        [Fact]
+        public void ReferenceToAVerseTheBibleLacksSelectsNothing()
+        {
+            string gap = Path.Combine(TempDir(), "Gap.xml");
+            File.WriteAllText(gap, Regex.Replace(File.ReadAllText(Path.Combine(DataDir, "Zefania.xml")), "<VERS vnumber=\"17\">[^<]*</VERS>", ""));
+            MainWindow.With(main =>
+            {
+                Pick(main, "BibleVersionsRegion1", InstallFromMain(main, gap)[0]);
+                RichTextBox text = Field<RichTextBox>(main, "MainBibleText");
+                Field<TextBox>(main, "MainBibleUserLookup").Text = "John 3:17";  // John 3:15, 16 and 18 are there
+                Assert.Contains("3:16 For God so loved", text.Text);
+                Assert.Equal(0, text.SelectionLength);
+            });
         }
 
         // ---- look-up and search through OneBibleDef -----------------------------------------
@@ -375,6 +494,53 @@ namespace Veldatra.Tests
             Call(form, "SongFolder_AfterLabelEdit", list, args);
             if (!args.CancelEdit) { list.Items[row].Text = text; }
             return args.CancelEdit;
+        }
+
+        /// <summary>
+        /// Installs copies of Bible files through Manage Bibles opened from the main window's
+        /// Bibles tab; their file names in the Bibles folder.
+        /// </summary>
+        static List<string> InstallFromMain(FrmMain main, params string[] paths)
+        {
+            var names = new List<string>();
+            InDialog<FrmManageBibles>(() => Click(main, "Bibles_Manage"), f =>
+            {
+                foreach (string path in paths)
+                {
+                    string copy = Path.Combine(TempDir(), Path.GetFileName(path));
+                    File.Copy(path, copy);
+                    Install(f, copy);
+                    names.Add(Path.GetFileName(Field<ListView>(f, "BibleList").SelectedItems[0].SubItems[3].Text));
+                }
+                Call(f, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            return names;
+        }
+
+        /// <summary>Picks the in-use Bible of a file in a versions list (offset 1 where "none" comes first).</summary>
+        static void Pick(FrmMain main, string list, string file, int offset = 0)
+        {
+            ComboBox box = Field<ComboBox>(main, list);
+            box.SelectedIndex = offset + Enumerable.Range(0, box.Items.Count - offset)
+                .First(i => string.Equals(CommonMethods.BiblesAdminDatabase.GetInUseBibleDetails(i, InUseBibleDataType.filename), file, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>Types a reference on the ad hoc Bibles tab and presses its LIVE button; the output item.</summary>
+        static ItemSettings AdhocGoLive(FrmMain main, string reference)
+        {
+            Field<TextBox>(main, "textBoxAdhocBiblesUserLookup").Text = reference;
+            FrmLiveShow show = Field<FrmLiveShow>(main, "LiveShow");
+            try
+            {
+                Call(main, "btnAdhocBiblesGoLive_Click", null, EventArgs.Empty);
+                Assert.True(show.Visible && CommonValues.LiveScreenRunning);
+                return CommonValues.OutputItem;
+            }
+            finally
+            {
+                show.Hide();
+                show.Dispose();
+            }
         }
 
         static string TempDir()
