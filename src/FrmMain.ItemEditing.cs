@@ -225,10 +225,11 @@ namespace Veldatra
                     string newIDString = EditSlideShowForm.newIDString;
                     if (newIDString != "")
                     {
-                        // The schedule row being replaced is the selected one. This assumes the
-                        // slide show was opened from a selected schedule entry.
-                        int schIndex = CommonMethods.GetSelectedIndex(WorshipListItems);
-                        WorshipListItems.Items[schIndex].SubItems[1].Text = newIDString;
+                        // The schedule rows that hold the edited slide show take its new ID.
+                        foreach (ListViewItem row in WorshipListItems.Items)
+                        {
+                            if (row.SubItems[1].Text == InIDString) row.SubItems[1].Text = newIDString;
+                        }
                         // The schedule is saved before refreshing, so the preview reloads using
                         // the new ID.
                         SaveSchedule();

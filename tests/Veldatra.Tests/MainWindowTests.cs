@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -17,6 +19,47 @@ namespace Veldatra.Tests
         {
         }
 
+        static readonly MouseEventArgs LeftClick = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+        static void DeleteSchedules(params string[] names)
+        {
+            foreach (string name in names) { File.Delete(Path.Combine(CommonValues.FullPathSchedulesDir, name + CommonValues.ESW_Ext)); }
+        }
+
+        [Fact]
+        public void ASlideShowEditedFromRecentEditsChangesOnlyItsOwnRow()
+        {
+            string[] folders = { Path.Combine(Path.GetTempPath(), "Easter" + Guid.NewGuid().ToString("N")), Path.Combine(Path.GetTempPath(), "Advent" + Guid.NewGuid().ToString("N")) };
+            MainWindow.With(main =>
+            {
+                MainWindow.NewSchedules(main, "Slides A");
+                ListView schedule = Field<ListView>(main, "WorshipListItems");
+                foreach (string folder in folders) { Directory.CreateDirectory(folder); Call(main, "AddFolderToWorshipList", folder, -1); }
+                string easter = schedule.Items[0].SubItems[1].Text, advent = schedule.Items[1].SubItems[1].Text;
+
+                // edited from the schedule, the slide show goes into Recent Edits
+                schedule.Items[0].Selected = true;
+                InDialog<FrmEditSlideShow>(() => Call(main, "WL_Btn_MouseUp", Field<ToolStripItem>(main, "WL_Edit"), LeftClick), f => Call(f, "BtnOK_Click", null, EventArgs.Empty));
+                ToolStripItem recent = Field<ToolStripMenuItem>(main, "Menu_EditHistoryList").DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == easter);
+
+                // picked there with the other row selected, and then with none
+                schedule.Items[0].Selected = false;
+                schedule.Items[1].Selected = true;
+                InDialog<FrmEditSlideShow>(() => recent.PerformClick(), f =>
+                {
+                    Field<NumericUpDown>(f, "numericUpDownRotateGap").Value = 9;
+                    Call(f, "BtnOK_Click", null, EventArgs.Empty);
+                });
+                string changed = schedule.Items[0].SubItems[1].Text;
+                Assert.NotEqual(easter, changed);
+                Assert.Equal(advent, schedule.Items[1].SubItems[1].Text);
+                schedule.SelectedItems.Clear();
+                InDialog<FrmEditSlideShow>(() => recent.PerformClick(), f => Call(f, "BtnOK_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { changed, advent }, schedule.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text));
+            });
+            DeleteSchedules("Slides A");
+            foreach (string folder in folders) { Directory.Delete(folder); }
+        }
 
         [Fact]
         public void SongFromTheEditorIsScheduledAndStepsThroughTheLiveWindow()
