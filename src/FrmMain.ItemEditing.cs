@@ -551,7 +551,6 @@ namespace Veldatra
         #region Info Screens
         private void HighlightNewInfoScreenItem()
         {
-            string InDir = CurInfoScreensDir;
             string newItemIDString = CommonValues.InfoScreenFileName;
 
             if (newItemIDString != "")
@@ -568,10 +567,9 @@ namespace Veldatra
                     {
                         for (int count = 0; count < InfoScreensList.Items.Count; count++)
                         {
-                            // The match combines the current directory with the file name, because
-                            // rows store paths relative to the directory that is loaded.
-                            // Mid(...,1) compares from the first character onward.
-                            if (CommonMethods.Mid(InfoScreensList.Items[count].SubItems[1].Text, 1) == Path.Combine(InDir, Path.GetFileName(newItemIDString)))
+                            // Rows hold full paths: the match combines the folder the file was saved
+                            // in with the file name. Mid(...,1) drops the row's type letter.
+                            if (CommonMethods.Mid(InfoScreensList.Items[count].SubItems[1].Text, 1) == Path.Combine(newDir, Path.GetFileName(newItemIDString)))
                             {
                                 InfoScreensList.Items[count].Selected = true;
                                 InfoScreensList.Items[count].EnsureVisible();

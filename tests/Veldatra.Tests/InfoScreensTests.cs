@@ -105,6 +105,22 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void ANewInfoScreenInASubfolderIsSelectedAndPreviewed()
+        {
+            MainWindow.With(main =>
+            {
+                string dir = ListNewFolder(main, "Welcome");
+                Choose(main);
+                Field<TextBox>(main, "InfoScreen_NewTextBox").Text = "Fresh";
+                Click(main, "InfoScreen_NewBtn");
+                Assert.True(WaitFor(() => List(main).SelectedItems.Count == 1, 3000));
+                Assert.Equal("Fresh", List(main).SelectedItems[0].Text);
+                Assert.Equal(Path.Combine(dir, "Fresh.esi"), CommonValues.PreviewItem.ItemID);
+                Directory.Delete(dir, true);
+            });
+        }
+
+        [Fact]
         public void EditOpensTheChosenInfoScreenAndAsksForOneRow()
         {
             MainWindow.With(main =>
