@@ -231,6 +231,7 @@ namespace Veldatra
 						}
 						// The loop stops at the first unresolved entry. Any rows after it keep
 						// whatever ScheduleItems held from an earlier call.
+						CommonValues.TotalWorshipListItems = WorshipListItems.Items.Count;
 						return i;
 					}
 				} else if (symbol == "B") {

@@ -21,6 +21,24 @@ namespace Veldatra.Tests
 
         static readonly MouseEventArgs LeftClick = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
 
+        /// <summary>A new song database holding one song, chosen in the songs list and so previewed.</summary>
+        static string OneSong(FrmMain main, string title, string lyrics)
+        {
+            string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase(title + Guid.NewGuid().ToString("N").Substring(0, 6));
+            new ItemsDatabase(CommonMethods.ItemsAdminDatabase.GetFileNameFromName(database), true).AddNewItemsList(new List<OneItemsItemStructure> { new OneItemsItemStructure { title1 = title, contents = lyrics } }, CommonEnums.DatabaseIfExistsInsertOption.RenameNew);
+            Call(main, "BuildLyricsDatabaseList", database);
+            ComboBox databases = Field<ComboBox>(main, "ItemsDatabaseList");
+            databases.SelectedIndex = databases.FindStringExact(database);
+            Field<ListView>(main, "ItemsList").Items[0].Selected = true;
+            return database;
+        }
+
+        static void ChooseSchedule(FrmMain main, string name)
+        {
+            ComboBox sessions = Field<ComboBox>(main, "SessionList");
+            sessions.SelectedIndex = sessions.FindStringExact(name);
+        }
+
         static void DeleteSchedules(params string[] names)
         {
             foreach (string name in names) { File.Delete(Path.Combine(CommonValues.FullPathSchedulesDir, name + CommonValues.ESW_Ext)); }
@@ -59,6 +77,23 @@ namespace Veldatra.Tests
             });
             DeleteSchedules("Slides A");
             foreach (string folder in folders) { Directory.Delete(folder); }
+        }
+
+        [Fact]
+        public void AScheduleWithASongGoneFromItsDatabaseCountsAllItsRows()
+        {
+            MainWindow.With(main =>
+            {
+                string database = OneSong(main, "Gone Song", "[1]\r\nGone");
+                MainWindow.NewSchedules(main, "Gone A", "Gone B");
+                Call(main, "WL_Btn_MouseUp", Field<ToolStripItem>(main, "WL_Add"), LeftClick);
+                CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+                ChooseSchedule(main, "Gone B");
+                ChooseSchedule(main, "Gone A");
+                Assert.Single(Field<ListView>(main, "WorshipListItems").Items);
+                Assert.Equal(1, CommonValues.TotalWorshipListItems);
+            });
+            DeleteSchedules("Gone A", "Gone B");
         }
 
         [Fact]
