@@ -869,6 +869,7 @@ namespace Veldatra
             }
             catch (Exception ex)
             {
+                CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Main_ErrorGenListing, OutputFileName));
             }
             Cursor = Cursors.Default;
         }
@@ -963,9 +964,14 @@ namespace Veldatra
                 }
                 // The file is written double-byte, so titles outside the ANSI range survive in the
                 // tab text.
-                CommonMethods.CreateNewFile(OutputFileName, CommonEnums.FileContentsType.DoubleByte, outText.ToString());
-
-                CommonMethods.OpenLinkLocation(OutputFileName);
+                if (!CommonMethods.CreateNewFile(OutputFileName, CommonEnums.FileContentsType.DoubleByte, outText.ToString()))
+                {
+                    CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Main_ErrorGenListing, OutputFileName));
+                }
+                else
+                {
+                    CommonMethods.OpenLinkLocation(OutputFileName);
+                }
             }
             catch
             {

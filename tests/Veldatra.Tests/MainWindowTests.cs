@@ -97,6 +97,25 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void AListingOverAFileThatCannotBeWrittenSaysSo()
+        {
+            // a folder stands where the listing would be written
+            string target = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Listing" + Guid.NewGuid().ToString("N"))).FullName;
+            MainWindow.With(main =>
+            {
+                string database = OneSong(main, "Listed", "[1]\r\nListed");
+                using (MessageBoxes boxes = new MessageBoxes())
+                {
+                    Call(main, "GenerateIndexReportRTF", target);
+                    Call(main, "GenerateIndexReportTabText", target);
+                    Assert.Equal(2, boxes.Seen.Count(s => s.Contains("Error generating listing " + target)));
+                }
+                CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+            });
+            Directory.Delete(target);
+        }
+
+        [Fact]
         public void SongFromTheEditorIsScheduledAndStepsThroughTheLiveWindow()
         {
             string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Main Window Songs");
