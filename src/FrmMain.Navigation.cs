@@ -434,7 +434,7 @@ namespace Veldatra
             {
                 Main_JumpToVerseStart(InItem, CommonEnums.KeyDirection.PrevVerse);
             }
-            else if (keyCode == Keys.P)
+            else if (!ShiftKey && keyCode == Keys.P)
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.P);
             }
@@ -450,7 +450,7 @@ namespace Veldatra
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.N);
             }
-            else if (keyCode == Keys.C)
+            else if (!ShiftKey && keyCode == Keys.C)
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.C);
             }
@@ -466,7 +466,7 @@ namespace Veldatra
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.G);
             }
-            else if (keyCode == Keys.B)
+            else if (!ShiftKey && keyCode == Keys.B)
             {
                 Main_JumpToVerse(InItem, (int)KeyPress.B);
             }

@@ -116,6 +116,23 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void ShiftPCAndBShowTheSecondPreChorusChorusAndBridge()
+        {
+            MainWindow.With(main =>
+            {
+                string database = OneSong(main, "Sections", "[1]\r\nVerse\r\n[prechorus]\r\nPre one\r\n[prechorus 2]\r\nPre two\r\n[chorus]\r\nChorus one\r\n[chorus 2]\r\nChorus two\r\n[bridge]\r\nBridge one\r\n[bridge 2]\r\nBridge two");
+                Assert.Equal("Sections", CommonValues.PreviewItem.Title);
+                main.ActiveControl = Field<Panel>(main, "panelPreviewRichTextBox").Controls[0];
+                foreach (Tuple<Keys, int> press in new[] { Tuple.Create(Keys.P, 3), Tuple.Create(Keys.C, 5), Tuple.Create(Keys.B, 7) })
+                {
+                    Call(main, "ProcessCmdKey", new Message(), Keys.Shift | press.Item1);
+                    Assert.Equal(press.Item2, CommonValues.PreviewItem.CurSlide);
+                }
+                CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+            });
+        }
+
+        [Fact]
         public void SongFromTheEditorIsScheduledAndStepsThroughTheLiveWindow()
         {
             string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Main Window Songs");
