@@ -8481,12 +8481,12 @@ namespace Veldatra
             // 
             this.Def_PanelHeight.Location = new System.Drawing.Point(250, 52);
             this.Def_PanelHeight.Maximum = new decimal(new int[] {
-            100,
+            25,
             0,
             0,
             0});
             this.Def_PanelHeight.Minimum = new decimal(new int[] {
-            1,
+            3,
             0,
             0,
             0});

@@ -133,6 +133,23 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void TheDataPanelHeightSetIsKeptWhenTheScheduleIsLoadedAgain()
+        {
+            MainWindow.With(main =>
+            {
+                MainWindow.NewSchedules(main, "Panel A", "Panel B");
+                NumericUpDown height = Field<NumericUpDown>(main, "Def_PanelHeight");
+                height.Value = height.Maximum;
+                ChooseSchedule(main, "Panel B");
+                ChooseSchedule(main, "Panel A");
+                Assert.Equal(height.Maximum, height.Value);
+                Assert.Equal((int)height.Maximum, CommonMethods.CurrentScheduleSettings.PanelSettings.PanelHeight);
+            });
+            DeleteSchedules("Panel A", "Panel B");
+        }
+
+
+        [Fact]
         public void SongFromTheEditorIsScheduledAndStepsThroughTheLiveWindow()
         {
             string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Main Window Songs");
