@@ -225,10 +225,11 @@ namespace Veldatra
                     string newIDString = EditSlideShowForm.newIDString;
                     if (newIDString != "")
                     {
-                        // The schedule row being replaced is the selected one. This assumes the
-                        // slide show was opened from a selected schedule entry.
-                        int schIndex = CommonMethods.GetSelectedIndex(WorshipListItems);
-                        WorshipListItems.Items[schIndex].SubItems[1].Text = newIDString;
+                        // The schedule rows that hold the edited slide show take its new ID.
+                        foreach (ListViewItem row in WorshipListItems.Items)
+                        {
+                            if (row.SubItems[1].Text == InIDString) row.SubItems[1].Text = newIDString;
+                        }
                         // The schedule is saved before refreshing, so the preview reloads using
                         // the new ID.
                         SaveSchedule();
@@ -550,7 +551,6 @@ namespace Veldatra
         #region Info Screens
         private void HighlightNewInfoScreenItem()
         {
-            string InDir = CurInfoScreensDir;
             string newItemIDString = CommonValues.InfoScreenFileName;
 
             if (newItemIDString != "")
@@ -567,10 +567,9 @@ namespace Veldatra
                     {
                         for (int count = 0; count < InfoScreensList.Items.Count; count++)
                         {
-                            // The match combines the current directory with the file name, because
-                            // rows store paths relative to the directory that is loaded.
-                            // Mid(...,1) compares from the first character onward.
-                            if (CommonMethods.Mid(InfoScreensList.Items[count].SubItems[1].Text, 1) == Path.Combine(InDir, Path.GetFileName(newItemIDString)))
+                            // Rows hold full paths: the match combines the folder the file was saved
+                            // in with the file name. Mid(...,1) drops the row's type letter.
+                            if (CommonMethods.Mid(InfoScreensList.Items[count].SubItems[1].Text, 1) == Path.Combine(newDir, Path.GetFileName(newItemIDString)))
                             {
                                 InfoScreensList.Items[count].Selected = true;
                                 InfoScreensList.Items[count].EnsureVisible();
@@ -870,6 +869,7 @@ namespace Veldatra
             }
             catch (Exception ex)
             {
+                CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Main_ErrorGenListing, OutputFileName));
             }
             Cursor = Cursors.Default;
         }
@@ -964,9 +964,14 @@ namespace Veldatra
                 }
                 // The file is written double-byte, so titles outside the ANSI range survive in the
                 // tab text.
-                CommonMethods.CreateNewFile(OutputFileName, CommonEnums.FileContentsType.DoubleByte, outText.ToString());
-
-                CommonMethods.OpenLinkLocation(OutputFileName);
+                if (!CommonMethods.CreateNewFile(OutputFileName, CommonEnums.FileContentsType.DoubleByte, outText.ToString()))
+                {
+                    CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.Main_ErrorGenListing, OutputFileName));
+                }
+                else
+                {
+                    CommonMethods.OpenLinkLocation(OutputFileName);
+                }
             }
             catch
             {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -15,6 +17,135 @@ namespace Veldatra.Tests
     {
         public MainWindowTests(AppFixture app)
         {
+        }
+
+        static readonly MouseEventArgs LeftClick = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+        /// <summary>A new song database holding one song, chosen in the songs list and so previewed.</summary>
+        static string OneSong(FrmMain main, string title, string lyrics)
+        {
+            string database = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase(title + Guid.NewGuid().ToString("N").Substring(0, 6));
+            new ItemsDatabase(CommonMethods.ItemsAdminDatabase.GetFileNameFromName(database), true).AddNewItemsList(new List<OneItemsItemStructure> { new OneItemsItemStructure { title1 = title, contents = lyrics } }, CommonEnums.DatabaseIfExistsInsertOption.RenameNew);
+            Call(main, "BuildLyricsDatabaseList", database);
+            ComboBox databases = Field<ComboBox>(main, "ItemsDatabaseList");
+            databases.SelectedIndex = databases.FindStringExact(database);
+            Field<ListView>(main, "ItemsList").Items[0].Selected = true;
+            return database;
+        }
+
+        static void ChooseSchedule(FrmMain main, string name)
+        {
+            ComboBox sessions = Field<ComboBox>(main, "SessionList");
+            sessions.SelectedIndex = sessions.FindStringExact(name);
+        }
+
+        static void DeleteSchedules(params string[] names)
+        {
+            foreach (string name in names) { File.Delete(Path.Combine(CommonValues.FullPathSchedulesDir, name + CommonValues.ESW_Ext)); }
+        }
+
+        [Fact]
+        public void ASlideShowEditedFromRecentEditsChangesOnlyItsOwnRow()
+        {
+            string[] folders = { Path.Combine(Path.GetTempPath(), "Easter" + Guid.NewGuid().ToString("N")), Path.Combine(Path.GetTempPath(), "Advent" + Guid.NewGuid().ToString("N")) };
+            MainWindow.With(main =>
+            {
+                MainWindow.NewSchedules(main, "Slides A");
+                ListView schedule = Field<ListView>(main, "WorshipListItems");
+                foreach (string folder in folders) { Directory.CreateDirectory(folder); Call(main, "AddFolderToWorshipList", folder, -1); }
+                string easter = schedule.Items[0].SubItems[1].Text, advent = schedule.Items[1].SubItems[1].Text;
+
+                // edited from the schedule, the slide show goes into Recent Edits
+                schedule.Items[0].Selected = true;
+                InDialog<FrmEditSlideShow>(() => Call(main, "WL_Btn_MouseUp", Field<ToolStripItem>(main, "WL_Edit"), LeftClick), f => Call(f, "BtnOK_Click", null, EventArgs.Empty));
+                ToolStripItem recent = Field<ToolStripMenuItem>(main, "Menu_EditHistoryList").DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == easter);
+
+                // picked there with the other row selected, and then with none
+                schedule.Items[0].Selected = false;
+                schedule.Items[1].Selected = true;
+                InDialog<FrmEditSlideShow>(() => recent.PerformClick(), f =>
+                {
+                    Field<NumericUpDown>(f, "numericUpDownRotateGap").Value = 9;
+                    Call(f, "BtnOK_Click", null, EventArgs.Empty);
+                });
+                string changed = schedule.Items[0].SubItems[1].Text;
+                Assert.NotEqual(easter, changed);
+                Assert.Equal(advent, schedule.Items[1].SubItems[1].Text);
+                schedule.SelectedItems.Clear();
+                InDialog<FrmEditSlideShow>(() => recent.PerformClick(), f => Call(f, "BtnOK_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { changed, advent }, schedule.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text));
+            });
+            DeleteSchedules("Slides A");
+            foreach (string folder in folders) { Directory.Delete(folder); }
+        }
+
+        [Fact]
+        public void AScheduleWithASongGoneFromItsDatabaseCountsAllItsRows()
+        {
+            MainWindow.With(main =>
+            {
+                string database = OneSong(main, "Gone Song", "[1]\r\nGone");
+                MainWindow.NewSchedules(main, "Gone A", "Gone B");
+                Call(main, "WL_Btn_MouseUp", Field<ToolStripItem>(main, "WL_Add"), LeftClick);
+                CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+                ChooseSchedule(main, "Gone B");
+                ChooseSchedule(main, "Gone A");
+                Assert.Single(Field<ListView>(main, "WorshipListItems").Items);
+                Assert.Equal(1, CommonValues.TotalWorshipListItems);
+            });
+            DeleteSchedules("Gone A", "Gone B");
+        }
+
+        [Fact]
+        public void AListingOverAFileThatCannotBeWrittenSaysSo()
+        {
+            // a folder stands where the listing would be written
+            string target = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Listing" + Guid.NewGuid().ToString("N"))).FullName;
+            MainWindow.With(main =>
+            {
+                string database = OneSong(main, "Listed", "[1]\r\nListed");
+                using (MessageBoxes boxes = new MessageBoxes())
+                {
+                    Call(main, "GenerateIndexReportRTF", target);
+                    Call(main, "GenerateIndexReportTabText", target);
+                    Assert.Equal(2, boxes.Seen.Count(s => s.Contains("Error generating listing " + target)));
+                }
+                CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+            });
+            Directory.Delete(target);
+        }
+
+        [Fact]
+        public void ShiftPCAndBShowTheSecondPreChorusChorusAndBridge()
+        {
+            MainWindow.With(main =>
+            {
+                string database = OneSong(main, "Sections", "[1]\r\nVerse\r\n[prechorus]\r\nPre one\r\n[prechorus 2]\r\nPre two\r\n[chorus]\r\nChorus one\r\n[chorus 2]\r\nChorus two\r\n[bridge]\r\nBridge one\r\n[bridge 2]\r\nBridge two");
+                Assert.Equal("Sections", CommonValues.PreviewItem.Title);
+                main.ActiveControl = Field<Panel>(main, "panelPreviewRichTextBox").Controls[0];
+                foreach (Tuple<Keys, int> press in new[] { Tuple.Create(Keys.P, 3), Tuple.Create(Keys.C, 5), Tuple.Create(Keys.B, 7) })
+                {
+                    Call(main, "ProcessCmdKey", new Message(), Keys.Shift | press.Item1);
+                    Assert.Equal(press.Item2, CommonValues.PreviewItem.CurSlide);
+                }
+                CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+            });
+        }
+
+        [Fact]
+        public void TheDataPanelHeightSetIsKeptWhenTheScheduleIsLoadedAgain()
+        {
+            MainWindow.With(main =>
+            {
+                MainWindow.NewSchedules(main, "Panel A", "Panel B");
+                NumericUpDown height = Field<NumericUpDown>(main, "Def_PanelHeight");
+                height.Value = height.Maximum;
+                ChooseSchedule(main, "Panel B");
+                ChooseSchedule(main, "Panel A");
+                Assert.Equal(height.Maximum, height.Value);
+                Assert.Equal((int)height.Maximum, CommonMethods.CurrentScheduleSettings.PanelSettings.PanelHeight);
+            });
+            DeleteSchedules("Panel A", "Panel B");
         }
 
 
