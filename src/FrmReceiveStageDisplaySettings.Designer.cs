@@ -33,6 +33,8 @@ namespace Veldatra
             this.checkBoxShowNotations = new System.Windows.Forms.CheckBox();
             this.labelMainFontSize = new System.Windows.Forms.Label();
             this.numericUpDownMainFontSize = new System.Windows.Forms.NumericUpDown();
+            this.SelectModeSubtitle = new System.Windows.Forms.RadioButton();
+            this.SelectModeGrid = new System.Windows.Forms.RadioButton();
             this.groupBoxMessageButtons = new System.Windows.Forms.GroupBox();
             this.textBoxPresetMessage1 = new System.Windows.Forms.TextBox();
             this.textBoxPresetMessage2 = new System.Windows.Forms.TextBox();
@@ -155,6 +157,8 @@ namespace Veldatra
             this.groupBoxDisplay.Controls.Add(this.checkBoxShowNotations);
             this.groupBoxDisplay.Controls.Add(this.labelMainFontSize);
             this.groupBoxDisplay.Controls.Add(this.numericUpDownMainFontSize);
+            this.groupBoxDisplay.Controls.Add(this.SelectModeSubtitle);
+            this.groupBoxDisplay.Controls.Add(this.SelectModeGrid);
             this.groupBoxDisplay.Location = new System.Drawing.Point(12, 168);
             this.groupBoxDisplay.Size = new System.Drawing.Size(420, 110);
             this.groupBoxDisplay.TabIndex = 1;
@@ -228,6 +232,22 @@ namespace Veldatra
             this.numericUpDownMainFontSize.TabIndex = 6;
             this.numericUpDownMainFontSize.Value = new decimal(new int[] { 40, 0, 0, 0 });
             this.numericUpDownMainFontSize.Name = "numericUpDownMainFontSize";
+            // 
+            // SelectModeSubtitle
+            // 
+            this.SelectModeSubtitle.AutoSize = true;
+            this.SelectModeSubtitle.Location = new System.Drawing.Point(280, 56);
+            this.SelectModeSubtitle.TabIndex = 7;
+            this.SelectModeSubtitle.Text = "Subtitle";
+            this.SelectModeSubtitle.Name = "SelectModeSubtitle";
+            // 
+            // SelectModeGrid
+            // 
+            this.SelectModeGrid.AutoSize = true;
+            this.SelectModeGrid.Location = new System.Drawing.Point(280, 82);
+            this.SelectModeGrid.TabIndex = 8;
+            this.SelectModeGrid.Text = "Grid";
+            this.SelectModeGrid.Name = "SelectModeGrid";
             // 
             // groupBoxMessageButtons
             // 
@@ -362,6 +382,8 @@ namespace Veldatra
         private System.Windows.Forms.CheckBox checkBoxShowNotations;
         private System.Windows.Forms.Label labelMainFontSize;
         private System.Windows.Forms.NumericUpDown numericUpDownMainFontSize;
+        private System.Windows.Forms.RadioButton SelectModeSubtitle;
+        private System.Windows.Forms.RadioButton SelectModeGrid;
         private System.Windows.Forms.GroupBox groupBoxMessageButtons;
         private System.Windows.Forms.TextBox textBoxPresetMessage1;
         private System.Windows.Forms.TextBox textBoxPresetMessage2;

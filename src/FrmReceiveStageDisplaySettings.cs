@@ -6,9 +6,9 @@ namespace Veldatra
 {
     /// <summary>
     /// Settings of a remote stage display: the multicast server to connect to (address, port,
-    /// password, this screen's nickname), its colours, notations and font size, and the texts of
-    /// the six preset message buttons. OK saves them and returns DialogResult.OK (the stage
-    /// display then connects); Cancel changes nothing.
+    /// password, this screen's nickname), its colours, notations, font size and layout (Subtitle or
+    /// Grid), and the texts of the six preset message buttons. OK saves them and returns
+    /// DialogResult.OK (the stage display then connects); Cancel changes nothing.
     /// </summary>
     public partial class FrmReceiveStageDisplaySettings : Form
     {
@@ -45,6 +45,8 @@ namespace Veldatra
             btnNotationsColour.Text = CommonMethods.GetuiUserDefault(ControlId.RemoteStageDisplaySettings_btnLMNotationsColour);
             checkBoxShowNotations.Text = CommonMethods.GetuiUserDefault(ControlId.RemoteStageDisplaySettings_LMShowNotations);
             labelMainFontSize.Text = CommonMethods.GetuiUserDefault(ControlId.RemoteStageDisplaySettings_label49);
+            SelectModeSubtitle.Text = CommonMethods.GetuiUserDefault(ControlId.Options_SelectModeSubtitle);
+            SelectModeGrid.Text = CommonMethods.GetuiUserDefault(ControlId.Options_SelectModeGrid);
             groupBoxMessageButtons.Text = CommonMethods.GetuiUserDefault(ControlId.RemoteStageDisplaySettings_AssignMessageButtons);
             BtnOK.Text = CommonMethods.GetuiUserDefault(ControlId.RemoteStageDisplaySettings_BtnOK);
             BtnCancel.Text = CommonMethods.GetuiUserDefault(ControlId.RemoteStageDisplaySettings_BtnCancel);
@@ -66,6 +68,8 @@ namespace Veldatra
             checkBoxShowNotations.Checked = CommonValues.RM_ShowNotations[RMNumber];
             int size = CommonValues.RM_MainFontSize[RMNumber];
             numericUpDownMainFontSize.Value = Math.Max(numericUpDownMainFontSize.Minimum, Math.Min(numericUpDownMainFontSize.Maximum, size));
+            SelectModeSubtitle.Checked = CommonValues.RM_Mode[RMNumber] == (int)MonitorConstants.Mode_Subtitle;
+            SelectModeGrid.Checked = CommonValues.RM_Mode[RMNumber] == (int)MonitorConstants.Mode_Grid;
 
             textBoxPresetMessage1.Text = CommonValues.multicastPresetMessageText1;
             textBoxPresetMessage2.Text = CommonValues.multicastPresetMessageText2;
@@ -99,6 +103,15 @@ namespace Veldatra
             CommonValues.RM_NotationsColour[RMNumber] = btnNotationsColour.BackColor;
             CommonValues.RM_ShowNotations[RMNumber] = checkBoxShowNotations.Checked;
             CommonValues.RM_MainFontSize[RMNumber] = (int)numericUpDownMainFontSize.Value;
+            // with neither mode ticked the stored mode stays as it was
+            if (SelectModeSubtitle.Checked)
+            {
+                CommonValues.RM_Mode[RMNumber] = (int)MonitorConstants.Mode_Subtitle;
+            }
+            else if (SelectModeGrid.Checked)
+            {
+                CommonValues.RM_Mode[RMNumber] = (int)MonitorConstants.Mode_Grid;
+            }
 
             CommonValues.multicastPresetMessageText1 = textBoxPresetMessage1.Text;
             CommonValues.multicastPresetMessageText2 = textBoxPresetMessage2.Text;
