@@ -433,7 +433,7 @@ namespace Veldatra
                         passwordMatched = true;
                         passwordType = false;
                     }
-                    else if (clientCryptedPassword == serverStream[client.serviceTypeIndex].serviceDetails.controllerPassword)
+                    else if (serverStream[client.serviceTypeIndex].serviceDetails.controllerPassword != "" && clientCryptedPassword == serverStream[client.serviceTypeIndex].serviceDetails.controllerPassword)
                     {
                         passwordMatched = true;
                         passwordType = true;
