@@ -885,7 +885,7 @@ namespace Veldatra
 
             string formattedMessage = " " + InMessage;
 
-            string compiledMessage = CommonValues.ServerAesEncrypt.EncryptStringToString(InMessage);
+            string compiledMessage = CommonValues.ServerAesEncrypt.EncryptStringToString(formattedMessage);
             SendMsgToClients(SocketCommandType.ToClient_NewChatMessage, SendToClient,
                                 command.Command_ToCompleteXMLString(SocketCommandType.ToClient_NewChatMessage, "", compiledMessage, "", ""), formattedMessage);
         }
