@@ -43,10 +43,14 @@ namespace Veldatra
 
         /// <summary>
         /// The typed message goes to the stage displays (the NewChatMessage notification sends
-        /// CommonValues.ItemsNewMessageDetails); the box is emptied for the next one.
+        /// CommonValues.ItemsNewMessageDetails); the box is emptied for the next one. An empty box sends nothing.
         /// </summary>
         private void toolStripButtonStageDisplayMessagingSend_Click(object sender, EventArgs e)
         {
+            if (textboxStageDisplayMessagingText.Text == "")
+            {
+                return;
+            }
             CommonValues.ItemsNewMessageDetails = textboxStageDisplayMessagingText.Text;
             textboxStageDisplayMessagingText.Clear();
             NotifyOutputs(CommonEnums.OutputShowAction.NewChatMessage);
