@@ -604,7 +604,7 @@ namespace Veldatra
                                 }
 
                                 // -5 is passed through as given to UpdateMainChatBox.
-                                if (LyricsWindow1.Visible || LyricsWindow2.Visible || LyricsWindow3.Visible)  UpdateMainChatBox(DataString, true, true, -5);
+                                UpdateMainChatBox(DataString, true, true, -5);
 
                                 break;
                             }
