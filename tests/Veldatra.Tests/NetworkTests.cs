@@ -128,6 +128,42 @@ namespace Veldatra.Tests
             CommonValues.RM_BackgroundAsLive[1] = false;
         }
 
+        [Fact]
+        public void GridChosenInTheRemoteStageDisplaySettingsShowsItsMessagingAndIsKept()
+        {
+            CommonValues.receiveMulticastonfidenceIP = "127.0.0.1";
+            CommonValues.receiveMulticastStageDisplayPortNumber = port;
+            CommonValues.receiveMulticastStageDisplayPassword = "stage1";
+            CommonValues.RM_MonitorOption[1] = 0;
+            var choose = new Timer { Interval = 200 };
+            choose.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FrmReceiveStageDisplaySettings>().FirstOrDefault();
+                if (dialog == null) { return; }
+                choose.Stop();
+                foreach (RadioButton grid in dialog.Controls.Find("SelectModeGrid", true)) { grid.Checked = true; }
+                ((Button)dialog.Controls.Find("BtnOK", true)[0]).PerformClick();
+            };
+            choose.Start();
+
+            using (var display = new FrmReceiveStageDisplay(1))
+            {
+                display.Show();
+                var history = (RichTextBox)display.Controls.Find("StageDisplayMessages", true)[0];
+                Assert.True(WaitFor(() => CommonValues.RM_Connected[1]));
+                Assert.True(history.Visible && display.Controls.Find("textBoxMessage", true)[0].Visible && display.Controls.Find("buttonQuickChat1", true)[0].Visible);
+                server.ValidateAndSendChatMessage(CommonValues.MulticastServerName, "Please repeat the chorus");
+                Assert.True(WaitFor(() => history.Text.Contains(CommonValues.MulticastServerName + "> Please repeat the chorus")));
+                display.Close();
+            }
+            // kept in the profile for the next start
+            CommonValues.RM_Mode[1] = (int)MonitorConstants.Mode_Subtitle;
+            CommonMethods.LoadMonitorsData();
+            Assert.Equal((int)MonitorConstants.Mode_Grid, CommonValues.RM_Mode[1]);
+            CommonValues.RM_Mode[1] = (int)MonitorConstants.Mode_Subtitle;
+            CommonMethods.SaveMonitorsData();
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]  // Use live screen background ticked for this stage display
@@ -153,12 +189,15 @@ namespace Veldatra.Tests
             CommonValues.LM_BackgroundAsLive[1] = false;
         }
 
-        [Fact]
-        public void WrongPasswordIsRefused()
+        [Theory]
+        [InlineData("guess", "boss1")]
+        [InlineData("", "")]  // no controller password set: an empty one admits no controller
+        public void WrongPasswordIsRefused(string password, string controllerPassword)
         {
+            server.UpdateControllerPassword(0, controllerPassword);
             using (var client = new StageClient(port))
             {
-                var reply = client.Connect("Intruder", "guess");
+                var reply = client.Connect("Intruder", password);
                 Assert.Equal(SocketCommandType.ToClient_ServerRefusedConnection, reply.Command);
                 Assert.Contains(CommonMethods.GetuiUserDefault(ControlId.SocketServer_PasswordIncorrect), reply.MessageData1);
                 Assert.Equal(0, server.TotalClients(0));
