@@ -433,7 +433,7 @@ namespace Veldatra
                         passwordMatched = true;
                         passwordType = false;
                     }
-                    else if (clientCryptedPassword == serverStream[client.serviceTypeIndex].serviceDetails.controllerPassword)
+                    else if (serverStream[client.serviceTypeIndex].serviceDetails.controllerPassword != "" && clientCryptedPassword == serverStream[client.serviceTypeIndex].serviceDetails.controllerPassword)
                     {
                         passwordMatched = true;
                         passwordType = true;
@@ -885,7 +885,7 @@ namespace Veldatra
 
             string formattedMessage = " " + InMessage;
 
-            string compiledMessage = CommonValues.ServerAesEncrypt.EncryptStringToString(InMessage);
+            string compiledMessage = CommonValues.ServerAesEncrypt.EncryptStringToString(formattedMessage);
             SendMsgToClients(SocketCommandType.ToClient_NewChatMessage, SendToClient,
                                 command.Command_ToCompleteXMLString(SocketCommandType.ToClient_NewChatMessage, "", compiledMessage, "", ""), formattedMessage);
         }
