@@ -39,7 +39,9 @@ namespace Veldatra
                 else
                 {
                     // Declining the agreement aborts startup and nothing is saved, so the dialog
-                    // will appear again on the next start.
+                    // will appear again on the next start. The exit is marked here, so the caller
+                    // shows no data error for it.
+                    CommonValues.exitApplication = true;
                     return false;
                 }
             }

@@ -144,7 +144,7 @@ namespace Veldatra
             if (!InitFormControls())
             {
                 CommonValues.SplashScreenBack = 2;
-                CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.gf_ErrorCannotInitVeldatraData, false), "", false);
+                if (!CommonValues.exitApplication) { CommonMethods.ShowMessage(CommonMethods.GetuiUserDefault(ui.gf_ErrorCannotInitVeldatraData, false), "", false); }
                 CommonValues.SplashScreenCanClose = true;       // Allow immediate close
                 CommonValues.exitApplication = true;
                 this.Close();

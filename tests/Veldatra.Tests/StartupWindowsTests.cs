@@ -43,6 +43,33 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void DecliningTheTermsAtStartExitsWithoutAMessage()
+        {
+            CommonMethods.SaveUserSettings("Settings", "AgreeTermsOfUse", 0);
+            CommonMethods.SaveUserSettingsToFile();
+            try
+            {
+                using (var boxes = new MessageBoxes())
+                {
+                    FrmMain main = null;
+                    InDialog<FrmAgreement>(() => main = new FrmMain(), f => Field<Button>(f, "btnDoNotAgree").PerformClick());
+                    Application.DoEvents();
+                    Assert.Empty(boxes.Seen);
+                    Assert.True(CommonValues.exitApplication);
+                    main.Dispose();
+                }
+            }
+            finally
+            {
+                CommonValues.exitApplication = false;
+                CommonValues.SplashScreenCanClose = false;
+                CommonValues.SplashScreenBack = 0;
+                CommonMethods.SaveUserSettings("Settings", "AgreeTermsOfUse", 1);
+                CommonMethods.SaveUserSettingsToFile();
+            }
+        }
+
+        [Fact]
         public void TranslationIsListedChosenAndUsed()
         {
             string file = WriteLanguage("Testish.txt", "Testish", "Jawohl");
