@@ -56,7 +56,8 @@ namespace Veldatra
             string szMajor = major.ToString("00");
             string szMinor = minor.ToString("00");
             string szBuild = build.ToString("00");
-            string szRevision = revision.ToString("000");
+            // A final release (0) sorts after its own betas (1-99) and RCs (101-199).
+            string szRevision = (revision == 0 ? 999 : revision).ToString("000");
             return CommonMethods.StringToInt(szMajor + szMinor + szBuild + szRevision);
         }
 

@@ -200,6 +200,25 @@ namespace Veldatra.Tests
             CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonMethods.UpdatesBaseUrlSetting, "");
         }
 
+        [Fact]
+        public void CheckForUpdatesInAnRcBuildOffersItsFinalRelease()
+        {
+            MainWindow.With(main =>
+            {
+                CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonMethods.UpdatesBaseUrlSetting, server.BaseUrl);
+                CommonValues.Veldatra_BetaRCVersion = 105;      // 5.2 RC5, told of the final 5.2
+                server.SetVersions(CommonValues.Veldatra_MajorVersion, CommonValues.Veldatra_MinorVersion, CommonValues.Veldatra_BuildVersion, 0, "Final", server.BaseUrl + "/download/");
+                using (var boxes = new MessageBoxes(false))
+                {
+                    Click(main, "Menu_SoftwareUpdatesCheckForUpdatesNow");
+                    Assert.True(WaitFor(() => boxes.Seen.Count > 1, 15000));
+                    Assert.Contains(CommonMethods.GetuiUserDefault(ControlId.Main_SoftwareVersionAvailable), boxes.Seen[0]);
+                    Assert.Contains(CommonMethods.GetuiUserDefault(ControlId.Main_SoftwareVersionRunningBetaFullVersionAvailable), boxes.Seen[1]);
+                }
+            });
+            CommonMethods.SaveUserSettings(CommonValues.regOptions, CommonMethods.UpdatesBaseUrlSetting, "");
+        }
+
         // ---- helpers -------------------------------------------------------------------------
 
         static void InPublishWindow(Action<FrmPublishSchedule> steps)
