@@ -614,7 +614,7 @@ namespace Veldatra
                 try
                 {
                     // Muting saves the current volume and unmuting restores it. Unmuting without
-                    // an earlier mute in this window restores the field's last value, 0 at start.
+                    // an earlier mute restores the volume of the item loaded (LoadMedia).
                     if (InValue > 0)
                     {
                         volumeBeforeMute = Wmp1.settings.volume;
@@ -941,6 +941,7 @@ namespace Veldatra
             {
                 Wmp1.BringToFront();
                 Wmp1.settings.volume = CommonValues.LiveItem.Format.MediaVolume;
+                volumeBeforeMute = CommonValues.LiveItem.Format.MediaVolume;
                 bool mute = CommonValues.LiveItem.Format.MediaMute > 0;
                 Wmp1.settings.mute = mute;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -53,6 +54,52 @@ namespace Veldatra.Tests
                 player.OnMessage -= handler;
                 CommonValues.WMP_Present = wasPresent;
                 CommonValues.LiveItem.Format.MediaLocation = "";
+                File.Delete(wav);
+            }
+        }
+
+        [Fact]
+        public void MutedMediaItemUnmutesAtItsOwnVolume()
+        {
+            string name = "Muted-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string wav = WriteSilentWav(Path.Combine(CommonValues.MediaDir, name + ".wav"), 30);
+            FrmLiveMediaPlayer player = CommonValues.MediaPlayerWindow;
+            bool mediaTab = CommonValues.UseMediaTab;
+            CommonValues.UseMediaTab = true;
+            try
+            {
+                MainWindow.With(main =>
+                {
+                    FrmLiveShow live = Field<FrmLiveShow>(main, "LiveShow");
+                    try
+                    {
+                        Field<TabControl>(main, "tabControlSource").SelectedTab = Field<TabPage>(main, "tabSourceMedia");
+                        Click(main, "Media_Refresh");
+                        Field<ListView>(main, "MediaList").Items.Cast<ListViewItem>().First(r => r.Text == name).Selected = true;
+                        Application.DoEvents();
+                        // the item's own format: Mute on, volume 80
+                        InDialog<FrmMediaPlayerControl>(() => Call(main, "Ind_Media_Clicked"), f =>
+                        {
+                            Field<CheckBox>(f, "cbMute").Checked = true;
+                            Field<TrackBar>(f, "trackBarVolume").Value = 80;
+                            Call(f, "BtnOK_Click", null, EventArgs.Empty);
+                        });
+                        Click(main, "toolStripButtonPreviewToLive");
+                        Assert.Equal(new[] { "80", "1" }, player.Remote_GetPlayingDetails().Split('>').Skip(2));
+                        Field<Button>(main, "Player_btnMute").PerformClick();
+                        Assert.Equal(new[] { "80", "0" }, player.Remote_GetPlayingDetails().Split('>').Skip(2));
+                    }
+                    finally
+                    {
+                        live.Hide();
+                        live.Dispose();
+                    }
+                });
+            }
+            finally
+            {
+                CommonValues.UseMediaTab = mediaTab;
+                player.Remote_ClearScreen();
                 File.Delete(wav);
             }
         }
