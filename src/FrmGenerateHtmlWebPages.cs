@@ -278,8 +278,9 @@ namespace Veldatra
               int TotalCHORUSSlides = 0;
 
               // This scans the slides that FormatDisplayLyrics just built in HtmlItem. A slide
-              // marked 5021 resets MainFileCount to 1, and each later slide with a negative marker
-              // adds one. For example, a 5021 slide followed by two negative slides gives 3.
+              // marked 5021 resets MainFileCount to 1, and each later -5021 slide (the chorus's own
+              // further screens) adds one. For example, a 5021 slide followed by two -5021 slides
+              // gives 3.
               for (int i = 1; i <= HtmlItem.TotalSlides; i++)
               {
                 if (HtmlItem.Slide[i, 0] == 5021)
@@ -287,7 +288,7 @@ namespace Veldatra
                   TotalCHORUSSlides = i;
                   MainFileCount = 1;
                 }
-                if (((TotalCHORUSSlides > 0) & (HtmlItem.Slide[i, 0] < 0)))
+                if (((TotalCHORUSSlides > 0) & (HtmlItem.Slide[i, 0] == -5021)))
                 {
 
                   MainFileCount = MainFileCount + 1;

@@ -328,6 +328,27 @@ namespace Veldatra.Tests
             Assert.True(Directory.Exists(Path.Combine(output, "media")));
         }
 
+        [Fact]
+        public void SongPageKeepsTheSectionAfterARepeatedChorus()
+        {
+            OneItemsItemStructure song = Song("Three Verses", "[1]\nVerse one\n[chorus]\nChorus line\n[2]\nVerse two\n[3]\nVerse three A\n[new screen]\nVerse three B");
+            song.sequence = "1c2c3";
+            string name = NewDatabase("Book" + Id(), song);
+            using (var form = new FrmGenerateHtmlWebPages())
+            using (var boxes = new MessageBoxes())
+            {
+                form.Show();
+                var books = Field<CheckedListBox>(form, "SongFoldersList");
+                books.SetItemChecked(books.Items.IndexOf(name), true);
+                Call(form, "BtnOK_Click", null, EventArgs.Empty);
+                string page = File.ReadAllText(Path.Combine(Field<Label>(form, "WarningLabel").Text.Substring(4), CommonMethods.HexString(name), CommonMethods.HexString("Three Verses") + ".htm"));
+                form.Close();
+                Func<string, int> count = text => page.Split(new[] { text }, StringSplitOptions.None).Length - 1;
+                Assert.Equal(new[] { 1, 1, 1, 1, 2, 1 }, new[] { "Verse one", "Verse two", "Verse three A", "Verse three B", "Chorus line", "Chorus line ..." }.Select(count));
+                Assert.DoesNotContain("<em>Verse three", page);
+            }
+        }
+
         // ---- helpers ----------------------------------------------------------------------------
 
         /// <summary>
