@@ -64,8 +64,6 @@ namespace Veldatra.Tests
             string name = "Muted-" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string wav = WriteSilentWav(Path.Combine(CommonValues.MediaDir, name + ".wav"), 30);
             FrmLiveMediaPlayer player = CommonValues.MediaPlayerWindow;
-            bool mediaTab = CommonValues.UseMediaTab;
-            CommonValues.UseMediaTab = true;
             try
             {
                 MainWindow.With(main =>
@@ -73,6 +71,9 @@ namespace Veldatra.Tests
                     FrmLiveShow live = Field<FrmLiveShow>(main, "LiveShow");
                     try
                     {
+                        // Options: Media tab on, as applied by the main window
+                        CommonValues.UseMediaTab = true;
+                        Call(main, "SetTabsVisibility");
                         Field<TabControl>(main, "tabControlSource").SelectedTab = Field<TabPage>(main, "tabSourceMedia");
                         Click(main, "Media_Refresh");
                         Field<ListView>(main, "MediaList").Items.Cast<ListViewItem>().First(r => r.Text == name).Selected = true;
@@ -98,7 +99,6 @@ namespace Veldatra.Tests
             }
             finally
             {
-                CommonValues.UseMediaTab = mediaTab;
                 player.Remote_ClearScreen();
                 File.Delete(wav);
             }
