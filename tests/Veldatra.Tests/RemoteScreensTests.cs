@@ -109,7 +109,7 @@ namespace Veldatra.Tests
         }
 
         [Fact]
-        public void OperatorsMessageAppearsOnTheRemoteStageDisplayAndClearEmptiesIt()
+        public void OperatorsMessageAndTheEchoOfARemotesMessageAppearOnTheRemoteStageDisplayAndClearEmptiesThem()
         {
             MainWindow.With(main =>
             {
@@ -128,32 +128,17 @@ namespace Veldatra.Tests
                 Assert.Equal("", Field<TextBox>(main, "textboxStageDisplayMessagingText").Text);
                 Assert.DoesNotContain(CommonValues.MulticastServerName + "> \n", history.Text.Replace("\r", ""));
 
+                // the remote's message to the operator is echoed back to it as sent
+                Field<TextBox>(display, "textBoxMessage").Text = "@" + CommonValues.MulticastServerName + " hello";
+                Field<ToolStrip>(display, "toolStripMessaging").Items[0].PerformClick();
+                Assert.True(WaitFor(() => history.Text.Contains("( Drums>@" + CommonValues.MulticastServerName + ": hello )"), 10000));
+
                 // no local stage display is shown: the operator's own history is emptied too
                 RichTextBox operatorHistory = Field<RichTextBox>(main, "richtextboxStageDisplayMessagingHistory");
                 Assert.True(WaitFor(() => operatorHistory.Text.Contains("Please repeat the chorus"), 10000));
                 ClickAt(Field<ToolStripItem>(main, "toolStripButtonStageDisplayMessagingClear"));
                 Assert.True(WaitFor(() => history.Text == "", 10000));
                 Assert.Equal("", operatorHistory.Text);
-                Field<CheckBox>(main, "checkBoxEnableStageDisplayMessaging").Checked = false;
-                Field<Button>(main, "btnMulticastReceiveStageDisplayStop").PerformClick();
-            });
-        }
-
-        [Fact]
-        public void MessageToTheOperatorIsEchoedToItsSenderAsSent()
-        {
-            MainWindow.With(main =>
-            {
-                CommonValues.MulticastRunning = true;
-                StartStageDisplay(main, "127.0.0.1");
-                FrmReceiveStageDisplay display = Field<FrmReceiveStageDisplay>(main, "RemoteStageDisplay");
-                RichTextBox history = Field<RichTextBox>(display, "StageDisplayMessages");
-                Assert.True(WaitFor(() => CommonValues.RM_Connected[1] && history.Text.Contains("Welcome"), 15000));
-
-                Field<CheckBox>(main, "checkBoxEnableStageDisplayMessaging").Checked = true;
-                Field<TextBox>(display, "textBoxMessage").Text = "@" + CommonValues.MulticastServerName + " hello";
-                Field<ToolStrip>(display, "toolStripMessaging").Items[0].PerformClick();
-                Assert.True(WaitFor(() => history.Text.Contains("( Drums>@" + CommonValues.MulticastServerName + ": hello )"), 10000));
                 Field<CheckBox>(main, "checkBoxEnableStageDisplayMessaging").Checked = false;
                 Field<Button>(main, "btnMulticastReceiveStageDisplayStop").PerformClick();
             });
