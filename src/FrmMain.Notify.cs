@@ -60,6 +60,7 @@ namespace Veldatra
 
             // The live screen is notified first, and only its result is returned.
             if ((IncludeScreens == CommonEnums.NotifyScreens.LiveScreenOnly) ||
+                (IncludeScreens == CommonEnums.NotifyScreens.AllScreensExcludeConfidence) ||
                 (IncludeScreens == CommonEnums.NotifyScreens.AllScreens))
             {
                 dataStringReturn = NotifyOutput_LiveScreen(InAction, InDirection);

@@ -71,7 +71,7 @@ namespace Veldatra
             }
         }
 
-        public void AddOneUsage(OneUsageItem item)
+        public bool AddOneUsage(OneUsageItem item)
         {
             try
             {
@@ -105,7 +105,8 @@ namespace Veldatra
                     mySQLiteConnection.Close();
                 }                                                                               
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
+            return true;
         }
         internal bool AddNewUsagesList(List<OneUsageItem> itemslist)
         {

@@ -135,6 +135,7 @@ namespace Veldatra.Tests
             // a row the table refuses (no title) fails the whole batch
             batch[1].songtitle = null;
             Assert.False(usages.AddNewUsagesList(batch));
+            Assert.False(usages.AddOneUsage(batch[1]));
             Assert.Equal(3, usages.ListUsages(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31)).Count);
             File.Delete(file);
         }
