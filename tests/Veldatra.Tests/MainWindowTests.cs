@@ -133,6 +133,24 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void PlainGTogglesTheGapItemOption()
+        {
+            MainWindow.With(main =>
+            {
+                string database = OneSong(main, "Gap", "[1]\r\nVerse");
+                main.ActiveControl = Field<Panel>(main, "panelPreviewRichTextBox").Controls[0];
+                CommonEnums.GapType before = CommonValues.GapItemOption;
+                CommonValues.GapItemOption = CommonEnums.GapType.Black;
+                Call(main, "ProcessCmdKey", new Message(), Keys.G);
+                Assert.Equal(CommonEnums.GapType.None, CommonValues.GapItemOption);
+                Call(main, "ProcessCmdKey", new Message(), Keys.G);
+                Assert.Equal(CommonEnums.GapType.Black, CommonValues.GapItemOption);
+                CommonValues.GapItemOption = before;
+                CommonMethods.ItemsAdminDatabase.DeleteOneItemsDatabase(database, true);
+            });
+        }
+
+        [Fact]
         public void TheDataPanelHeightSetIsKeptWhenTheScheduleIsLoadedAgain()
         {
             MainWindow.With(main =>
