@@ -127,7 +127,7 @@ namespace Veldatra
                 {
                     List<IArchiveEntry> files = ArchiveFiles(archive);
                     string folder = (InFolderInZip ?? "").Trim().Trim('/');
-                    if (folder != "")
+                    if ((InFolderInZip ?? "").Trim() != "")
                     {
                         List<IArchiveEntry> inFolder = files.Where(e => EntryPath(e).StartsWith(folder + "/", StringComparison.OrdinalIgnoreCase)).ToList();
                         files = inFolder.Count > 0 ? inFolder : files.Where(e => EntryPath(e).IndexOf('/') < 0).ToList();

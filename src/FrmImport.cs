@@ -982,9 +982,9 @@ namespace Veldatra
 
 
         /// <summary>
-        /// Every file found is imported, whatever sourceFolder is; sourceFolder only labels the
-        /// result row. A plain file is first copied alone into a new unique temp folder, so the
-        /// folder listing sees only that file. A zip is extracted instead.
+        /// Every file found is imported. A plain file is first copied alone into a new unique temp
+        /// folder, so the folder listing sees only that file. A zip has only the files of
+        /// sourceFolder, the checked row, extracted.
         /// </summary>
         private void StartImportFolderList_SongSelectPlainTextFile(string sourceFolder, string targetDatabaseFileName, string importFileName, ref int totalSongsProcessed, int totalSongsToImport, CommonEnums.DatabaseIfExistsInsertOption importOption)
         {
@@ -995,7 +995,7 @@ namespace Veldatra
                 string importFileLocation = "";
                 if (CommonMethods.IsZipFile(importFileName))
                 {
-                    importFileLocation = CommonMethods.ExtractZipToTempDirectory(importFileName, "");
+                    importFileLocation = CommonMethods.ExtractZipToTempDirectory(importFileName, sourceFolder);
                 }
                 else
                 {
@@ -1059,7 +1059,7 @@ namespace Veldatra
                 string importFileLocation = "";
                 if (CommonMethods.IsZipFile(inFolderName))
                 {
-                    importFileLocation = CommonMethods.ExtractZipToTempDirectory(inFolderName, "");
+                    importFileLocation = CommonMethods.ExtractZipToTempDirectory(inFolderName, sourceFolder);
                 }
                 else
                 {

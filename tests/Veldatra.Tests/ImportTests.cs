@@ -102,6 +102,28 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void EachFolderOfAZippedCollectionBringsOnlyItsOwnFiles()
+        {
+            var zips = new Dictionary<string, string> { { "SongSelect.txt", "Great Is Thy Faithfulness" }, { "Welcome.esi", "Welcome" } }.Select(sample =>
+            {
+                string dir = TempDir(), file = Path.Combine(dir, "Zipped" + Id() + ".zip"), text = File.ReadAllText(Sample(sample.Key, dir));
+                using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
+                {
+                    foreach (string entry in new[] { "One", "Hymns/Two" })      // listed as "/" and "Hymns", both ticked
+                    {
+                        using (StreamWriter w = new StreamWriter(zip.CreateEntry(entry + Path.GetExtension(sample.Key)).Open())) { w.Write(text.Replace(sample.Value, Path.GetFileName(entry))); }
+                    }
+                }
+                return file;
+            }).ToList();
+            InImport(f => zips.ForEach(file => ImportFile(f, file, 0, 1)));
+            foreach (string file in zips)
+            {
+                Assert.Equal(new[] { "One", "Two" }, Songs(Path.GetFileNameWithoutExtension(file) + "-1").Select(s => s.title1).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
         public void EachIfExistsOptionIsFollowed()
         {
             string existing = CommonMethods.ItemsAdminDatabase.CreateNewItemsDatabase("Existing" + Id(), true);
