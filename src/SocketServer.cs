@@ -374,6 +374,10 @@ namespace Veldatra
                 //=========================================================================================================================
                 //Client sends the service requested and connection type (slave or master)
                 case SocketCommandType.ToServer_ClientSendsServiceTypeNumber:
+                    if (client.ConnectionStatus == SocketCommandConnectStatus.Permitted)
+                    {
+                        break;
+                    }
                     string requestServiceType = CommonMethods.ExtractOneInfo(ref xmlBodyData1, '\n', true, true);
                     if (requestServiceType == CommonEnums.MulticastType.StageDisplay.ToString() ||
                         requestServiceType == CommonEnums.MulticastType.StageDisplayController.ToString())

@@ -206,6 +206,21 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void ServiceTypeSentAgainAfterTheGeneralPasswordGivesNoControllerRights()
+        {
+            CommonValues.receiveControllerTagNumber = -1;
+            using (var client = new StageClient(port))
+            {
+                client.Connect("Viewer", "stage1");
+                client.Send(SocketCommandType.ToServer_ClientSendsServiceTypeNumber, CommonEnums.MulticastType.StageDisplayController.ToString());
+                client.Send(SocketCommandType.ToServer_ControllerChangeRequest, "7");
+                client.Send(SocketCommandType.ToServer_RemoteScreenConnected);
+                client.Receive(SocketCommandType.ToClient_ClockChanged);
+                Assert.Equal(-1, CommonValues.receiveControllerTagNumber);
+            }
+        }
+
+        [Fact]
         public void HeaderOfUnreadableTextIsNothing()
         {
             var command = new SocketCommand();
