@@ -725,8 +725,11 @@ namespace Veldatra
 
         internal bool SendMsgToThisClient(ClientData client, string msg1)
         {
-            client.Writer.Write(msg1);
-            client.Writer.Flush();
+            lock (client.Writer)
+            {
+                client.Writer.Write(msg1);
+                client.Writer.Flush();
+            }
             return true;
         }
 
@@ -808,8 +811,11 @@ namespace Veldatra
                                     case SocketCommandType.ToClient_SlideChanged: continue;
                                 }
                             }
-                            client.Writer.Write(msg1);
-                            client.Writer.Flush();
+                            lock (client.Writer)
+                            {
+                                client.Writer.Write(msg1);
+                                client.Writer.Flush();
+                            }
                         }
                         catch (Exception)
                         {
@@ -829,8 +835,11 @@ namespace Veldatra
                     {
                         try
                         {
-                            client.Writer.Write(msg1);
-                            client.Writer.Flush();
+                            lock (client.Writer)
+                            {
+                                client.Writer.Write(msg1);
+                                client.Writer.Flush();
+                            }
                         }
                         catch { }
                     }
