@@ -325,6 +325,10 @@ namespace Veldatra
             {
                 //Server has forcibly disconnected with client
             }
+            catch (IOException)
+            {
+                //Client has dropped the connection
+            }
 
             return false;
         }
