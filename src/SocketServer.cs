@@ -325,6 +325,10 @@ namespace Veldatra
             {
                 //Server has forcibly disconnected with client
             }
+            catch (IOException)
+            {
+                //Client has dropped the connection
+            }
 
             return false;
         }
@@ -374,6 +378,10 @@ namespace Veldatra
                 //=========================================================================================================================
                 //Client sends the service requested and connection type (slave or master)
                 case SocketCommandType.ToServer_ClientSendsServiceTypeNumber:
+                    if (client.ConnectionStatus == SocketCommandConnectStatus.Permitted)
+                    {
+                        break;
+                    }
                     string requestServiceType = CommonMethods.ExtractOneInfo(ref xmlBodyData1, '\n', true, true);
                     if (requestServiceType == CommonEnums.MulticastType.StageDisplay.ToString() ||
                         requestServiceType == CommonEnums.MulticastType.StageDisplayController.ToString())
@@ -721,8 +729,11 @@ namespace Veldatra
 
         internal bool SendMsgToThisClient(ClientData client, string msg1)
         {
-            client.Writer.Write(msg1);
-            client.Writer.Flush();
+            lock (client.Writer)
+            {
+                client.Writer.Write(msg1);
+                client.Writer.Flush();
+            }
             return true;
         }
 
@@ -804,8 +815,11 @@ namespace Veldatra
                                     case SocketCommandType.ToClient_SlideChanged: continue;
                                 }
                             }
-                            client.Writer.Write(msg1);
-                            client.Writer.Flush();
+                            lock (client.Writer)
+                            {
+                                client.Writer.Write(msg1);
+                                client.Writer.Flush();
+                            }
                         }
                         catch (Exception)
                         {
@@ -825,8 +839,11 @@ namespace Veldatra
                     {
                         try
                         {
-                            client.Writer.Write(msg1);
-                            client.Writer.Flush();
+                            lock (client.Writer)
+                            {
+                                client.Writer.Write(msg1);
+                                client.Writer.Flush();
+                            }
                         }
                         catch { }
                     }
