@@ -761,10 +761,10 @@ namespace Veldatra
         /// </summary>
         private void deleteBible(string bibleIdentifier)
         {
-            // GetIndexForBibleIdentifier returns 0 for an unknown identifier, never a negative
-            // value.
+            // GetIndexForBibleIdentifier returns 0 for an unknown identifier, so nothing is deleted
+            // unless that row holds the identifier (not when the list is empty).
             int currentIndex = GetIndexForBibleIdentifier(bibleIdentifier);
-            if (currentIndex < 0)
+            if (BibleList.Items.Count == 0 || String.Compare(BibleList.Items[currentIndex].Text, bibleIdentifier, true) != 0)
             {
                 return;
             }

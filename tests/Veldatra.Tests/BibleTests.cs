@@ -178,6 +178,28 @@ namespace Veldatra.Tests
         }
 
         [Fact]
+        public void RemoveWithNoBibleLeftDoesNothing()
+        {
+            InstallSamples("LastOne");
+            InManageBibles(f =>
+            {
+                var rows = Field<ListView>(f, "BibleList").Items;
+                using (var boxes = new MessageBoxes())
+                {
+                    while (rows.Count > 0)                                       // down to the last one
+                    {
+                        Select(f, rows[0].Text);
+                        Call(f, "bibleRemove_Click", null, EventArgs.Empty);
+                    }
+                    int asked = boxes.Seen.Count;
+                    Call(f, "bibleRemove_Click", null, EventArgs.Empty);        // again: nothing to delete
+                    Assert.Equal(asked, boxes.Seen.Count);
+                }
+            });
+            Assert.Empty(Installed());
+        }
+
+        [Fact]
         public void BibleImportedRenamedAndResizedInOneVisitIsSaved()
         {
             string copy = Path.Combine(TempDir(), "FreshOne.xml");
