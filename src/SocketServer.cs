@@ -815,11 +815,7 @@ namespace Veldatra
                                     case SocketCommandType.ToClient_SlideChanged: continue;
                                 }
                             }
-                            lock (client.Writer)
-                            {
-                                client.Writer.Write(msg1);
-                                client.Writer.Flush();
-                            }
+                            SendMsgToThisClient(client, msg1);
                         }
                         catch (Exception)
                         {
@@ -839,11 +835,7 @@ namespace Veldatra
                     {
                         try
                         {
-                            lock (client.Writer)
-                            {
-                                client.Writer.Write(msg1);
-                                client.Writer.Flush();
-                            }
+                            SendMsgToThisClient(client, msg1);
                         }
                         catch { }
                     }
